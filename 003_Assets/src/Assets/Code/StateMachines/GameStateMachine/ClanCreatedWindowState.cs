@@ -1,0 +1,14 @@
+using Assets.Code.Model.Clans;
+using Assets.Code.Model.Content;
+using Assets.Code.View.Windows;
+using Assets.Code.View.Windows.CreateClan;
+
+namespace Assets.Code.StateMachines.GameStateMachine
+{
+    /// <summary>
+    /// Shows a ClanModel. It adds nothing to the base WindowState.
+    /// </summary>
+    public class ClanCreatedWindowState : WindowState<ClanCreatedWindowState, ClanCreatedWindow, ClanModel>
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using Assets.Code.Model.Content;
+using Assets.Code.View.Windows;
+using Assets.Code.View.Windows.CreateClan;
+using Assets.Code.View.Windows.SearchClan;
+
+namespace Assets.Code.StateMachines.GameStateMachine
+{
+    /// <summary>
+    /// Shows a single string. It adds nothing to the base WindowState.
+    /// </summary>
+    public class ClanPlayerRemovedWindowState : WindowState<ClanPlayerRemovedWindowState, ClanPlayerRemovedWindow, string>
+    {
+    }
+}
