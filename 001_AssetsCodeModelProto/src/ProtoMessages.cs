@@ -483,10 +483,15 @@ namespace Assets.Code.Model.Proto
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"LinkedAccountInfoReply")] public class LinkedAccountInfoReply : global::ProtoBuf.Extensible {}
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Lock")] public class Lock : global::ProtoBuf.Extensible {}
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"LockedFeatureType")] public class LockedFeatureType : global::ProtoBuf.Extensible {}
-	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Lockit")] public class Lockit : global::ProtoBuf.Extensible {}
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Lockit")] public class Lockit : global::ProtoBuf.Extensible
+	{
+		[global::ProtoBuf.ProtoMember(1, Name=@"key")] public string key { get; set; }
+		[global::ProtoBuf.ProtoMember(2, Name=@"value")] public string value { get; set; }
+	}
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"LockitLanguage")] public class LockitLanguage : global::ProtoBuf.Extensible
 	{
 		[global::ProtoBuf.ProtoMember(1, Name=@"languageId")] public string languageId { get; set; }
+		[global::ProtoBuf.ProtoMember(2, Name=@"sentences")] public List<Lockit> sentences { get; } = new List<Lockit>();
 	}
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"LockitModel")] public class LockitModel : global::ProtoBuf.Extensible
 	{
@@ -692,7 +697,11 @@ namespace Assets.Code.Model.Proto
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"SendDuelChatRequest")] public class SendDuelChatRequest : global::ProtoBuf.Extensible {}
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"SendDuelResultToClanWallReply")] public class SendDuelResultToClanWallReply : global::ProtoBuf.Extensible {}
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"SendDuelResultToClanWallRequest")] public class SendDuelResultToClanWallRequest : global::ProtoBuf.Extensible {}
-	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"SerializedMessage")] public class SerializedMessage : global::ProtoBuf.Extensible {}
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"SerializedMessage")] public class SerializedMessage : global::ProtoBuf.Extensible
+	{
+		[global::ProtoBuf.ProtoMember(1, Name=@"type")] public int type { get; set; }
+		[global::ProtoBuf.ProtoMember(2, Name=@"data")] public byte[] data { get; set; }
+	}
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ServerError")] public class ServerError : global::ProtoBuf.Extensible {}
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ServerShutdownReply")] public class ServerShutdownReply : global::ProtoBuf.Extensible {}
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"SessionSupersededReply")] public class SessionSupersededReply : global::ProtoBuf.Extensible {}

@@ -9,10 +9,21 @@ public sealed partial class ProtoSerializer
 {
     private static readonly Dictionary<Type, int> knownTypes;
 
-    protected override int GetKeyImpl(Type key)
+    /// <summary>The type's number in the table, or -1 for a type outside it.</summary>
+    public static int KeyOf(Type type)
     {
         int result;
-        return knownTypes.TryGetValue(key, out result) ? result : -1;
+        return knownTypes.TryGetValue(type, out result) ? result : -1;
+    }
+
+    public static Type TypeOf(int key)
+    {
+        return key >= 0 && key < Runtime.Types.Length ? Runtime.Types[key] : null;
+    }
+
+    protected override int GetKeyImpl(Type key)
+    {
+        return KeyOf(key);
     }
 
     protected override void Serialize(int key, object value, ProtoWriter dest)
@@ -30,14 +41,15 @@ public sealed partial class ProtoSerializer
     /// </summary>
     private static class Runtime
     {
+        internal static readonly Type[] Types = knownTypes.OrderBy(e => e.Value).Select(e => e.Key).ToArray();
         internal static readonly Action<int, object, ProtoWriter> Write;
         internal static readonly Func<int, object, ProtoReader, object> Read;
 
         static Runtime()
         {
             var model = RuntimeTypeModel.Create();
-            foreach (var entry in knownTypes.OrderBy(e => e.Value))
-                model.Add(entry.Key, true);
+            foreach (var type in Types)
+                model.Add(type, true);
             model.AutoAddMissingTypes = false;
             const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
             Write = (Action<int, object, ProtoWriter>)typeof(RuntimeTypeModel)

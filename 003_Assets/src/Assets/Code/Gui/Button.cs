@@ -2,16 +2,12 @@ using Assets.Code.Enums;
 using Assets.Code.Gui.StateSwitches;
 using Assets.Code.Utils;
 using Assets.Code.Utils.Logging;
-using Assets.Code.Utils.Tutorials;
-using Assets.Code.View.Gui.Tutorials.Messages.PointingArrows;
 using Assets.Code.View.Windows;
 using Dallato;
 using Dallato.Input;
 using Dallato.Input.Events;
-using Dallato.Utils;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.Serialization;
 
 namespace Assets.Code.Gui
 {

@@ -1,4 +1,3 @@
-using Assets.Code.StateMachines.PopupState;
 using Assets.Code.View.Popups;
 
 namespace Assets.Code.StateMachines.GameStateMachine

@@ -1,0 +1,4 @@
+namespace Assets.Code.StateMachines.CoreStateMachine
+{
+	public enum WindowLayer { WINDOW, POPUP, SPLASH }
+}

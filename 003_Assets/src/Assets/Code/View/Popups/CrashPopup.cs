@@ -1,0 +1,16 @@
+namespace Assets.Code.View.Popups
+{
+	/// <summary>The popup of a crash or of a required version update: the update one offers no cancel.</summary>
+	public class CrashPopup : OkCancelPopup
+	{
+		public enum State { CRASH, VERSION_UPDATE }
+
+		public State Current { get; private set; }
+
+		public void SetState(State state)
+		{
+			Current = state;
+			cancelButton.gameObject.SetActive(state == State.CRASH);
+		}
+	}
+}

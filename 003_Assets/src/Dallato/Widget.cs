@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace Dallato
+{
+	/// <summary>A visible element of the interface.</summary>
+	public class Widget : MonoBehaviour
+	{
+	}
+}
