@@ -1,5 +1,4 @@
 using Assets.Code.Model.Content.Reward;
-using Assets.Code.Model.Content.Trophies;
 using Assets.Code.Model.Player;
 using Assets.Code.Model.Proto;
 using Assets.Code.Utils;
@@ -12,7 +11,6 @@ using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using UnityEngine;
-using UnityEngine.Networking;
 using Assets.Code.Managers.Network;
 
 /// <summary>

@@ -9,7 +9,7 @@ public class ZenvalorAccountController : AccountController
 {
 	private bool forceLogout;
 
-	public ZenvalorAccountController(Assets.Code.Game game) : base(game)
+	public ZenvalorAccountController(Game game) : base(game)
 	{
 	}
 

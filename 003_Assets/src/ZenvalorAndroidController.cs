@@ -1,6 +1,5 @@
 using UnityEngine;
 using Assets.Code.Managers;
-using Assets.Code.InfoCenter;
 using System;
 using Assets.Code.Model;
 

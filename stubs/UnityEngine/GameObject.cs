@@ -64,6 +64,10 @@ namespace UnityEngine
             }
             var c = (Component)Activator.CreateInstance(type, true);
             c.gameObject = this;
+            foreach (var f in Object.SerializedFields(type))
+                if (f.GetValue(c) == null && f.FieldType.IsClass && f.FieldType.IsSerializable && !f.FieldType.IsAbstract && f.FieldType != typeof(string)
+                    && !typeof(Object).IsAssignableFrom(f.FieldType) && f.FieldType.GetConstructor(Type.EmptyTypes) != null)
+                    f.SetValue(c, Activator.CreateInstance(f.FieldType));
             components.Add(c);
             if (c is MonoBehaviour mb && activeInHierarchy) Engine.Activate(mb);
             return c;

@@ -72,6 +72,8 @@ namespace Dallato
 
 		public void InvokeAndClear() { Invoke(); Clear(); }
 
+		public static implicit operator Action(OrderedDelegate del) { return del.Invoke; }
+
 		public static OrderedDelegate operator +(OrderedDelegate del, Action value) { del.Add(value); return del; }
 		public static OrderedDelegate operator -(OrderedDelegate del, Action value) { del.Remove(value); return del; }
 		public static OrderedDelegate operator +(OrderedDelegate del, OrderedDelegate value) { del.Add(value.Invoke); return del; }
@@ -84,6 +86,8 @@ namespace Dallato
 
 		public static OrderedDelegate<T> operator +(OrderedDelegate<T> del, Action<T> value) { del.Add(value); return del; }
 		public static OrderedDelegate<T> operator -(OrderedDelegate<T> del, Action<T> value) { del.Remove(value); return del; }
+		public static OrderedDelegate<T> operator +(OrderedDelegate<T> del, OrderedDelegate<T> value) { del.Add(value.Invoke); return del; }
+		public static OrderedDelegate<T> operator -(OrderedDelegate<T> del, OrderedDelegate<T> value) { del.Remove(value.Invoke); return del; }
 	}
 
 	public class OrderedDelegate<T1, T2> : OrderedDelegateBase<Action<T1, T2>, OrderedDelegate<T1, T2>>

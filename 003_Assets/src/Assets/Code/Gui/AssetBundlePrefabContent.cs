@@ -1,7 +1,6 @@
 using UnityEngine;
 using Assets.Code.Enums;
 using Assets.Code.Utils;
-using UnityEngine.UI;
 using Dallato;
 
 namespace Assets.Code.Gui

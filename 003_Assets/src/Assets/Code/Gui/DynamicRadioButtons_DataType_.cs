@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using Assets.Code.View.Gui.Form;
 using Dallato;
 
 namespace Assets.Code.Gui

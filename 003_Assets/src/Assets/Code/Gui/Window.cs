@@ -1,4 +1,5 @@
 using System;
+using Assets.Code.Model.Content.Fish;
 using Assets.Code.StateMachines.CoreStateMachine;
 using UnityEngine;
 
@@ -13,6 +14,8 @@ namespace Assets.Code.Gui
 		public event Action closeClicked;
 
 		public event Action backClicked;
+
+		public event Action<FishContentModel> fishTapped;
 
 		public virtual WindowLayer Layer => WindowLayer.WINDOW;
 
@@ -46,6 +49,11 @@ namespace Assets.Code.Gui
 		protected void OnBackButtonClicked()
 		{
 			backClicked?.Invoke();
+		}
+
+		public void OnFishTapped(FishContentModel fish)
+		{
+			fishTapped?.Invoke(fish);
 		}
 	}
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Assets.Code.Factory.Manager;
 using Assets.Code.Managers.ApplicationInfo;
 using Assets.Code.Managers.DeviceInfo;
 using ICSharpCode.SharpZipLib.Core;

@@ -1,10 +1,8 @@
-using Assets.Code.Factory.Message;
 using Assets.Code.Managers.Network;
 using Dallato;
 using Assets.Code.Model;
 using Assets.Code.Model.Proto;
 using UnityEngine;
-using Com.NorvoTia.Mobile.Backend.RestClient;
 using Assets.Code.Model.Content;
 
 namespace Assets.Code.Managers

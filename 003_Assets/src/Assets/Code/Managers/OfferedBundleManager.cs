@@ -1,6 +1,4 @@
-using Com.NorvoTia.Mobile.Backend.Universal.Proto.BackendErrors;
 using Assets.Code.Managers.Network;
-using Assets.Code.Managers.Network.Request;
 using Assets.Code.Model;
 using Assets.Code.Model.Content;
 using Assets.Code.Model.Proto;
@@ -10,7 +8,6 @@ using System.Collections.Generic;
 using Assets.Code.Model.Reward;
 using System;
 using System.Linq;
-using Assets.Code.Factory.Message;
 
 namespace Assets.Code.Managers
 {

@@ -156,7 +156,7 @@ namespace Assets.Code.Managers
                     login(true);
                     // Runs the queued post-login actions; in Clear mode the queue is emptied after
                     // firing, so each runs at most once.
-                    fireAfterLogin();
+                    fireAfterLogin.Invoke();
                     break;
                 }
                 case ZenvalorLoginResultState.LOGOUT:
@@ -275,7 +275,7 @@ namespace Assets.Code.Managers
         void OnExit(bool result)
         {
             Debug.Log(String.Format("{0} result: {1}", "ZenvalorManager.ExitResult", result));
-            exit(result);
+            exit.Invoke(result);
         }
 
         public void ShowUserCenter()

@@ -1,4 +1,7 @@
+using System.Collections.Generic;
+using System.Linq;
 using Assets.Code.Gui;
+using Assets.Code.View.Elements.Mainscreen.Gear;
 using Assets.Code.View.Windows;
 
 namespace Assets.Code.StateMachines
@@ -39,10 +42,48 @@ namespace Assets.Code.StateMachines
 
 		protected abstract TWindowModel ConvertStateModelToWindowModel(TStateModel model);
 
+		private readonly List<Substate> substates = new List<Substate>();
+
+		/// <summary>The substates driving parts of the window, made once the window exists.</summary>
+		protected virtual IEnumerable<Substate> CreateSubstates()
+		{
+			return Enumerable.Empty<Substate>();
+		}
+
+		/// <summary>Sets up the substate of the part shown, after the window.</summary>
+		protected virtual void SetupCurrentSubstate()
+		{
+		}
+
+		protected override void OnCreateState()
+		{
+			base.OnCreateState();
+			substates.AddRange(CreateSubstates());
+		}
+
+		protected override void OnResumeState()
+		{
+			base.OnResumeState();
+			substates.ForEach(substate => substate.Resume());
+		}
+
+		protected override void OnPauseState()
+		{
+			substates.ForEach(substate => substate.Pause());
+			base.OnPauseState();
+		}
+
+		protected override void OnDestroyState()
+		{
+			substates.ForEach(substate => substate.End(false));
+			base.OnDestroyState();
+		}
+
 		protected override void SetupWindowImplementation()
 		{
 			base.SetupWindowImplementation();
 			window.Setup(ConvertStateModelToWindowModel(stateModel));
+			SetupCurrentSubstate();
 		}
 	}
 }

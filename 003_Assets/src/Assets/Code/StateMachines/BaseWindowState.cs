@@ -1,6 +1,13 @@
 using System;
 using Assets.Code.Gui;
+using Assets.Code.Model;
+using Assets.Code.Model.ClaimableRewards;
+using Assets.Code.Model.Content.Fish;
+using Assets.Code.Model.Player;
+using Assets.Code.Model.Proto;
 using Assets.Code.StateMachines.CoreStateMachine;
+using Assets.Code.StateMachines.GameStateMachine;
+using Assets.Code.View.Windows;
 
 namespace Assets.Code.StateMachines
 {
@@ -32,6 +39,7 @@ namespace Assets.Code.StateMachines
 			window = Game.WindowManager.OpenWindow<TWindow>();
 			window.closeClicked += OnCloseButtonClicked;
 			window.backClicked += OnBackButtonClicked;
+			window.fishTapped += OnFishTaped;
 		}
 
 		protected override void OnDestroyState()
@@ -39,6 +47,7 @@ namespace Assets.Code.StateMachines
 			base.OnDestroyState();
 			window.closeClicked -= OnCloseButtonClicked;
 			window.backClicked -= OnBackButtonClicked;
+			window.fishTapped -= OnFishTaped;
 			Game.WindowManager.CloseWindow(window);
 			OnWindowDestroyed();
 		}
@@ -76,11 +85,6 @@ namespace Assets.Code.StateMachines
 
 		protected virtual void OnCloseButtonClicked()
 		{
-			DoCloseWindow();
-		}
-
-		protected void DoCloseWindow()
-		{
 			GoBackToPreviousState();
 		}
 
@@ -99,6 +103,73 @@ namespace Assets.Code.StateMachines
 			if (hasResult)
 				resultListeners?.Invoke(result);
 			base.GoBackToPreviousState();
+		}
+
+		/// <summary>Opens a state asked for from a window's shortcuts (status bar, fish, profile): above this one by default.</summary>
+		protected virtual S ChangeStateFromStatusBarAction<S>() where S : GameState, new()
+		{
+			return ChangeState<S>();
+		}
+
+		protected virtual void GoToInAppPurchaseCategory(ShopEnterModel enterModel)
+		{
+			ChangeStateFromStatusBarAction<ShopWindowState>().ShowCategory(ShopItemType.IN_APP_PURCHASE).SetupEnterModel(enterModel);
+		}
+
+		protected virtual void GoToScInAppPurchaseCategory(ShopEnterModel enterModel)
+		{
+			ChangeStateFromStatusBarAction<ShopWindowState>().ShowCategory(ShopItemType.SOFT_CURRENCY).SetupEnterModel(enterModel);
+		}
+
+		/// <summary>A tapped fish opens the card album at the player's lure for it.</summary>
+		protected virtual void OnFishTaped(FishContentModel model)
+		{
+			var lure = model.Lure == null ? null : Game.PlayerManager.Player.Backpack.GetLure(model.Lure.Id);
+			ShowFishInfoState(new CardAlbumWindowState.Model
+			{
+				Lures = Game.PlayerManager.Player.Backpack.Lures,
+				VisibleFish = Game.FisheryManager.VisibleFish,
+				InitialLure = lure,
+			});
+		}
+
+		protected virtual void ShowFishInfoState(CardAlbumWindowState.Model model)
+		{
+			ChangeStateFromStatusBarAction<CardAlbumWindowState>().Setup(model);
+		}
+
+		protected void OnShowPlayerProfile()
+		{
+			ChangeStateFromStatusBarAction<MyProfileState>();
+		}
+
+		protected void OnShowChampionship()
+		{
+			ChangeStateFromStatusBarAction<ChampionshipWindowState>();
+		}
+
+		/// <summary>The world ranking of the biggest fish of the current fishery.</summary>
+		protected void OnShowBiggestFishRanking()
+		{
+			var fish = System.Linq.Enumerable.LastOrDefault(Game.FisheryManager.VisibleFish);
+			if (fish != null)
+				ChangeStateFromStatusBarAction<FishDetailedRankWindowState>().Setup(fish.Id);
+		}
+
+		/// <summary>The profile of a player: the player's own, or another's as the server tells it.</summary>
+		protected void OnOpenPlayerProfile(string playerId)
+		{
+			if (playerId == Game.PlayerManager.Player.Profile.Id)
+			{
+				OnShowPlayerProfile();
+				return;
+			}
+			Game.ConnectionManager.SendDataAndRegister<PlayerProfileRequest, PlayerProfileReply>(new PlayerProfileRequest { playerId = playerId }, reply =>
+			{
+				var player = new PlayerModel();
+				player.Setup(reply.playerInfo);
+				ChangeStateFromStatusBarAction<ProfileState>().Setup(new ProfileState.Model { PlayerModel = player });
+			});
 		}
 
 		public TState RegisterForResult<T>(Action<T> listener)

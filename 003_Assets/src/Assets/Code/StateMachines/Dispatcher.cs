@@ -43,6 +43,11 @@ namespace Assets.Code.StateMachines
 			return Register(() => source.Add(handler, priority), () => source.Remove(handler));
 		}
 
+		public Dispatcher RegisterEvent<T1, T2>(OrderedDelegate<T1, T2> source, Action<T1, T2> handler, Prioritizer.Priority priority)
+		{
+			return RegisterEvent(source, handler, (int)priority);
+		}
+
 		/// <summary>The handler runs only when the condition holds at the time of the event.</summary>
 		public Dispatcher RegisterEventWithCondition(OrderedDelegate source, Func<bool> condition, Action handler, int priority = 0)
 		{

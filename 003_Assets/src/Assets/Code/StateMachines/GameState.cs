@@ -10,6 +10,8 @@ namespace Assets.Code.StateMachines
 
 		protected Game Game => Game.Instance;
 
+		protected string TAG => GetType().Name;
+
 		public StateMachine StateMachine { get; private set; }
 
 		protected Dispatcher Dispatcher { get; private set; }
@@ -31,11 +33,18 @@ namespace Assets.Code.StateMachines
 			LifetimeDispatcher.Attach();
 		}
 
+		/// <summary>Starts the state; a state on top has its dispatcher attached before it starts, so that what its start sets off reaches its handlers.</summary>
 		internal void Begin()
 		{
+			bool onTop = StateMachine.CurrentState == this;
+			if (onTop)
+			{
+				resumed = true;
+				Dispatcher.Attach();
+			}
 			OnStartState();
-			if (IsActive && StateMachine.CurrentState == this)
-				Resume();
+			if (onTop && resumed)
+				OnResumeState();
 		}
 
 		internal void Resume()
@@ -43,8 +52,8 @@ namespace Assets.Code.StateMachines
 			if (resumed || !IsActive)
 				return;
 			resumed = true;
-			OnResumeState();
 			Dispatcher.Attach();
+			OnResumeState();
 		}
 
 		internal void Pause()
@@ -52,8 +61,8 @@ namespace Assets.Code.StateMachines
 			if (!resumed)
 				return;
 			resumed = false;
-			Dispatcher.Detach();
 			OnPauseState();
+			Dispatcher.Detach();
 		}
 
 		internal void End(bool pause)
@@ -111,6 +120,14 @@ namespace Assets.Code.StateMachines
 		protected virtual void GoBackToPreviousState()
 		{
 			StateMachine.RemoveState(this);
+		}
+
+		protected void DoNothing()
+		{
+		}
+
+		protected void DoNothing<T>(T value)
+		{
 		}
 	}
 }

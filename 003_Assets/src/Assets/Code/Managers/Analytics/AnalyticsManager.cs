@@ -16,6 +16,11 @@ namespace Assets.Code.Managers.Analytics
 			Debug.Log("Analytics: starting event " + startingEvent + " at " + Game.TimeSinceCreation + " s");
 		}
 
+		public void LogXthCaughtFish(int caughtFishCount)
+		{
+			Debug.Log("Analytics: caught fish number " + caughtFishCount);
+		}
+
 		public void GetAppLinkData(Action<IEnumerable<AppLinkDataModel>> onAvailable)
 		{
 			onAvailable(new List<AppLinkDataModel>());

@@ -6,6 +6,7 @@ using System.Net.Sockets;
 using System.Threading;
 using System.Threading.Tasks;
 using Assets.Code.Model.Proto;
+using Assets.Code.View.Windows;
 using ProtoBuf;
 using UnityEngine;
 
@@ -31,11 +32,30 @@ namespace Assets.Code.Managers.Network
 		private Action onConnectionFailed;
 		private volatile bool lost;
 		private bool lossReported;
+		private readonly List<RequestProcessor> processors = new List<RequestProcessor>();
+		private bool stubRequests;
 
 		/// <summary>Raised once when an established connection breaks.</summary>
 		public event Action connectionLost;
 
-		public bool IsConnected => stream != null && !lost;
+		public bool IsConnected => stubRequests || stream != null && !lost;
+
+		/// <summary>Whether requests go to the added request processors instead of the server.</summary>
+		public void EnableStubRequests(bool enable)
+		{
+			stubRequests = enable;
+		}
+
+		public void AddRequestProcessors(IEnumerable<RequestProcessor> added)
+		{
+			processors.AddRange(added);
+		}
+
+		/// <summary>Takes a message as if the server had sent it.</summary>
+		public void ReceiveStubMessage(IExtensible message)
+		{
+			received.Enqueue(message);
+		}
 
 		public void Connect(string host, int port, Action onConnected, Action onConnectionFailed)
 		{
@@ -60,6 +80,14 @@ namespace Assets.Code.Managers.Network
 
 		public void SendData(IExtensible message)
 		{
+			if (stubRequests)
+			{
+				var replies = new List<IExtensible>();
+				if (!processors.Any(p => p.Process(message, replies)))
+					Debug.LogWarning("ConnectionManager: no request processor for " + message.GetType().Name);
+				replies.ForEach(ReceiveStubMessage);
+				return;
+			}
 			if (!IsConnected)
 			{
 				Debug.LogWarning("ConnectionManager: not connected, dropped " + message.GetType().Name);

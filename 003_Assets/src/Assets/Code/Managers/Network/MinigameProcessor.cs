@@ -1,6 +1,5 @@
 using Assets.Code.Enums;
 using Assets.Code.Model.Content.Item.Lure;
-using Assets.Code.Model.Content.Rod;
 using Assets.Code.Model.Content;
 using Assets.Code.Model.Proto;
 using Assets.Code.Utils;

@@ -1,6 +1,5 @@
 using Assets.Code.Model.Content;
 using Assets.Code.View.Elements.Mainscreen.Clans;
-using Assets.Code.View.ViewManager;
 
 namespace Assets.Code.Model.Clans
 {

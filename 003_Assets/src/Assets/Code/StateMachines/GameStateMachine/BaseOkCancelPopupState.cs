@@ -11,7 +11,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
         /// The caller's callback is queued here. The popup itself always reports to OnPopupClosed,
         /// which calls the queued callbacks and then goes back.
         /// </summary>
-        public override BaseOkCancelPopupState<T> Setup(string titleLockitId, string descriptionLockitId, Action<bool> onButtonClicked, bool alreadyTranslated)
+        public override BaseOkCancelPopupState<T> Setup(string titleLockitId, string descriptionLockitId, Action<bool> onButtonClicked = null, bool alreadyTranslated = false)
         {
             if (onButtonClicked != null)
             {

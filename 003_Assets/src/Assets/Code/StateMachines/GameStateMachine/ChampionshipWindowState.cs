@@ -1,6 +1,5 @@
 using Assets.Code.Managers;
 using Assets.Code.Model.Championship;
-using Assets.Code.Model.Content.Championship;
 using Assets.Code.Model.Player;
 using Assets.Code.Model.Proto;
 using Assets.Code.StateMachines.GameStateMachine.Gear;

@@ -3,7 +3,6 @@ using Assets.Code.Managers;
 using Assets.Code.Model.Content;
 using Assets.Code.Model.Content.Setting;
 using Assets.Code.View.Windows;
-using Assets.Code.View.Windows.CreateClan;
 
 namespace Assets.Code.StateMachines.GameStateMachine
 {

@@ -1,7 +1,6 @@
 using Assets.Code.Model.Clans;
 using Assets.Code.Model.Content;
 using Assets.Code.View.Windows;
-using Assets.Code.View.Windows.CreateClan;
 
 namespace Assets.Code.StateMachines.GameStateMachine
 {

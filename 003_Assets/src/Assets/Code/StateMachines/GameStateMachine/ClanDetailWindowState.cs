@@ -1,7 +1,6 @@
 using Assets.Code.Enums;
 using Assets.Code.Model.Clans;
 using Assets.Code.View.Windows;
-using Assets.Code.View.Windows.SearchClan;
 
 namespace Assets.Code.StateMachines.GameStateMachine
 {

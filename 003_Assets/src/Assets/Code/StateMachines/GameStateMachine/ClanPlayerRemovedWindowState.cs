@@ -1,7 +1,5 @@
 using Assets.Code.Model.Content;
 using Assets.Code.View.Windows;
-using Assets.Code.View.Windows.CreateClan;
-using Assets.Code.View.Windows.SearchClan;
 
 namespace Assets.Code.StateMachines.GameStateMachine
 {

@@ -1,6 +1,5 @@
 using Assets.Code.Model.Content;
 using Assets.Code.View.Windows;
-using Assets.Code.View.Windows.CreateClan;
 
 namespace Assets.Code.StateMachines.GameStateMachine
 {

@@ -8,15 +8,10 @@ using Assets.Code.Model.ClaimableRewards;
 using Assets.Code.Model.Content;
 using Assets.Code.Model.Content.Fish;
 using Assets.Code.Model.Events.ClanEvents;
-using Assets.Code.Model.PopoverModels;
-using Assets.Code.Model.Utils;
 using Assets.Code.StateMachines.CoreStateMachine;
-using Assets.Code.StateMachines.PopupState;
 using Assets.Code.StateMachines.WindowState;
 using Assets.Code.Utils;
-using Assets.Code.View.Views.Clans;
 using Assets.Code.View.Windows;
-using Assets.Code.View.Windows.ClanWindowParts;
 using UnityEngine;
 using Object = System.Object;
 

@@ -1,6 +1,4 @@
-using Assets.Code.Model.Licensing;
 using Assets.Code.StateMachines.CoreStateMachine;
-using Assets.Code.StateMachines.PopupState;
 using Assets.Code.View.Windows;
 
 namespace Assets.Code.StateMachines.GameStateMachine

@@ -1,10 +1,8 @@
 using System.Linq;
 using Assets.Code.Enums;
-using Assets.Code.Events.Api;
 using Assets.Code.Managers;
 using Assets.Code.Model.Content.Fish;
 using Assets.Code.Model.Duels;
-using Assets.Code.StateMachines.PopupState;
 using Assets.Code.StateMachines.WindowState;
 using Assets.Code.Utils;
 using Assets.Code.View.Windows;

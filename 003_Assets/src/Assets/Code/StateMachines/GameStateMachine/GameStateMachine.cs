@@ -2,7 +2,6 @@ using System;
 using Assets.Code.Managers;
 using Assets.Code.StateMachines.CoreStateMachine;
 using Assets.Code.Enums;
-using Assets.Code.Toast;
 using Assets.Code.Utils;
 
 namespace Assets.Code.StateMachines.GameStateMachine
@@ -87,12 +86,13 @@ namespace Assets.Code.StateMachines.GameStateMachine
 				CurrentGameState.OnNativeBackButtonClicked();
 		}
 
-		public void BackToMainscreen(bool allowContestMainscreen = true)
+		public GameStateMachine BackToMainscreen(bool allowContestMainscreen = true)
 		{
 			// Pops states until one of the main screen kinds is on top; a duel main screen only
 			// counts when allowContestMainscreen is true.
 			Game.GameStateMachine.PopManyStates(state => state is OldMainscreenWindowState ||	state is NewMainscreenWindowState ||
 				state is DemoMainscreenWindowState || allowContestMainscreen && (state is DuelMainscreenState));
+			return this;
 		}
 
 		public void OpenMainscreen()

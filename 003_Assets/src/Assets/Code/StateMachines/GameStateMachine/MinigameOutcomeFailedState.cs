@@ -1,4 +1,3 @@
-using Assets.Code.Managers.PlayerManager;
 using Assets.Code.View.Windows;
 
 namespace Assets.Code.StateMachines.GameStateMachine

@@ -2,7 +2,6 @@ using Assets.Code.Model.Content;
 using Assets.Code.Model.Player;
 using Assets.Code.Views.Parts;
 using Assets.Code.Enums;
-using Assets.Code.Model.Achievements;
 using Assets.Code.Model.ClaimableRewards;
 
 namespace Assets.Code.StateMachines.GameStateMachine

@@ -3,20 +3,12 @@ using Assets.Code.Controllers;
 using Assets.Code.Model.Events;
 using Assets.Code.Model.Events.ClanEvents;
 using Assets.Code.Model.Events.ShortEvents;
-using Assets.Code.Model.Popups;
-using Assets.Code.Modules;
-using Assets.Code.State;
-using Assets.Code.State.Changes.Social;
-using Assets.Code.Tools;
-using Assets.Code.Tools.Api;
-using Assets.Code.Tutorial.Hints.Common;
 using Assets.Code.Utils;
 using Assets.Code.View.Elements.Mainscreen.Events;
 using Assets.Code.View.Elements.Mainscreen.Events.ClanEvents;
 using Assets.Code.View.Elements.Mainscreen.Events.ShortEvents;
 using Dallato;
 using UnityEngine;
-using UnityEngine.EventSystems;
 using UnityEngine.Purchasing;
 
 namespace Assets.Code.View.Windows

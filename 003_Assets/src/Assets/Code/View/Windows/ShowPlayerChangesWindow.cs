@@ -2,7 +2,6 @@ using Assets.Code.Controllers.Animators;
 using Assets.Code.Gui;
 using Assets.Code.Gui.TemplatedInjectors;
 using Assets.Code.Model.Player;
-using Assets.Code.Tutorial.Hints.Common;
 using Dallato;
 using UnityEngine;
 

@@ -11,20 +11,26 @@ namespace Assets.Code.View.Windows
 		[SerializeField] private Button tapArea;
 		[SerializeField] private GameObject progress;
 		[SerializeField] private LockitTextContent hint;
+		[SerializeField] private Dallato.TextContent progressText;
 
-		public event Action click;
+		public event Action<Button> click;
 
 		public override WindowLayer Layer => WindowLayer.SPLASH;
 
 		protected override void Awake()
 		{
 			base.Awake();
-			tapArea.clicked += button => click?.Invoke();
+			tapArea.clicked += button => click?.Invoke(button);
 		}
 
 		public void SetActiveProgress(bool active)
 		{
 			progress.SetActive(active);
+		}
+
+		public void SetProgress(float value)
+		{
+			progressText.Text = (int)(value * 100) + "%";
 		}
 
 		public void SetActiveHint(bool active)

@@ -1,8 +1,6 @@
 using Assets.Code.Model.ClaimableRewards;
-using Assets.Code.Utils.Lockit;
 using Dallato;
 using UnityEngine;
-using UnityEngine.UI;
 using Window = Assets.Code.Gui.Window;
 
 namespace Assets.Code.View.Windows

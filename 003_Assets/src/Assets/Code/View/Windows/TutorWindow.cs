@@ -1,12 +1,9 @@
 using System.Collections.Generic;
 using Assets.Code.Controllers.Animators;
 using Assets.Code.Gui;
-using Assets.Code.Gui.AssetBundleObjects;
 using Assets.Code.Gui.StateSwitches;
 using Assets.Code.Model;
-using Assets.Code.Tutorial.Hints.Common;
 using Dallato;
-using Dallato.IconSystem.Thumbnail;
 using UnityEngine;
 
 namespace Assets.Code.View.Windows

@@ -1,7 +1,5 @@
-using Assets.Code.Content.Helpers;
 using Assets.Code.Enums;
 using Assets.Code.Model.Content;
-using Assets.Code.Model.Notification;
 using Assets.Code.Model.Player;
 using Assets.Code.StateMachines.CoreStateMachine;
 using Assets.Code.StateMachines.GameStateMachine.Gear.NewGear;

@@ -1,5 +1,4 @@
 using Assets.Code.Model.Player;
-using Assets.Code.StateMachines.GameStateMachine.Extended_gear;
 using Assets.Code.View.Elements.Mainscreen;
 using Assets.Code.View.Elements.Mainscreen.Gear;
 

@@ -6,7 +6,6 @@ using Assets.Code.View.Elements.Gear;
 using Assets.Code.View.Elements.Gear.NewGear;
 using Assets.Code.View.Elements.Mainscreen;
 using Dallato;
-using Assets.Code.Gui.PopupInjectors;
 using Assets.Code.Gui.StateSwitches;
 using Assets.Code.Utils;
 using UnityEngine;

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Assets.Code.Gui;
-using Assets.Code.Gui.PopupInjectors;
 using Assets.Code.Model.Player;
-using Assets.Code.State;
-using Assets.Code.State.Changes.Gear;
 using Assets.Code.Utils;
 using Assets.Code.View.Elements.Gear;
 using Assets.Code.View.Elements.Gear.NewGear;

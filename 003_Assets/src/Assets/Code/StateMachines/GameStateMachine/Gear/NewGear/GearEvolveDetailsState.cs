@@ -1,4 +1,3 @@
-using Assets.Code.StateMachines.GameStateMachine.Purchase;
 using Assets.Code.View.Elements.Gear.NewGear;
 
 namespace Assets.Code.StateMachines.GameStateMachine.Gear.NewGear

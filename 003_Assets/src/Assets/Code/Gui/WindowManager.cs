@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Assets.Code.Gui;
+using Assets.Code.Managers;
 using Assets.Code.StateMachines.CoreStateMachine;
 using UnityEngine;
 
-namespace Assets.Code.Managers
+namespace Assets.Code.Gui
 {
 	/// <summary>
 	/// Opens and closes the windows of the states, keeps them in order (by layer, then in the order

@@ -1,0 +1,4 @@
+namespace Assets
+{
+	public enum AssetBundleEntrySource { None, AssetBundle, Resource }
+}

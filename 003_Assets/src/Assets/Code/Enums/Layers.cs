@@ -1,0 +1,7 @@
+namespace Assets.Code.Enums
+{
+	public static partial class Layers
+	{
+		public const int UI = 5;
+	}
+}

@@ -1,0 +1,4 @@
+namespace Assets.Code.Enums
+{
+	public enum MinigameType { DEFAULT, NORMAL, RESTART }
+}

@@ -1,0 +1,4 @@
+namespace Assets.Code.Enums
+{
+	public enum QualityLevel { FASTEST, FAST, SIMPLE, GOOD, BEAUTIFUL, FANTASTIC }
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+namespace Assets.Code.Gui
+{
+	/// <summary>A quad showing a material.</summary>
+	public partial class QuadContent : MonoBehaviour
+	{
+		public Material Material { get; set; }
+	}
+}

@@ -1,0 +1,9 @@
+using Assets.Code.View.Elements.Mainscreen.Events.ShortEvents;
+using Assets.Code.View.Injectors;
+
+namespace Assets.Code.Gui.TemplatedInjectors
+{
+	public class ShortEventClaimRewardElementInjector : TemplatedInjector<ShortEventClaimRewardElement>
+	{
+	}
+}

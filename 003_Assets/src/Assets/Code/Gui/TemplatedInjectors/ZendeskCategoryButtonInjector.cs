@@ -1,0 +1,8 @@
+using Assets.Code.View.Injectors;
+
+namespace Assets.Code.Gui.TemplatedInjectors
+{
+	public class ZendeskCategoryButtonInjector : TemplatedInjector<ZendeskCategoryButton>
+	{
+	}
+}

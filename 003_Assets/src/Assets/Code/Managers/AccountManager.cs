@@ -1,0 +1,28 @@
+using Dallato;
+
+namespace Assets.Code.Managers
+{
+	/// <summary>The player's account: the auth id the game logs in with and its link to a social account.</summary>
+	public partial class AccountManager : AbstractGameManager
+	{
+		public OrderedDelegate<bool> accountLinkedChanged = new OrderedDelegate<bool>();
+
+		public OrderedDelegate<bool> socialLoginChanged = new OrderedDelegate<bool>();
+
+		/// <summary>The auth id forced in the config picker, or else the device's own.</summary>
+		public string GetAuthId()
+		{
+			return Game.ConfigManager.ForcedAuth ?? Game.NativeManager.GetAuthId();
+		}
+
+		public void ForceLinkAccount(bool linked)
+		{
+			accountLinkedChanged.Invoke(linked);
+		}
+
+		public void OnLogoutSuccess()
+		{
+			socialLoginChanged.Invoke(false);
+		}
+	}
+}

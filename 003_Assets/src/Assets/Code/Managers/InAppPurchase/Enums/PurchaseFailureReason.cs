@@ -1,0 +1,7 @@
+namespace Assets.Code.Managers.InAppPurchase.Enums
+{
+	public enum PurchaseFailureReason
+	{
+		EXISTING_PURCHASE_PENDING, PAYMENT_DECLINED, PRODUCT_UNAVAILABLE, PURCHASING_UNAVAILABLE, SIGNATURE_INVALID, UNKNOWN, USER_CANCELLED
+	}
+}

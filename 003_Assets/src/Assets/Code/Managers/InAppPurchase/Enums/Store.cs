@@ -1,0 +1,4 @@
+namespace Assets.Code.Managers.InAppPurchase.Enums
+{
+	public enum Store { EDITOR, FACEBOOK, NPSDK, NUSDK }
+}

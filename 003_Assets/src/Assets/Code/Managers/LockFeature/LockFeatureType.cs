@@ -1,0 +1,4 @@
+namespace Assets.Code.Managers.LockFeature
+{
+	public enum LockFeatureType { CHAMPIONSHIP }
+}

@@ -1,0 +1,4 @@
+namespace Assets.Code.Managers
+{
+	public enum ZenvalorLoginResultState { LOGIN, LOGOUT, FAILED }
+}

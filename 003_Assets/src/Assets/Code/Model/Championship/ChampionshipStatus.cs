@@ -1,0 +1,4 @@
+namespace Assets.Code.Model.Championship
+{
+	public enum ChampionshipStatus { ACTIVE, FINISHED }
+}

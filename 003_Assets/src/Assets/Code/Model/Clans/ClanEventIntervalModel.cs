@@ -1,0 +1,4 @@
+namespace Assets.Code.Model.Clans
+{
+	public partial class ClanEventIntervalModel {}
+}

@@ -1,0 +1,4 @@
+namespace Assets.Code.Model.Content.Fish
+{
+	public enum ExtendedGearPerkType { FISH }
+}

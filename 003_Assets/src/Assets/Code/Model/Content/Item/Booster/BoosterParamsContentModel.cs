@@ -1,0 +1,6 @@
+namespace Assets.Code.Model.Content.Item.Booster
+{
+	public class BoosterParamsContentModel
+	{
+	}
+}

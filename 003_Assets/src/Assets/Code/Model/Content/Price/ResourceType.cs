@@ -1,0 +1,4 @@
+namespace Assets.Code.Model.Content.Price
+{
+	public enum ResourceType { HARD_CURRENCY }
+}

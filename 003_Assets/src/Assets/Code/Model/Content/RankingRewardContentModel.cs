@@ -1,0 +1,20 @@
+using Assets.Code.Model.Content.Reward;
+using Assets.Code.Model.Proto.Content;
+
+namespace Assets.Code.Model.Content
+{
+	/// <summary>The reward for the places MinPlace to MaxPlace (both included) of a challenge.</summary>
+	public class RankingRewardContentModel
+	{
+		public RankingRewardContentModel(ChallengeRewardProto proto)
+		{
+			MinPlace = proto.minPlace;
+			MaxPlace = proto.maxPlace;
+			Reward = new RewardContentModel(proto.reward);
+		}
+
+		public int MinPlace { get; }
+		public int MaxPlace { get; }
+		public RewardContentModel Reward { get; }
+	}
+}

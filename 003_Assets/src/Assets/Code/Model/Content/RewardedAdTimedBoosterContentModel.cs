@@ -1,0 +1,6 @@
+namespace Assets.Code.Model.Content
+{
+	public class RewardedAdTimedBoosterContentModel : RewardedAdContentModel
+	{
+	}
+}

@@ -1,0 +1,4 @@
+namespace Assets.Code.Model.Events.ClanEvents
+{
+	public partial class ClanEventModel {}
+}

@@ -1,0 +1,17 @@
+using Assets.Code.Enums;
+using Assets.Code.Model.Proto;
+
+namespace Assets.Code.Model.Messages
+{
+	public partial class FisheryUnlockedMessage : AsynchronousMessage
+	{
+		public FisheryUnlockedMessage(UnlockedFisheryMessage proto)
+		{
+			FisheryId = proto.fisheryId;
+		}
+
+		public AsynchronousMessageType Type => AsynchronousMessageType.UNLOCK_FISHERY;
+
+		public string FisheryId { get; private set; }
+	}
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+namespace Assets.Code.Model
+{
+	public partial class MinigameOutcomeShareModel
+	{
+		public MinigameOutcomeShareModel(Texture2D screenshot)
+		{
+			Screenshot = screenshot;
+		}
+
+		public Texture2D Screenshot { get; private set; }
+	}
+}

@@ -1,0 +1,13 @@
+using Assets.Code.Model.ClaimableRewards;
+using Assets.Code.Model.Proto.Content;
+using Assets.Code.View.Windows.HC.ShopWindowComponents;
+
+namespace Assets.Code.Model
+{
+	public class OfferPackModel : BaseOfferShopItem
+	{
+		public OfferPackModel(OfferPackProto proto) : base(proto.id, proto.price, proto.inAppPurchaseId, ShopItemType.OFFER_PACK)
+		{
+		}
+	}
+}

@@ -1,0 +1,14 @@
+using System;
+using Assets.Code.Model.Quest;
+
+namespace Assets.Code.Model.Proto
+{
+	/// <summary>Turns the server's enums into the game's, member for member by name.</summary>
+	public static partial class ProtoEnumUtils
+	{
+		public static QuestType ToContentModel(Proto.Quest.Type type)
+		{
+			return (QuestType)Enum.Parse(typeof(QuestType), type.ToString());
+		}
+	}
+}

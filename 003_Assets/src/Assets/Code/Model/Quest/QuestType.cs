@@ -1,0 +1,4 @@
+namespace Assets.Code.Model.Quest
+{
+	public enum QuestType { STORY, ACHIEVEMENT }
+}

@@ -1,0 +1,4 @@
+namespace Assets.Code.StateMachines.GameStateMachine.Gear
+{
+	public enum GearRodsFilterType { ALL, NEW }
+}

@@ -1,0 +1,4 @@
+namespace Assets.Code.StateMachines.GameStateMachine.Gear
+{
+	public enum ReconnectState { WaitingForOpponentChooseFish, ChoosingFish, InDuel, AfterDuel }
+}

@@ -1,0 +1,9 @@
+using Assets.Code.View.Windows;
+
+namespace Assets.Code.StateMachines.GameStateMachine
+{
+	/// <summary>The main screen as it was before the new layout (LiveContent.Settings.UseNewMainscreen off).</summary>
+	public partial class OldMainscreenWindowState : BaseMainscreenWindowState<OldMainscreenWindowState, OldMainscreenWindow>
+	{
+	}
+}

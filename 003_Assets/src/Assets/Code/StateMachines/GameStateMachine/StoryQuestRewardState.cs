@@ -1,0 +1,6 @@
+namespace Assets.Code.StateMachines.GameStateMachine
+{
+	public class StoryQuestRewardState : ClaimRewardState
+	{
+	}
+}

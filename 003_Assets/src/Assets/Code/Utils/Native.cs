@@ -1,0 +1,8 @@
+namespace Assets.Code.Utils
+{
+	/// <summary>What the device says about the installed application.</summary>
+	public static partial class Native
+	{
+		public static int VersionCode => Game.Instance.NativeManager.VersionCode;
+	}
+}

@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+using Assets.Code.Model.Player;
+using Dallato;
+using UnityEngine;
+
+namespace Assets.Code.View.Elements.Gear
+{
+	/// <summary>The lures assigned to a rod, a row each.</summary>
+	public class AssignedLuresElement : MonoBehaviour
+	{
+		[SerializeField] private GameObject lures;
+
+		public void Setup(IEnumerable<RodModel.AssignedLure> assignedLures)
+		{
+			GearRows.Clear(lures);
+			foreach (var assigned in assignedLures)
+				GearRows.Add(lures, assigned.Lure.Id, assigned.Lure.Content.TranslationId.GetLockit());
+		}
+	}
+}

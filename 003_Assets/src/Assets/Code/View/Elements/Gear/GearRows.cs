@@ -1,0 +1,33 @@
+using System;
+using System.Linq;
+using Assets.Code.Gui;
+using Dallato;
+using UnityEngine;
+
+namespace Assets.Code.View.Elements.Gear
+{
+	/// <summary>Rows that gear views build at run time under a container: a child per item, showing a text, tappable when given a click.</summary>
+	public static class GearRows
+	{
+		public static void Clear(GameObject container)
+		{
+			foreach (var row in container.transform.Cast<Transform>().ToList())
+			{
+				row.SetParent(null);
+				UnityEngine.Object.Destroy(row.gameObject);
+			}
+		}
+
+		public static Button Add(GameObject container, string name, string text, Action click = null)
+		{
+			var row = new GameObject(name);
+			row.transform.SetParent(container.transform);
+			row.AddComponent<TextContent>().Text = text;
+			if (click == null)
+				return null;
+			var button = row.AddComponent<Button>();
+			button.clicked += b => click();
+			return button;
+		}
+	}
+}

@@ -1,0 +1,4 @@
+namespace Assets.Code.View.Elements.Mainscreen.Events.ClanEvents
+{
+	public partial class ClanEventWindow {}
+}

@@ -1,0 +1,4 @@
+namespace Assets.Code.View.Elements.Mainscreen.Gear
+{
+	public enum GearPanelType { RODS, PERKS }
+}

@@ -1,0 +1,4 @@
+namespace Assets.Code.View.Windows
+{
+	public partial class ClanEventRewardsWindow {}
+}

@@ -1,0 +1,4 @@
+namespace Assets.Code.View.Windows
+{
+	public enum EventWindowTabType { Info, Ranks }
+}

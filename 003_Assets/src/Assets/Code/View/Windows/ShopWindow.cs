@@ -1,0 +1,98 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Assets.Code.Gui;
+using Assets.Code.Model;
+using Assets.Code.Model.ClaimableRewards;
+using Assets.Code.Utils;
+using Dallato;
+using UnityEngine;
+
+namespace Assets.Code.View.Windows
+{
+	/// <summary>The shop: a tab per category and a row per item of the shown one, each with its price and a buy button.</summary>
+	public class ShopWindow : Window, ISetupable<IEnumerable<ShopCategoryModel>>
+	{
+		private const float BUY_ANIMATION_TIME = 1f;
+
+		[SerializeField] private Button closeButton;
+		[SerializeField] private GameObject tabs;
+		[SerializeField] private GameObject items;
+		private List<ShopCategoryModel> categories = new List<ShopCategoryModel>();
+		private ShopItemType currentCategory;
+
+		public OrderedDelegate<IShopItem> buyItem = new OrderedDelegate<IShopItem>();
+
+		protected override void Awake()
+		{
+			base.Awake();
+			closeButton.clicked += button => OnCloseButtonClicked();
+		}
+
+		public void Setup(IEnumerable<ShopCategoryModel> model)
+		{
+			categories = model.ToList();
+			Clear(tabs);
+			foreach (var category in categories)
+				AddButton(tabs, category.Type.ToString()).clicked += button => ShowCategory(category.Type, true);
+			ShowCategory(currentCategory, false);
+		}
+
+		public void ShowCategory(ShopItemType type, bool animated)
+		{
+			currentCategory = type;
+			Clear(items);
+			var category = categories.Find(c => c.Type == type);
+			if (category == null)
+				return;
+			foreach (var item in category.Items)
+			{
+				var row = new GameObject(item.Id);
+				row.transform.SetParent(items.transform);
+				var price = item.Price == null ? "" : " " + item.Price.DefaultPrice.Amount + " " + Lockit.GetLockit(item.Price.DefaultPrice.ResourceType.ToString());
+				row.AddComponent<TextContent>().Text = Lockit.GetLockit(item.Id) + price;
+				AddButton(row, "buy").clicked += button => buyItem.Invoke(item);
+			}
+		}
+
+		/// <summary>Shows the category of the first item that matches.</summary>
+		public void ShowItem(Predicate<IShopItem> predicate, bool animated)
+		{
+			var category = categories.Find(c => c.Items.Exists(predicate));
+			if (category != null)
+				ShowCategory(category.Type, animated);
+		}
+
+		public void ShowItem(string id)
+		{
+			ShowItem(item => item.Id == id, true);
+		}
+
+		public void AnimateItemAfterBuy(IShopItem item, Action onFinished)
+		{
+			Timer.AddTask(onFinished, BUY_ANIMATION_TIME);
+		}
+
+		/// <summary>The shop stays shown under what opens next, so there is nothing to wait for.</summary>
+		public void OnHidden(Action onHidden)
+		{
+			onHidden();
+		}
+
+		private static void Clear(GameObject parent)
+		{
+			foreach (var child in parent.transform.Cast<Transform>().ToList())
+			{
+				child.SetParent(null);
+				Destroy(child.gameObject);
+			}
+		}
+
+		private static Button AddButton(GameObject parent, string name)
+		{
+			var button = new GameObject(name);
+			button.transform.SetParent(parent.transform);
+			return button.AddComponent<Button>();
+		}
+	}
+}

@@ -1,0 +1,35 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace Dallato
+{
+	public static partial class Extensions
+	{
+		public static void ForEach<T>(this IEnumerable<T> items, Action<T> action)
+		{
+			foreach (var item in items)
+				action(item);
+		}
+
+		/// <summary>A sorted copy of the list.</summary>
+		public static List<T> Sorted<T>(this List<T> list, Comparison<T> comparison)
+		{
+			var sorted = new List<T>(list);
+			sorted.Sort(comparison);
+			return sorted;
+		}
+
+		public static string GetLockit(this string id)
+		{
+			return Assets.Code.Utils.Lockit.GetLockit(id);
+		}
+
+		public static void SetLayerRecursively(this GameObject gameObject, int layer)
+		{
+			gameObject.layer = layer;
+			foreach (Transform child in gameObject.transform)
+				child.gameObject.SetLayerRecursively(layer);
+		}
+	}
+}

@@ -1,0 +1,11 @@
+namespace Dallato
+{
+	/// <summary>Texts of values as the game shows them.</summary>
+	public static partial class Values
+	{
+		public static string GetMultiplyText(int amount)
+		{
+			return "x" + amount;
+		}
+	}
+}

@@ -1,0 +1,1 @@
+public enum ZenvalorUserState { INITIALIZED, LOGGED, VERIFIED }
