@@ -19,6 +19,9 @@ namespace Player
 
 		public static int Main(string[] args)
 		{
+			int prefs = Array.IndexOf(args, "--prefs");
+			if (prefs >= 0)
+				PlayerPrefs.FilePath = args[prefs + 1];
 			int index = Array.IndexOf(args, "--port");
 			int port = index >= 0 ? int.Parse(args[index + 1]) : DefaultPort;
 			GameServer server = null;
@@ -54,7 +57,7 @@ namespace Player
 		public void Boot()
 		{
 			new GameObject("Game").AddComponent<Game>();
-			if (port != Program.DefaultPort)
+			if (port != Program.DefaultPort && !Game.Instance.ConfigManager.SavedConfigs.Any(c => c.port == port))
 				Game.Instance.ConfigManager.SaveConfig(new ConfigModel { name = "local", host = "127.0.0.1", port = port });
 			Engine.Run(0.5f);
 		}

@@ -1,0 +1,79 @@
+// Stand-in for the game server's content model and texts: the GameModelProto and the lockit it serves, built in code.
+// Each area adds its part in Content.<Area>.cs.
+using System.Collections.Generic;
+using System.IO;
+using System.Security.Cryptography;
+using Assets.Code.Model.Proto;
+using Assets.Code.Model.Proto.Content;
+
+namespace Server
+{
+	public static partial class Content
+	{
+		private static byte[] bytes;
+
+		/// <summary>The content model's encoded bytes, as LoginReply carries them.</summary>
+		public static byte[] Bytes => bytes ?? (bytes = ProtoUtils.EncodeMessage(Build()));
+
+		/// <summary>The lowercase hex MD5 of the bytes, which the game sends back as the hash of its cached copy.</summary>
+		public static string Hash
+		{
+			get
+			{
+				using (var md5 = MD5.Create())
+					return HexUtils.EncodeHex(md5.ComputeHash(Bytes));
+			}
+		}
+
+		public static GameModelProto Build()
+		{
+			var model = new GameModelProto();
+			AddCore(model);
+			AddPlayerContent(model);
+			AddFishing(model);
+			AddGear(model);
+			AddClans(model);
+			AddEvents(model);
+			AddDuels(model);
+			AddShop(model);
+			AddMisc(model);
+			return model;
+		}
+
+		/// <summary>The English texts of the lockit ids the game shows.</summary>
+		public static Dictionary<string, string> Texts()
+		{
+			var texts = new Dictionary<string, string>();
+			TextsCore(texts);
+			TextsPlayerContent(texts);
+			TextsFishing(texts);
+			TextsGear(texts);
+			TextsClans(texts);
+			TextsEvents(texts);
+			TextsDuels(texts);
+			TextsShop(texts);
+			TextsMisc(texts);
+			return texts;
+		}
+
+		static partial void AddCore(GameModelProto model);
+		static partial void AddPlayerContent(GameModelProto model);
+		static partial void AddFishing(GameModelProto model);
+		static partial void AddGear(GameModelProto model);
+		static partial void AddClans(GameModelProto model);
+		static partial void AddEvents(GameModelProto model);
+		static partial void AddDuels(GameModelProto model);
+		static partial void AddShop(GameModelProto model);
+		static partial void AddMisc(GameModelProto model);
+
+		static partial void TextsCore(Dictionary<string, string> texts);
+		static partial void TextsPlayerContent(Dictionary<string, string> texts);
+		static partial void TextsFishing(Dictionary<string, string> texts);
+		static partial void TextsGear(Dictionary<string, string> texts);
+		static partial void TextsClans(Dictionary<string, string> texts);
+		static partial void TextsEvents(Dictionary<string, string> texts);
+		static partial void TextsDuels(Dictionary<string, string> texts);
+		static partial void TextsShop(Dictionary<string, string> texts);
+		static partial void TextsMisc(Dictionary<string, string> texts);
+	}
+}

@@ -1,0 +1,69 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using Player;
+using Server;
+using UnityEngine;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Game.Tests
+{
+	/// <summary>Runs the game as the Player does, against a server stand-in of its own on a free port.</summary>
+	public sealed class GameRun : IDisposable
+	{
+		private readonly StringWriter output = new StringWriter();
+		private readonly Shell shell;
+		private readonly string prefs = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid() + ".json");
+
+		public GameServer Server { get; }
+
+		/// <param name="serverAnswers">False: the config points at a port where nothing listens.</param>
+		public GameRun(bool serverAnswers = true)
+		{
+			Engine.Reset();
+			Debug.Enabled = false;
+			PlayerPrefs.FilePath = prefs;
+			Server = new GameServer(serverAnswers ? 0 : FreePort());
+			if (serverAnswers)
+				Server.Start();
+			shell = new Shell(output, Server.Port);
+			shell.Boot();
+		}
+
+		/// <summary>Carries out a Player command and returns what it printed.</summary>
+		public string Do(string command)
+		{
+			output.GetStringBuilder().Clear();
+			shell.Execute(command);
+			return output.ToString();
+		}
+
+		public string Screen() => Do("screen");
+
+		/// <summary>Chooses the config of this run's server (saved as "local") and waits for the game to move on.</summary>
+		public string Connect(float seconds = 2)
+		{
+			Do("tap saved/0/choose");
+			Do("wait " + seconds.ToString(System.Globalization.CultureInfo.InvariantCulture));
+			return Screen();
+		}
+
+		private static int FreePort()
+		{
+			var listener = new TcpListener(IPAddress.Loopback, 0);
+			listener.Start();
+			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+			listener.Stop();
+			return port;
+		}
+
+		public void Dispose()
+		{
+			Server.Dispose();
+			Engine.Reset();
+			File.Delete(prefs);
+		}
+	}
+}

@@ -1,0 +1,57 @@
+using Xunit;
+
+namespace Game.Tests
+{
+	public class StartTests
+	{
+		[Fact]
+		public void TheStartShowsTheConfigPickerWithEveryConfig()
+		{
+			using (var run = new GameRun())
+			{
+				var screen = run.Screen();
+				Assert.StartsWith("states: ChooseConfigState", screen);
+				Assert.Contains("production (127.0.0.1:7150)", screen);
+				Assert.Contains("development (127.0.0.1:7150)", screen);
+				Assert.Contains("local (127.0.0.1:" + run.Server.Port + ")", screen);
+			}
+		}
+
+		[Fact]
+		public void SavingAConfigAddsItToTheSavedListAndTheBackKeyKeepsThePicker()
+		{
+			using (var run = new GameRun())
+			{
+				run.Do("tap custom/0/save");
+				run.Do("back");
+				var screen = run.Screen();
+				Assert.StartsWith("states: ChooseConfigState", screen);
+				Assert.Contains("  saved\n    0 \"local", screen);
+				Assert.Contains("    1 \"development (127.0.0.1:7150)\"", screen);
+			}
+		}
+
+		[Fact]
+		public void ChoosingAConfigConnectsToItsServerAndMovesOn()
+		{
+			using (var run = new GameRun())
+			{
+				var screen = run.Connect(1);
+				Assert.DoesNotContain("ChooseConfigState", screen);
+				Assert.Contains("SplashScreenController", screen);
+				Assert.IsType<Assets.Code.Model.Proto.Hello>(run.Server.Received[0]);
+			}
+		}
+
+		[Fact]
+		public void AServerThatDoesNotAnswerEndsInTheConnectionErrorPopup()
+		{
+			using (var run = new GameRun(serverAnswers: false))
+			{
+				var screen = run.Connect(1);
+				Assert.StartsWith("states: StartGameConnectToServerState > OkPopupState", screen);
+				Assert.Contains("connection_failed_title", screen);
+			}
+		}
+	}
+}
