@@ -37,6 +37,7 @@ namespace Server
 			AddDuels(model);
 			AddShop(model);
 			AddMisc(model);
+			AddPlatform(model);
 			return model;
 		}
 
@@ -53,6 +54,7 @@ namespace Server
 			TextsDuels(texts);
 			TextsShop(texts);
 			TextsMisc(texts);
+			TextsPlatform(texts);
 			return texts;
 		}
 
@@ -65,6 +67,7 @@ namespace Server
 		static partial void AddDuels(GameModelProto model);
 		static partial void AddShop(GameModelProto model);
 		static partial void AddMisc(GameModelProto model);
+		static partial void AddPlatform(GameModelProto model);
 
 		static partial void TextsCore(Dictionary<string, string> texts);
 		static partial void TextsPlayerContent(Dictionary<string, string> texts);
@@ -75,5 +78,6 @@ namespace Server
 		static partial void TextsDuels(Dictionary<string, string> texts);
 		static partial void TextsShop(Dictionary<string, string> texts);
 		static partial void TextsMisc(Dictionary<string, string> texts);
+		static partial void TextsPlatform(Dictionary<string, string> texts);
 	}
 }

@@ -15,6 +15,7 @@ namespace Server
 			RegisterDuels(server);
 			RegisterShop(server);
 			RegisterMisc(server);
+			RegisterPlatform(server);
 		}
 
 		static partial void RegisterCore(GameServer server);
@@ -26,5 +27,6 @@ namespace Server
 		static partial void RegisterDuels(GameServer server);
 		static partial void RegisterShop(GameServer server);
 		static partial void RegisterMisc(GameServer server);
+		static partial void RegisterPlatform(GameServer server);
 	}
 }

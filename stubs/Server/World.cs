@@ -29,6 +29,7 @@ namespace Server
 				FillDuels(info);
 				FillShop(info);
 				FillMisc(info);
+				FillPlatform(info);
 				return info;
 			}
 
@@ -41,6 +42,7 @@ namespace Server
 			partial void FillDuels(PlayerInfo info);
 			partial void FillShop(PlayerInfo info);
 			partial void FillMisc(PlayerInfo info);
+			partial void FillPlatform(PlayerInfo info);
 		}
 	}
 }
