@@ -297,6 +297,7 @@ namespace Assets.Code.Model.Proto.Content
 		[global::ProtoBuf.ProtoMember(29, Name=@"qualityAdapt")] public QualityAdaptProto qualityAdapt { get; set; }
 		[global::ProtoBuf.ProtoMember(30, Name=@"languages")] public List<LanguageProto> languages { get; } = new List<LanguageProto>();
 		[global::ProtoBuf.ProtoMember(31, Name=@"shopCategories")] public List<ShopCategoryProto> shopCategories { get; } = new List<ShopCategoryProto>();
+		[global::ProtoBuf.ProtoMember(32, Name=@"inAppPurchasePacks")] public List<InAppPurchasePackProto> inAppPurchasePacks { get; } = new List<InAppPurchasePackProto>();
 	}
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GearPerkConditionTemplateProto")] public partial class GearPerkConditionTemplateProto : global::ProtoBuf.Extensible {}
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GearPerkGeneratorProto")] public partial class GearPerkGeneratorProto : global::ProtoBuf.Extensible {}
@@ -308,7 +309,12 @@ namespace Assets.Code.Model.Proto.Content
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GuaranteedRankProto")] public partial class GuaranteedRankProto : global::ProtoBuf.Extensible {}
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GuaranteedRodProto")] public partial class GuaranteedRodProto : global::ProtoBuf.Extensible {}
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"InAppPurchasePackPriceProto")] public partial class InAppPurchasePackPriceProto : global::ProtoBuf.Extensible {}
-	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"InAppPurchasePackProto")] public partial class InAppPurchasePackProto : global::ProtoBuf.Extensible {}
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"InAppPurchasePackProto")] public partial class InAppPurchasePackProto : global::ProtoBuf.Extensible
+	{
+		[global::ProtoBuf.ProtoMember(1, Name=@"id")] public string id { get; set; }
+		[global::ProtoBuf.ProtoMember(2, Name=@"price")] public int price { get; set; }
+		[global::ProtoBuf.ProtoMember(3, Name=@"currencyCode")] public string currencyCode { get; set; }
+	}
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"InAppPurchasePriceProto")] public partial class InAppPurchasePriceProto : global::ProtoBuf.Extensible {}
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"InboxMessageProto")] public partial class InboxMessageProto : global::ProtoBuf.Extensible
 	{

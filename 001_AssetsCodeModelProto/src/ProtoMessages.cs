@@ -808,8 +808,15 @@ namespace Assets.Code.Model.Proto
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GetMyClanInfoRequest")] public partial class GetMyClanInfoRequest : global::ProtoBuf.Extensible {}
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GetOptimalRodsOrderReply")] public partial class GetOptimalRodsOrderReply : global::ProtoBuf.Extensible {}
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GetOptimalRodsOrderRequest")] public partial class GetOptimalRodsOrderRequest : global::ProtoBuf.Extensible {}
-	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GiftCodeClaimReply")] public partial class GiftCodeClaimReply : global::ProtoBuf.Extensible {}
-	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GiftCodeClaimRequest")] public partial class GiftCodeClaimRequest : global::ProtoBuf.Extensible {}
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GiftCodeClaimReply")] public partial class GiftCodeClaimReply : global::ProtoBuf.Extensible
+	{
+		[global::ProtoBuf.ProtoMember(1, Name=@"valid")] public bool valid { get; set; }
+		[global::ProtoBuf.ProtoMember(2, Name=@"rewards")] public List<ClaimableReward> rewards { get; } = new List<ClaimableReward>();
+	}
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GiftCodeClaimRequest")] public partial class GiftCodeClaimRequest : global::ProtoBuf.Extensible
+	{
+		[global::ProtoBuf.ProtoMember(1, Name=@"code")] public string code { get; set; }
+	}
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GivenClanEventReward")] public partial class GivenClanEventReward : global::ProtoBuf.Extensible
 	{
 		[global::ProtoBuf.ProtoMember(1, Name=@"eventId")] public string eventId { get; set; }

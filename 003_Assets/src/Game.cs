@@ -17,6 +17,7 @@ public class Game : MonoBehaviour
 {
 	private readonly List<AbstractGameManager> managers = new List<AbstractGameManager>();
 	private float creationTime;
+	private bool restartOnDestroy;
 
 	public static Game Instance { get; private set; }
 
@@ -70,7 +71,6 @@ public class Game : MonoBehaviour
 	public PaymentManager PaymentManager { get; private set; }
 	public LocalShopOffersManager LocalShopOffersManager { get; private set; }
 	public OfferPackManager OfferPackManager { get; private set; }
-	public OfferedBundleManager OfferedBundleManager { get; private set; }
 	public FreeRewardManager FreeRewardManager { get; private set; }
 	public RewardManager RewardManager { get; private set; }
 	public RewardedAdsManager RewardedAdsManager { get; private set; }
@@ -134,7 +134,6 @@ public class Game : MonoBehaviour
 		PaymentManager = AddManager<PaymentManager>();
 		LocalShopOffersManager = AddManager<LocalShopOffersManager>();
 		OfferPackManager = AddManager<OfferPackManager>();
-		OfferedBundleManager = AddManager<OfferedBundleManager>();
 		FreeRewardManager = AddManager<FreeRewardManager>();
 		RewardManager = AddManager<RewardManager>();
 		RewardedAdsManager = AddManager<RewardedAdsManager>();
@@ -181,12 +180,22 @@ public class Game : MonoBehaviour
 			manager.OnGameModelAvailable();
 	}
 
-	/// <summary>Builds the game again from its root.</summary>
+	/// <summary>Builds the game again from its root: the old one is destroyed at the end of the frame, and the new one is built then.</summary>
 	public static void Restart(string reason)
 	{
 		Debug.Log("Game: restart (" + reason + ")");
-		if (Instance != null)
-			Destroy(Instance.gameObject);
-		new GameObject("Game").AddComponent<Game>();
+		if (Instance == null)
+		{
+			new GameObject("Game").AddComponent<Game>();
+			return;
+		}
+		Instance.restartOnDestroy = true;
+		Destroy(Instance.gameObject);
+	}
+
+	private void OnDestroy()
+	{
+		if (restartOnDestroy)
+			new GameObject("Game").AddComponent<Game>();
 	}
 }

@@ -8,6 +8,8 @@ using Assets.Code.Gui;
 using Assets.Code.Managers.Configs;
 using StubEditorMethodAttribute = Assets.Code.Model.Proto.StubEditorMethodAttribute;
 using Dallato;
+using Dallato.Input;
+using Dallato.Input.Events;
 using Server;
 using UnityEngine;
 
@@ -22,6 +24,12 @@ namespace Player
 			int prefs = Array.IndexOf(args, "--prefs");
 			if (prefs >= 0)
 				PlayerPrefs.FilePath = args[prefs + 1];
+			int platform = Array.IndexOf(args, "--platform");
+			if (platform >= 0)
+				Application.platform = Enum.Parse<RuntimePlatform>(args[platform + 1]);
+			int publisher = Array.IndexOf(args, "--publisher");
+			if (publisher >= 0)
+				Assets.Code.PlatformHelper.Publisher = Enum.Parse<Assets.Code.Platform>(args[publisher + 1]);
 			int index = Array.IndexOf(args, "--port");
 			int port = index >= 0 ? int.Parse(args[index + 1]) : DefaultPort;
 			GameServer server = null;
@@ -30,7 +38,8 @@ namespace Player
 				server = new GameServer(port);
 				server.Start();
 			}
-			var player = new Shell(Console.Out, port);
+			int scene = Array.IndexOf(args, "--scene");
+			var player = new Shell(Console.Out, port) { Scene = scene >= 0 ? args[scene + 1] : null };
 			player.Boot();
 			string line;
 			while ((line = Console.In.ReadLine()) != null && player.Execute(line))
@@ -41,11 +50,15 @@ namespace Player
 		}
 	}
 
-	/// <summary>Runs the game and carries out the commands: screen, tap PATH, back, wait SECONDS, stub PROCESSOR.METHOD, quit.</summary>
+	/// <summary>Runs the game and carries out the commands: screen, tap PATH ("name#N": the N-th active child of that name), hold PATH SECONDS, type PATH TEXT, back, wait SECONDS, stub PROCESSOR.METHOD, quit.</summary>
 	public class Shell
 	{
 		private readonly TextWriter output;
 		private readonly int port;
+		private Component sceneRoot;
+
+		/// <summary>The component type (by name) of another scene's root, built from its prefab instead of the game.</summary>
+		public string Scene { get; set; }
 
 		public Shell(TextWriter output, int port = Program.DefaultPort)
 		{
@@ -53,9 +66,26 @@ namespace Player
 			this.port = port;
 		}
 
+		/// <summary>Between frames the network is given time to answer the requests that wait for a reply.</summary>
+		private static void PumpNetwork()
+		{
+			var game = Game.Instance;
+			if (game != null && game.ConnectionManager != null)
+				game.ConnectionManager.WaitForReplies(2000);
+		}
+
 		/// <summary>Builds the scene root; a server on another port than the config list's is saved among the configs as "local".</summary>
 		public void Boot()
 		{
+			Engine.BetweenFrames -= PumpNetwork;
+			Engine.BetweenFrames += PumpNetwork;
+			if (Scene != null)
+			{
+				var type = typeof(Game).Assembly.GetTypes().First(t => t.Name == Scene);
+				sceneRoot = (Component)UnityEngine.Object.Instantiate((UnityEngine.Object)typeof(Resources).GetMethod("Load").MakeGenericMethod(type).Invoke(null, new object[] { Scene }));
+				Engine.Run(0.5f);
+				return;
+			}
 			new GameObject("Game").AddComponent<Game>();
 			if (port != Program.DefaultPort && !Game.Instance.ConfigManager.SavedConfigs.Any(c => c.port == port))
 				Game.Instance.ConfigManager.SaveConfig(new ConfigModel { name = "local", host = "127.0.0.1", port = port });
@@ -72,6 +102,8 @@ namespace Player
 				case "": break;
 				case "screen": Screen(); break;
 				case "tap": Tap(argument); break;
+				case "hold": Hold(argument); break;
+				case "type": Type(argument); break;
 				case "back": Engine.PressKey(KeyCode.Escape); Engine.Step(); break;
 				case "wait": Engine.Run(float.Parse(argument, System.Globalization.CultureInfo.InvariantCulture)); break;
 				case "stub": Stub(argument); break;
@@ -83,6 +115,11 @@ namespace Player
 
 		private void Screen()
 		{
+			if (sceneRoot != null)
+			{
+				Print(sceneRoot.gameObject, 0);
+				return;
+			}
 			output.WriteLine("states: " + string.Join(" > ", Game.Instance.GameStateMachine.States.Select(s => s.GetType().Name)));
 			var window = Game.Instance.WindowManager.TopWindow;
 			if (window == null)
@@ -97,6 +134,9 @@ namespace Player
 			var button = gameObject.GetComponent<Button>();
 			if (button != null)
 				line += State(button) == Button.ButtonState.DISABLED ? " [button, disabled]" : " [button]";
+			var toggle = gameObject.GetComponent<Assets.Code.Gui.StateSwitches.ToggleStateSwitch>();
+			if (toggle != null)
+				line += " (" + toggle.Current + ")";
 			var text = gameObject.GetComponent<TextContent>();
 			if (text != null)
 				line += " \"" + text.DisplayedText + "\"";
@@ -111,18 +151,59 @@ namespace Player
 			return (Button.ButtonState)typeof(Button).GetField("state", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(button);
 		}
 
+		private GameObject Find(string command, string path)
+		{
+			var window = sceneRoot ?? Game.Instance.WindowManager.TopWindow;
+			var target = window == null ? null : window.transform;
+			foreach (var part in path.Split('/'))
+			{
+				var at = part.LastIndexOf('#');
+				target = at < 0 ? target?.Find(part) : target?.Cast<Transform>().Where(c => c.name == part.Substring(0, at) && c.gameObject.activeSelf).ElementAtOrDefault(int.Parse(part.Substring(at + 1)));
+			}
+			if (target != null && target.gameObject.activeInHierarchy)
+				return target.gameObject;
+			output.WriteLine(command + ": no object " + path);
+			return null;
+		}
+
 		private void Tap(string path)
 		{
-			var window = Game.Instance.WindowManager.TopWindow;
-			var target = window == null ? null : window.transform.Find(path);
-			if (target == null || !target.gameObject.activeInHierarchy)
-			{
-				output.WriteLine("tap: no object " + path);
+			var target = Find("tap", path);
+			if (target == null)
 				return;
-			}
-			if (!Dallato.Input.Input.Instance.Tap(target.gameObject))
+			if (!Dallato.Input.Input.Instance.Tap(target))
 				output.WriteLine("tap: nothing took the tap on " + path);
 			Engine.Step();
+		}
+
+		/// <summary>Text typed into the text field at PATH, as the device keyboard does: type PATH TEXT.</summary>
+		private void Type(string argument)
+		{
+			var space = argument.IndexOf(' ');
+			var target = Find("type", space < 0 ? argument : argument.Substring(0, space));
+			if (target != null)
+				target.GetComponent<TextContent>().Text = space < 0 ? "" : argument.Substring(space + 1);
+		}
+
+		/// <summary>A finger held on the object: touch down on the first gesture handlers up its hierarchy that take it, frames for the seconds, touch up.</summary>
+		private void Hold(string argument)
+		{
+			var space = argument.LastIndexOf(' ');
+			var target = space < 0 ? null : Find("hold", argument.Substring(0, space));
+			if (target == null)
+				return;
+			Dallato.Input.Input.Instance.OnNextTouch.Invoke();
+			for (var current = target.transform; current != null; current = current.parent)
+			{
+				var handlers = current.GetComponent<GestureHandlers>();
+				if (handlers == null || handlers.Options.Blocked || !handlers.isActiveAndEnabled || !handlers.touchDown.Invoke(new TouchDownInfo { Target = target }))
+					continue;
+				Engine.Run(float.Parse(argument.Substring(space + 1), System.Globalization.CultureInfo.InvariantCulture));
+				handlers.touchUp.Invoke(new GestureInfo { Target = target });
+				Engine.Step();
+				return;
+			}
+			output.WriteLine("hold: nothing took the touch on " + argument.Substring(0, space));
 		}
 
 		/// <summary>Calls a [StubEditorMethod] method of a processor on the game's object, as the editor's stub window does.</summary>

@@ -69,6 +69,7 @@ namespace Server
 				try { client = listener.AcceptTcpClient(); }
 				catch (SocketException) { return; }
 				catch (ObjectDisposedException) { return; }
+				client.NoDelay = true;
 				var session = new Session(this, client);
 				lock (sessions) sessions.Add(session);
 				new Thread(() => Serve(session)) { IsBackground = true, Name = "GameServer session" }.Start();
@@ -95,7 +96,7 @@ namespace Server
 						session.Send(reply);
 				}
 			}
-			catch (Exception e) when (e is IOException || e is ObjectDisposedException || e is ProtoException)
+			catch (Exception e) when (e is IOException || e is ObjectDisposedException || e is ProtoException || e is ArgumentException)
 			{
 			}
 			lock (sessions) sessions.Remove(session);
@@ -121,9 +122,16 @@ namespace Server
 
 		public World.Player Player { get; set; }
 
+		/// <summary>Sends a message to the game; a closed connection drops it.</summary>
 		public void Send(IExtensible message)
 		{
-			lock (Stream) ProtoUtils.WriteMessage(Stream, message);
+			try
+			{
+				lock (Stream) ProtoUtils.WriteMessage(Stream, message);
+			}
+			catch (Exception e) when (e is IOException || e is ObjectDisposedException || e is ArgumentException)
+			{
+			}
 		}
 
 		public void Close()

@@ -8,6 +8,11 @@ namespace Server
 	{
 		public static int Main(string[] args)
 		{
+			if (args.Length > 1 && args[0] == "--write-demo")
+			{
+				Handlers.WriteDemo(args[1]);
+				return 0;
+			}
 			int port = args.Length > 1 && args[0] == "--port" ? int.Parse(args[1]) : 7150;
 			using (var server = new GameServer(port))
 			{

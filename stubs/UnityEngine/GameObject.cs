@@ -62,7 +62,7 @@ namespace UnityEngine
                 Debug.LogError("AddComponent: cannot add component of type " + type + " to '" + name + "'");
                 return null;
             }
-            var c = (Component)Activator.CreateInstance(type, true);
+            var c = (Component)CreateComponent(type);
             c.gameObject = this;
             foreach (var f in Object.SerializedFields(type))
                 if (f.GetValue(c) == null && f.FieldType.IsClass && f.FieldType.IsSerializable && !f.FieldType.IsAbstract && f.FieldType != typeof(string)
@@ -70,6 +70,23 @@ namespace UnityEngine
                     f.SetValue(c, Activator.CreateInstance(f.FieldType));
             components.Add(c);
             if (c is MonoBehaviour mb && activeInHierarchy) Engine.Activate(mb);
+            return c;
+        }
+
+        /// <summary>A new component: through its parameterless constructor, else uninitialized with the constructor of its nearest base type that has one run on it.</summary>
+        private static object CreateComponent(Type type)
+        {
+            const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic;
+            if (type.GetConstructor(flags, null, Type.EmptyTypes, null) != null)
+                return Activator.CreateInstance(type, true);
+            var c = System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(type);
+            for (var t = type.BaseType; t != null; t = t.BaseType)
+            {
+                var ctor = t.GetConstructor(flags, null, Type.EmptyTypes, null);
+                if (ctor == null) continue;
+                ctor.Invoke(c, null);
+                break;
+            }
             return c;
         }
 

@@ -1,7 +1,14 @@
 // Stand-in for the Unity engine's Resources: text assets read from a folder, and prefabs stood in for by components built from their fields.
+// A prefab's optional data file Prefabs/<TypeName>.json gives, by serialized field name: {"type": "Full.TypeName", ...} the component
+// type to create (a subclass of the field's) and the data of its own fields; [ {...}, ... ] the entries of a list or array, plain
+// objects whose fields take strings, enum names, numbers, or for an engine-object field the name of a field of the prefab's root
+// whose object it references; a number for a list or array of components: that many children (named field + index);
+// a number or string for a field of that kind: its value.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Text.Json;
 
 namespace UnityEngine
 {
@@ -56,16 +63,23 @@ namespace UnityEngine
             var go = new GameObject(LastPart(path));
             go.MakeAsset();
             var c = go.AddComponent(type);
-            Fill(c, new List<Type> { type });
+            var data = LoadText("Prefabs/" + type.Name);
+            var entries = new List<Action>();
+            Fill(c, new List<Type> { type }, data == null ? default : JsonDocument.Parse(data.text).RootElement, c, entries);
+            entries.ForEach(set => set());
             return c;
         }
 
-        private static void Fill(Component c, List<Type> path)
+        private static void Fill(Component c, List<Type> path, JsonElement data, Component root, List<Action> entries)
         {
             foreach (var f in Object.SerializedFields(c.GetType()))
             {
                 var ft = f.FieldType;
+                var d = data.ValueKind == JsonValueKind.Object && data.TryGetProperty(f.Name, out var fd) ? fd : default;
+                if ((ft.IsPrimitive || ft == typeof(string)) && d.ValueKind != JsonValueKind.Undefined) f.SetValue(c, d.Deserialize(ft));
                 if (f.GetValue(c) != null) continue;
+                if (d.ValueKind == JsonValueKind.Object && d.TryGetProperty("type", out var t))
+                    ft = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(t.GetString())).First(x => x != null);
                 if (ft == typeof(GameObject)) f.SetValue(c, Child(c, f.Name));
                 else if (ft == typeof(Transform)) f.SetValue(c, Child(c, f.Name).transform);
                 else if (typeof(Component).IsAssignableFrom(ft) && !ft.IsAbstract && !ft.ContainsGenericParameters &&
@@ -76,12 +90,46 @@ namespace UnityEngine
                     catch (Exception) { continue; }
                     f.SetValue(c, added);
                     path.Add(ft);
-                    Fill(added, path);
+                    Fill(added, path, d, root, entries);
                     path.RemoveAt(path.Count - 1);
                 }
-                else if (ft.IsArray) f.SetValue(c, Array.CreateInstance(ft.GetElementType(), 0));
-                else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(c, Activator.CreateInstance(ft));
+                else if (ft.IsArray || ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>))
+                {
+                    var et = ft.IsArray ? ft.GetElementType() : ft.GetGenericArguments()[0];
+                    var list = (System.Collections.IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(et));
+                    f.SetValue(c, ft.IsArray ? Array.CreateInstance(et, 0) : list);
+                    if (d.ValueKind == JsonValueKind.Number && typeof(Component).IsAssignableFrom(et))
+                    {
+                        for (int i = 0; i < d.GetInt32(); i++)
+                        {
+                            var e = Child(c, f.Name + i).AddComponent(et);
+                            Fill(e, path, default, root, entries);
+                            list.Add(e);
+                        }
+                        if (ft.IsArray) { var a = Array.CreateInstance(et, list.Count); list.CopyTo(a, 0); f.SetValue(c, a); }
+                    }
+                    if (d.ValueKind == JsonValueKind.Array)
+                        entries.Add(() =>
+                        {
+                            foreach (var e in d.EnumerateArray()) list.Add(Entry(et, e, root));
+                            if (ft.IsArray) { var a = Array.CreateInstance(et, list.Count); list.CopyTo(a, 0); f.SetValue(c, a); }
+                        });
+                }
             }
+        }
+
+        private static object Entry(Type type, JsonElement data, Component root)
+        {
+            var entry = Activator.CreateInstance(type);
+            foreach (var p in data.EnumerateObject())
+            {
+                var f = type.GetField(p.Name);
+                object v = f.FieldType.IsEnum ? Enum.Parse(f.FieldType, p.Value.GetString())
+                    : typeof(Object).IsAssignableFrom(f.FieldType) ? root.GetType().GetField(p.Value.GetString(), System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(root)
+                    : p.Value.Deserialize(f.FieldType);
+                f.SetValue(entry, v is Component rc && f.FieldType == typeof(GameObject) ? rc.gameObject : v);
+            }
+            return entry;
         }
 
         private static GameObject Child(Component owner, string name)

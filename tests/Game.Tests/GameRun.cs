@@ -20,10 +20,14 @@ namespace Game.Tests
 		public GameServer Server { get; }
 
 		/// <param name="serverAnswers">False: the config points at a port where nothing listens.</param>
-		public GameRun(bool serverAnswers = true)
+		/// <param name="platform">The device the game runs on (the editor by default); publisher: the publisher the build is made for (none by default).</param>
+		public GameRun(bool serverAnswers = true, RuntimePlatform platform = RuntimePlatform.WindowsEditor, Assets.Code.Platform publisher = 0)
 		{
 			Engine.Reset();
 			Debug.Enabled = false;
+			Application.platform = platform;
+			Assets.Code.PlatformHelper.Publisher = publisher;
+			Resources.Root = ResourcesFolder();
 			PlayerPrefs.FilePath = prefs;
 			Server = new GameServer(serverAnswers ? 0 : FreePort());
 			if (serverAnswers)
@@ -48,6 +52,12 @@ namespace Game.Tests
 			Do("tap saved/0/choose");
 			Do("wait " + seconds.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			return Screen();
+		}
+
+		/// <summary>The game's Resources folder, found from this file's place in the repository.</summary>
+		internal static string ResourcesFolder([System.Runtime.CompilerServices.CallerFilePath] string file = "")
+		{
+			return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(file), "../../003_Assets/src/Assets/Resources"));
 		}
 
 		private static int FreePort()

@@ -36,9 +36,10 @@ namespace Game.Tests
 		{
 			using (var run = new GameRun())
 			{
-				var screen = run.Connect(1);
+				var screen = run.Connect(0.05f);
 				Assert.DoesNotContain("ChooseConfigState", screen);
 				Assert.Contains("SplashScreenController", screen);
+				run.Do("wait 1");
 				Assert.IsType<Assets.Code.Model.Proto.Hello>(run.Server.Received[0]);
 			}
 		}

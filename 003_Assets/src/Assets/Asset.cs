@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using Assets.Code.Model;
 using Assets.Code.Utils.Logging;
 using UnityEngine;
@@ -11,14 +12,16 @@ namespace Assets
 	{
 		public static void LoadAssetFromAssetBundle<T>(AssetBundleSingleEntryModel entry, Action<LoadDataResult<T>> onLoaded) where T : Object
 		{
+			Game.Instance.AssetManager.StartCoroutine(LoadFromAssetBundle(entry, onLoaded));
+		}
+
+		/// <summary>Like the engine's asynchronous bundle loading, the result comes a frame later.</summary>
+		private static IEnumerator LoadFromAssetBundle<T>(AssetBundleSingleEntryModel entry, Action<LoadDataResult<T>> onLoaded) where T : Object
+		{
+			yield return null;
 			var bundle = BundleOf(entry);
-			if (!Game.Instance.AssetManager.LoadBundle(bundle))
-			{
-				onLoaded(new LoadDataResult<T>(false, null, entry.Path, "asset bundle " + bundle + " cannot be loaded"));
-				return;
-			}
-			var asset = Resources.Load<T>(entry.Path);
-			onLoaded(new LoadDataResult<T>(asset != null, asset, entry.Path, asset != null ? null : "no asset " + entry.Path));
+			var asset = Game.Instance.AssetManager.LoadBundle(bundle) ? Resources.Load<T>(entry.Path) : null;
+			onLoaded(new LoadDataResult<T>(asset != null, asset, entry.Path, asset != null ? null : "no asset " + entry.Path + " in bundle " + bundle));
 		}
 
 		public static void LoadAssetFromResources<T>(string path, Action<LoadDataResult<T>> onLoaded) where T : Object

@@ -6,6 +6,16 @@ namespace UnityEngine.Purchasing.Extension
 {
     public interface IPurchasingModule { }
 
+    /// <summary>A module that brings its own store: Configure registers it, and the stand-in then routes every call through it.</summary>
+    public abstract class AbstractPurchasingModule : IPurchasingModule
+    {
+        internal IStore store;
+
+        public abstract void Configure();
+
+        protected void RegisterStore(string name, IStore store) => this.store = store;
+    }
+
     public interface IStore
     {
         void Initialize(IStoreCallback callback);

@@ -1,4 +1,5 @@
-// Stand-in for Unity IAP (UnityEngine.Purchasing): a billing store that knows the configured products and answers every purchase unpaid.
+// Stand-in for Unity IAP (UnityEngine.Purchasing): the built-in store knows the configured products and answers every purchase
+// unpaid; a store a module registers (AbstractPurchasingModule) gets the retrieval and the purchases, and its answers are passed on.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -73,11 +74,10 @@ namespace UnityEngine.Purchasing
         internal Product(ProductDefinition definition)
         {
             this.definition = definition;
-            metadata = new ProductMetadata("", "", "", "", 0m);
         }
 
         public ProductDefinition definition { get; }
-        public ProductMetadata metadata { get; }
+        public ProductMetadata metadata { get; internal set; }
         public string transactionID { get; internal set; }
         public string receipt { get; internal set; }
         public bool hasReceipt => !string.IsNullOrEmpty(receipt);
@@ -102,10 +102,20 @@ namespace UnityEngine.Purchasing
     public class ConfigurationBuilder
     {
         internal readonly List<ProductDefinition> definitions = new List<ProductDefinition>();
+        internal IStore store;
 
         private ConfigurationBuilder() { }
 
-        public static ConfigurationBuilder Instance(IPurchasingModule first, params IPurchasingModule[] rest) => new ConfigurationBuilder();
+        public static ConfigurationBuilder Instance(IPurchasingModule first, params IPurchasingModule[] rest)
+        {
+            var builder = new ConfigurationBuilder();
+            foreach (var module in rest.Prepend(first).OfType<AbstractPurchasingModule>())
+            {
+                module.Configure();
+                builder.store = builder.store ?? module.store;
+            }
+            return builder;
+        }
 
         public HashSet<ProductDefinition> products => new HashSet<ProductDefinition>(definitions);
 
@@ -126,12 +136,11 @@ namespace UnityEngine.Purchasing
 
     public static class UnityPurchasing
     {
-        /// <summary>Answers on the next frame: OnInitialized with the builder's products (empty price strings), or NoProductsAvailable.</summary>
+        /// <summary>OnInitialized with the builder's products (the built-in store's on the next frame, with empty price strings), or NoProductsAvailable.</summary>
         public static void Initialize(IStoreListener listener, ConfigurationBuilder builder)
         {
-            var controller = new StoreController(listener);
-            foreach (var d in builder.definitions) controller.products.list.Add(new Product(d));
-            Engine.Post(() =>
+            var controller = new StoreController(listener, builder.store);
+            controller.Retrieve(builder.definitions, () =>
             {
                 if (controller.products.list.Count == 0) listener.OnInitializeFailed(InitializationFailureReason.NoProductsAvailable);
                 else listener.OnInitialized(controller, new Extensions());
@@ -140,24 +149,72 @@ namespace UnityEngine.Purchasing
 
         private sealed class Extensions : IExtensionProvider { }
 
-        private sealed class StoreController : IStoreController
+        private sealed class StoreController : IStoreController, IStoreCallback
         {
             private readonly IStoreListener listener;
+            private readonly IStore store;
+            private List<ProductDefinition> wanted;
+            private Action retrieved;
 
-            public StoreController(IStoreListener listener) { this.listener = listener; }
+            public StoreController(IStoreListener listener, IStore store)
+            {
+                this.listener = listener;
+                this.store = store;
+                store?.Initialize(this);
+            }
 
             public ProductCollection products { get; } = new ProductCollection();
 
-            public void InitiatePurchase(Product product, string payload) =>
-                Engine.Post(() => listener.OnPurchaseFailed(product, PurchaseFailureReason.PaymentDeclined));
+            public void Retrieve(IEnumerable<ProductDefinition> definitions, Action onRetrieved)
+            {
+                wanted = definitions.ToList();
+                retrieved = onRetrieved;
+                if (store != null)
+                    store.RetrieveProducts(wanted.AsReadOnly());
+                else
+                    OnProductsRetrieved(new List<ProductDescription>());
+            }
 
-            public void ConfirmPendingPurchase(Product product) { }
+            /// <summary>Keeps the wanted products; a store's descriptions give them their metadata.</summary>
+            public void OnProductsRetrieved(List<ProductDescription> descriptions)
+            {
+                foreach (var d in wanted)
+                {
+                    var description = descriptions.FirstOrDefault(p => p.storeSpecificId == d.id);
+                    if (products.WithID(d.id) == null && (store == null || description != null))
+                        products.list.Add(new Product(d) { metadata = description?.metadata ?? new ProductMetadata("", "", "", "", 0m) });
+                }
+                Engine.Post(retrieved);
+            }
+
+            public void InitiatePurchase(Product product, string payload)
+            {
+                if (store != null)
+                    store.Purchase(product.definition, payload);
+                else
+                    Engine.Post(() => listener.OnPurchaseFailed(product, PurchaseFailureReason.PaymentDeclined));
+            }
+
+            public void OnPurchaseSucceeded(string storeSpecificId, string receipt, string transactionIdentifier)
+            {
+                var product = products.WithID(storeSpecificId);
+                product.receipt = receipt;
+                product.transactionID = transactionIdentifier;
+                listener.ProcessPurchase(new PurchaseEventArgs(product));
+            }
+
+            public void OnPurchaseFailed(PurchaseFailureDescription desc) => listener.OnPurchaseFailed(products.WithID(desc.productId), desc.reason);
+
+            public void ConfirmPendingPurchase(Product product)
+            {
+                if (product.hasReceipt)
+                    store?.FinishTransaction(product.definition, product.transactionID);
+                product.receipt = null;
+            }
 
             public void FetchAdditionalProducts(HashSet<ProductDefinition> additionalProducts, Action successCallback, Action<InitializationFailureReason> failCallback)
             {
-                foreach (var d in additionalProducts)
-                    if (products.WithID(d.id) == null) products.list.Add(new Product(d));
-                Engine.Post(() => successCallback?.Invoke());
+                Retrieve(additionalProducts, () => successCallback?.Invoke());
             }
         }
     }

@@ -6,5 +6,7 @@ namespace Assets.Code
 	public static partial class LiveContent
 	{
 		public static List<ShopCategoryProto> ShopCategories => Model.shopCategories;
+
+		public static List<InAppPurchasePackProto> InAppPurchasePacks => Model.inAppPurchasePacks;
 	}
 }

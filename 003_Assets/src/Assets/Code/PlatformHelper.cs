@@ -4,11 +4,15 @@ using UnityEngine;
 namespace Assets.Code
 {
 	/// <summary>
-	/// The platform the game runs on, from the engine's; the publisher's platforms (Bazaar,
-	/// Zenvalor) only in builds made for them, which this one is not.
+	/// The platform the game runs on, from the engine's and the build's publisher: a publisher's
+	/// build runs as the publisher's platform on the device, and in the editor as Unity with the
+	/// publisher's flag.
 	/// </summary>
 	public static partial class PlatformHelper
 	{
+		/// <summary>The build setting naming the publisher the build is made for (ZenvalorAndroid, ZenvalorIOS), or none (0).</summary>
+		public static Platform Publisher { get; set; }
+
 		public static Platform Main
 		{
 			get
@@ -16,16 +20,16 @@ namespace Assets.Code
 				switch (Application.platform)
 				{
 					case RuntimePlatform.Android:
-						return Platform.Android;
+						return Publisher == 0 ? Platform.Android : Platform.ZenvalorAndroid;
 					case RuntimePlatform.IPhonePlayer:
-						return Platform.iOS;
+						return Publisher == 0 ? Platform.iOS : Platform.ZenvalorIOS;
 					default:
-						return Platform.Unity;
+						return Platform.Unity | Publisher;
 				}
 			}
 		}
 
-		public static bool IsZenvalor => Main == Platform.ZenvalorAndroid || Main == Platform.ZenvalorIOS;
+		public static bool IsZenvalor => (Main & (Platform.ZenvalorAndroid | Platform.ZenvalorIOS)) != 0;
 
 		public static PlatformTypeEnumProto Convert(Platform platform)
 		{

@@ -9,6 +9,24 @@ namespace Assets.Code.Managers
 
 		public OrderedDelegate<bool> socialLoginChanged = new OrderedDelegate<bool>();
 
+		/// <summary>The publisher's account link, on the publisher's platforms.</summary>
+		private AccountController controller;
+
+		public override void OnGameStarted()
+		{
+			base.OnGameStarted();
+			if (PlatformHelper.IsZenvalor)
+			{
+				controller = new ZenvalorAccountController(Game);
+				controller.Init();
+			}
+		}
+
+		private void OnDestroy()
+		{
+			controller?.Destroy();
+		}
+
 		/// <summary>The auth id forced in the config picker, or else the device's own.</summary>
 		public string GetAuthId()
 		{

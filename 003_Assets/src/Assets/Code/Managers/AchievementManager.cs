@@ -39,6 +39,7 @@ namespace Assets.Code.Managers
 			Game.ConnectionManager.SendDataAndRegister<ClaimAchievementRequest, ClaimAchievementReply>(
 				new ClaimAchievementRequest { achievementId = achievementId }, reply =>
 				{
+					quests.Remove(achievementId);
 					Achievements.Amount--;
 					onClaimed(Game.RewardManager.Create(reply.reward));
 				});

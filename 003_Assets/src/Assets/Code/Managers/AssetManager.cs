@@ -9,17 +9,26 @@ namespace Assets.Code.Managers
 	/// <summary>
 	/// Loads the asset bundle manifest (the list of bundles the build ships, a text asset with one
 	/// name a line; none means no bundles) and, once the game waits for assets, each bundle it
-	/// lists, reporting the progress to the splash screen. Bundles are read from Resources.
+	/// lists, reporting the progress to the splash screen; the loading completes once the player's
+	/// data has arrived too. Bundles are read from Resources.
 	/// </summary>
 	public partial class AssetManager : AbstractGameManager
 	{
 		private const string MANIFEST_PATH = "AssetBundleManifest";
 		private const string BUNDLES_PATH = "AssetBundles/";
+		private const string ADDITIONAL_CONTENT_KEY = "additionalContentAccepted";
 
 		private readonly HashSet<string> loadedBundles = new HashSet<string>();
 		private List<string> manifest;
 
 		public event Action assetBundleManifestLoaded;
+
+		/// <summary>Whether the player agreed to download the additional content; kept on the device.</summary>
+		public bool AdditionalContentAccepted
+		{
+			get { return PlayerPrefs.GetInt(ADDITIONAL_CONTENT_KEY, 0) == 1; }
+			set { PlayerPrefs.SetInt(ADDITIONAL_CONTENT_KEY, value ? 1 : 0); }
+		}
 
 		public override void OnGameStarted()
 		{
@@ -57,7 +66,8 @@ namespace Assets.Code.Managers
 				if (!LoadBundle(bundles[i]))
 					Debug.LogWarning("AssetManager: bundle " + bundles[i] + " not found");
 			}
-			yield return null;
+			while (!Game.PlayerManager.IsInitialized)
+				yield return null;
 			Game.SplashScreenManager.Progress = 1f;
 		}
 

@@ -4,9 +4,11 @@ using System.Linq;
 using Assets.Code.Enums;
 using Assets.Code.Model;
 using Assets.Code.Managers.Network;
+using Assets.Code.Model.Duels;
 using Assets.Code.Model.Messages;
 using Assets.Code.Model.Player;
 using Assets.Code.Model.Quest;
+using Assets.Code.Model.Reward;
 using Assets.Code.Model.Proto;
 using Assets.Code.StateMachines.GameStateMachine;
 using Dallato;
@@ -33,6 +35,13 @@ namespace Assets.Code.Managers
 			Game.NewContentManager.newContentReceived += OnNewContent;
 			ResponseListener<NameChangePossibilityUpdate>.ResponseAfterPlayerInit(update => AddMessage(new ChangeNameMessage()), Game.PlayerManager, Game.ConnectionManager);
 			ResponseListener<ShowPlayerChangesMessage>.ResponseAfterPlayerInit(changes => AddMessage(new PlayerChangesModel(changes.gearLevel, Game.RewardManager.Create(changes.reward))), Game.PlayerManager, Game.ConnectionManager);
+			ResponseListener<UnlockedFisheryMessage>.ResponseAfterPlayerInit(message => AddMessage(new FisheryUnlockedMessage(message)), Game.PlayerManager, Game.ConnectionManager);
+			ResponseListener<EndOfDuelSeasonMessage>.ResponseAfterPlayerInit(message => AddMessage(new EndOfDuelSeasonModel(message)), Game.PlayerManager, Game.ConnectionManager);
+			ResponseListener<InAppPurchaseCompletedMessage>.ResponseAfterPlayerInit(message => AddMessage(new InAppPurchaseRewardModel(Game.RewardManager.Create(message.reward))), Game.PlayerManager, Game.ConnectionManager);
+			Game.LevelManager.levelUp += AddMessage;
+			Game.ChallengesManager.onReward += AddMessage;
+			Game.ChampionshipManager.championshipRewardReceived += AddMessage;
+			Game.ChampionshipManager.championshipPromotion += AddMessage;
 		}
 
 		/// <summary>A quest the tutor has nothing to say about shows no tutor window.</summary>

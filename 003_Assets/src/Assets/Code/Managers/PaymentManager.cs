@@ -1,12 +1,14 @@
 using System;
+using System.Linq;
 using Assets.Code.Managers.InAppPurchase;
 using Assets.Code.Managers.InAppPurchase.Models;
 using Assets.Code.Managers.InAppPurchase.Unity;
 using Assets.Code.Model;
 using Assets.Code.Model.ClaimableRewards;
 using Assets.Code.Model.Proto;
+using Assets.Code.Purchasing.Zenvalor;
+using Lockit = Assets.Code.Utils.Lockit;
 using UnityEngine;
-using UnityEngine.Purchasing;
 
 namespace Assets.Code.Managers
 {
@@ -16,6 +18,9 @@ namespace Assets.Code.Managers
 	/// </summary>
 	public class PaymentManager : AbstractGameManager
 	{
+		/// <summary>Where the publisher's payment service reports paid orders to the game server.</summary>
+		private const string PAY_NOTIFY_URL = "https://example.com/pay/notify";
+
 		private InAppPurchaseManager inAppPurchaseManager;
 		private Action onBought;
 		private Action onFailed;
@@ -38,7 +43,15 @@ namespace Assets.Code.Managers
 			inAppPurchaseManager.itemBought += OnItemBought;
 			inAppPurchaseManager.buyItemFailed += OnBuyItemFailed;
 			Game.ConnectionManager.SendDataAndRegister<InAppPurchaseInitRequest, InAppPurchaseInitReply>(new InAppPurchaseInitRequest { store = StoreProto },
-				reply => inAppPurchaseManager.InitializeWithItemIds(reply.basicItems, reply.allItems, StandardPurchasingModule.Instance()));
+				reply => inAppPurchaseManager.InitializeWithItemIds(reply.basicItems, reply.allItems, new NPSDKPurchasingModule(PAY_NOTIFY_URL, Products())));
+		}
+
+		/// <summary>The publisher's products: the content's store packs, titled by their lockit.</summary>
+		private static ZenvalorStoreProducts Products()
+		{
+			var products = new ZenvalorStoreProducts();
+			products.elements.AddRange(LiveContent.InAppPurchasePacks.Select(p => new ZenvalorStoreProduct { Id = p.id, Price = p.price, Title = Lockit.GetLockit(p.id), Description = "", CurrencyCode = p.currencyCode }));
+			return products;
 		}
 
 		private Store StoreProto => (Store)Enum.Parse(typeof(Store), inAppPurchaseManager.Store.ToString());

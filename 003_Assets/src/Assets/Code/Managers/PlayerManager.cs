@@ -37,6 +37,8 @@ namespace Assets.Code.Managers
 		{
 			base.OnGameStarted();
 			Game.ConnectionManager.Register<PlayerInfo>(OnPlayerInfo);
+			Game.ConnectionManager.Register<SessionSupersededReply>(message => Game.GameStateMachine.ShowSessionSuperseded());
+			Game.ConnectionManager.Register<ServerShutdownReply>(message => Game.GameStateMachine.ShowServerShutdown(true));
 		}
 
 		public void OnLoginReply(LoginReply reply)

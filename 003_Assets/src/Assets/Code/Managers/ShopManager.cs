@@ -1,12 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Assets.Code.Enums;
 using Assets.Code.Model;
 using Assets.Code.Model.ClaimableRewards;
 using Assets.Code.Model.Content.Price;
+using Assets.Code.Model.Messages;
 using Assets.Code.Model.Proto;
 using Assets.Code.Model.Proto.Content;
 using Assets.Code.StateMachines.GameStateMachine;
+using UnityEngine.Advertisements;
 using ResourceType = Assets.Code.Model.Content.Price.ResourceType;
 
 namespace Assets.Code.Managers
@@ -32,6 +35,13 @@ namespace Assets.Code.Managers
 		public override void OnGameStarted()
 		{
 			Game.OfferPackManager.offersChanged += UpdateCategories;
+			Game.ConnectionManager.Register<RewardedAdShowAttemptReply>(reply => Advertisement.Show(ResolveAd));
+		}
+
+		/// <summary>The ad network plays an ad once the server has taken the attempt; its result goes to the ads manager.</summary>
+		private void ResolveAd(AdResult result)
+		{
+			Game.RewardedAdsManager.Resolve((RewardedAdsManager.AdShowResult)Enum.Parse(typeof(RewardedAdsManager.AdShowResult), result.ToString()));
 		}
 
 		public override void OnGameModelAvailable()
@@ -59,6 +69,21 @@ namespace Assets.Code.Managers
 					return category.items.Where(i => !i.rewardedAd || Game.RewardedAdsManager.IsPlacementAvailable(i.id))
 						.Select(i => i.rewardedAd ? new RewardedAdShopItemModel(i, type) : new ShopItemModel(i, type)).ToList<IShopItem>();
 			}
+		}
+
+		/// <summary>A code the server accepts gives rewards, shown as a gift code message; a refused code says so.</summary>
+		public void ClaimGiftCode(string code)
+		{
+			Game.ConnectionManager.SendDataAndRegister<GiftCodeClaimRequest, GiftCodeClaimReply>(new GiftCodeClaimRequest { code = code }, reply =>
+			{
+				if (!reply.valid)
+				{
+					Game.GameStateMachine.ShowOkPopup("gift_code_title", "gift_code_refused");
+					return;
+				}
+				Game.MessagesManager.AddMessage(new GiftCodeMessage(reply.rewards.Select(Game.RewardManager.Create).ToList()));
+				Game.MessagesManager.ShowMessagesOfTypes(AsynchronousMessageType.GIFT_CODE);
+			});
 		}
 
 		public void NotifyShopEnter(ShopEnterModel model)

@@ -80,7 +80,7 @@ namespace Assets.Code.StateMachines
 
 		protected virtual void OnBackButtonClicked()
 		{
-			OnCloseButtonClicked();
+			GoBackToPreviousState();
 		}
 
 		protected virtual void OnCloseButtonClicked()

@@ -8,7 +8,7 @@ namespace Assets.Code.Controllers.Animators
 	{
 		public event Action<int> onStateEnterEvent;
 
-		public void OnStateEnter(Animator animator, int stateNameHash)
+		public override void OnStateEnter(Animator animator, int stateNameHash)
 		{
 			onStateEnterEvent?.Invoke(stateNameHash);
 		}

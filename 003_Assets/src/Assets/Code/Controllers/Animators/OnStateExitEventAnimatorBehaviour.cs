@@ -8,7 +8,7 @@ namespace Assets.Code.Controllers.Animators
 	{
 		public event Action<int> onStateExitEvent;
 
-		public void OnStateExit(Animator animator, int stateTagHash)
+		public override void OnStateExit(Animator animator, int stateTagHash)
 		{
 			onStateExitEvent?.Invoke(stateTagHash);
 		}

@@ -123,6 +123,14 @@ namespace Assets.Code.Managers.Network
 			listeners.RemoveAll(l => l.Key.Equals(listener));
 		}
 
+		/// <summary>Waits, up to the timeout, while the connection is being made, or while a request waits for its reply and nothing has arrived: the engine's player pumps the network with it between frames.</summary>
+		public void WaitForReplies(int timeoutMilliseconds)
+		{
+			var end = DateTime.UtcNow.AddMilliseconds(timeoutMilliseconds);
+			while (DateTime.UtcNow < end && (connecting != null && !connecting.IsCompleted || IsConnected && !stubRequests && received.IsEmpty && replyCallbacks.Values.Any(c => c.Count > 0)))
+				Thread.Sleep(1);
+		}
+
 		public void SendRefreshRequest()
 		{
 			SendData(new RefreshRequest());

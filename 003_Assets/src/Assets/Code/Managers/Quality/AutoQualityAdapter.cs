@@ -41,7 +41,7 @@ namespace Assets.Code.Managers.Quality
             string assetBundleVariant = LiveContent.GetQualityLevel(Level).AssetBundleVariant;
             while (minLevel > 0)
             {
-                if (assetBundleVariant != LiveContent.GetQualityLevel((QualityLevel)minLevel).AssetBundleVariant)
+                if (assetBundleVariant != LiveContent.GetQualityLevel((QualityLevel)(minLevel - 1)).AssetBundleVariant)
                 {
                     break;
                 }
@@ -63,7 +63,7 @@ namespace Assets.Code.Managers.Quality
             string assetBundleVariant = LiveContent.GetQualityLevel(Level).AssetBundleVariant;
             while (maxLevel < (int)QualityLevel.FANTASTIC)
             {
-                if (assetBundleVariant != LiveContent.GetQualityLevel((QualityLevel)maxLevel).AssetBundleVariant)
+                if (assetBundleVariant != LiveContent.GetQualityLevel((QualityLevel)(maxLevel + 1)).AssetBundleVariant)
                 {
                     break;
                 }

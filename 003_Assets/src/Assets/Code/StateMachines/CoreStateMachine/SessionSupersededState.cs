@@ -9,7 +9,12 @@ namespace Assets.Code.StateMachines.CoreStateMachine
 		protected override void OnStartState()
 		{
 			base.OnStartState();
-			Setup("session_superseded_title", "session_superseded_description", result => Game.Restart("session superseded"));
+			Setup("session_superseded_title", "session_superseded_description");
+		}
+
+		protected override void OnPopupClosed(bool result)
+		{
+			Game.Restart("session superseded");
 		}
 	}
 }

@@ -1,4 +1,4 @@
 namespace Assets.Code.StateMachines.CoreStateMachine
 {
-	public enum WindowLayer { WINDOW, POPUP, SPLASH }
+	public enum WindowLayer { WINDOW, SPLASH, POPUP }
 }

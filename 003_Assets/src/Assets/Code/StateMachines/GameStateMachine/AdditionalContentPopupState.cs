@@ -9,7 +9,11 @@ namespace Assets.Code.StateMachines.GameStateMachine
 	{
 		public void Setup(int size, Action<bool> onClose)
 		{
-			Setup(Lockit.GetLockit("additionalContentTitle"), Lockit.GetLockit("additionalContentDescription", (size / (1024 * 1024)).ToString()), onClose, true);
+			Setup(Lockit.GetLockit("additionalContentTitle"), Lockit.GetLockit("additionalContentDescription", (size / (1024 * 1024)).ToString()), accepted =>
+			{
+				Game.AssetManager.AdditionalContentAccepted = accepted;
+				onClose(accepted);
+			}, true);
 		}
 	}
 }

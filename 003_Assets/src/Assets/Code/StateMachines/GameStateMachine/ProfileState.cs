@@ -22,6 +22,12 @@ namespace Assets.Code.StateMachines.GameStateMachine
 			CreateParts();
 		}
 
+		protected override void CreateDispatcher()
+		{
+			base.CreateDispatcher();
+			Dispatcher.RegisterEvent(window.openInbox, () => ChangeState<InboxState>());
+		}
+
 		/// <summary>Where a subclass adds the window's parts (RegisterPart).</summary>
 		protected virtual void CreateParts()
 		{

@@ -1,3 +1,4 @@
+using System;
 using Assets.Code.Gui;
 using Assets.Code.Model.Player;
 using Dallato;
@@ -27,13 +28,19 @@ namespace Assets.Code.View.Elements
 			AnimateProgressBar();
 		}
 
-		/// <summary>Brings the bar to the model's current progress.</summary>
+		/// <summary>Brings the bar to the model's current progress, and the time left to the delivery.</summary>
 		public void AnimateProgressBar()
 		{
 			if (model == null)
 				return;
-			progress.Text = model.Anchors + "/" + model.RequiredAnchors;
+			progress.Text = model.Anchors + "/" + model.RequiredAnchors + (model.TimeToDeliver > 0 ? " " + Math.Ceiling(model.TimeToDeliver) : "");
 			ready.SetActive(model.IsReadyToClaim);
+		}
+
+		/// <summary>The model follows the server's player info, so the view follows the model.</summary>
+		private void Update()
+		{
+			AnimateProgressBar();
 		}
 	}
 }

@@ -1,6 +1,6 @@
 namespace Assets.Code.View.Popups
 {
-	/// <summary>The popup of a crash or of a required version update: the update one offers no cancel.</summary>
+	/// <summary>The popup of a crash or of a required version update (ok goes to the store, cancel restarts).</summary>
 	public class CrashPopup : OkCancelPopup
 	{
 		public enum State { CRASH, VERSION_UPDATE }
@@ -10,7 +10,6 @@ namespace Assets.Code.View.Popups
 		public void SetState(State state)
 		{
 			Current = state;
-			cancelButton.gameObject.SetActive(state == State.CRASH);
 		}
 	}
 }

@@ -66,7 +66,8 @@ namespace Assets.Code.View.Windows
 			foreach (var entry in model.Entries)
 			{
 				var row = Rows.Add(ranking, entry.Place.ToString(), entry.Place + " " + entry.Name + " " + entry.Points + (entry.Reward != null ? " " + Rows.Reward(entry.Reward) : ""));
-				Rows.AddButton(row, "rod").clicked += button => rodClicked.Invoke(entry.Rod, entry.Perks);
+				if (entry.Rod != null)
+					Rows.AddButton(row, "rod").clicked += button => rodClicked.Invoke(entry.Rod, entry.Perks);
 			}
 			facebookConnectButton.gameObject.SetActive(model.OwnEntry != null && model.OwnEntry.ShowFacebookConnectButton);
 		}

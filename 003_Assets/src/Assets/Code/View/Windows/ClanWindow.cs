@@ -113,6 +113,11 @@ namespace Assets.Code.View.Windows
 		protected override void Awake()
 		{
 			base.Awake();
+			Group(noClan, searchName, searchButton, advancedSearchButton, searchFilters, clans, noClansFound, createName, createDescription, avatarButton, countryButton,
+				typeButton, trophiesUpButton, trophiesDownButton, createSettings, createButton);
+			Group(boardEditor, boardText, postBoardButton, boardError);
+			Group(inClan, clanInfo, infoButton, settingsButton, leaveButton, chestButton, chestInfo, eventButton, mainEventButton, members, applicationCount, applications,
+				board, writeBoardButton, boardEditor, wall, chatText, sendChatButton, requestDonationButton);
 			closeButton.clicked += b => OnCloseButtonClicked();
 			searchButton.clicked += b => { searchModel.Name = searchName.Text; search.Invoke(searchModel); };
 			advancedSearchButton.clicked += b => advancedSearch.Invoke(searchModel);
@@ -227,6 +232,12 @@ namespace Assets.Code.View.Windows
 			GameObject row;
 			if (requestRows.TryGetValue(requestId, out row))
 				row.GetComponent<TextContent>().Text += string.Concat(reward.Parts.SelectMany(p => p.Resources).Select(r => "\n+" + r.amount + " " + r.type));
+		}
+
+		private static void Group(GameObject group, params Object[] parts)
+		{
+			foreach (var part in parts)
+				(part as GameObject ?? ((Component)part).gameObject).transform.SetParent(group.transform);
 		}
 
 		private void ShowFoundClans()

@@ -4,10 +4,11 @@ using UnityEngine;
 
 namespace Assets.Code.View.Windows
 {
-	/// <summary>The old main screen: the common elements, and the best offer pack as a button that opens it.</summary>
+	/// <summary>The old main screen: the common elements, the player's currencies, and the best offer pack as a button that opens it.</summary>
 	public class OldMainscreenWindow : BaseMainscreenWindow
 	{
 		[SerializeField] private Button offerPackButton;
+		[SerializeField] private Elements.ResourcesElement resources;
 
 		private OfferPackModel offerPack;
 

@@ -9,8 +9,8 @@ using UnityEngine;
 namespace Assets.Code.View.Windows
 {
 	/// <summary>
-	/// The profile: name, level, the number of achievements and fish collections to claim, and a row
-	/// per fishery (the active one marked).
+	/// The profile: name and level; for the player's own profile also the achievements to claim, a row per fishery (the
+	/// active one marked) with its collection claim, and the inbox button.
 	/// </summary>
 	public class ProfileWindow : Window, ISetupable<ProfileState.Model>
 	{
@@ -18,31 +18,72 @@ namespace Assets.Code.View.Windows
 		[SerializeField] private TextContent playerLevel;
 		[SerializeField] private TextContent achievementsCount;
 		[SerializeField] private TextContent collectionsCount;
+		[SerializeField] private GameObject achievements;
 		[SerializeField] private GameObject fisheries;
+		[SerializeField] private Button inboxButton;
 		[SerializeField] private SettingsPanel settingsPanel;
 
 		public OrderedDelegate<string> claimAchievementRewards = new OrderedDelegate<string>();
 		public OrderedDelegate<FisheryModel, string> claimedFishCollectionReward = new OrderedDelegate<FisheryModel, string>();
+		public OrderedDelegate openInbox = new OrderedDelegate();
+
+		private ProfileState.Model model;
 
 		public SettingsPanel SettingsPanel => settingsPanel;
 
+		protected override void Awake()
+		{
+			base.Awake();
+			inboxButton.clicked += openInbox;
+		}
+
 		public void Setup(ProfileState.Model model)
 		{
+			this.model = model;
 			playerName.Text = model.PlayerModel.Profile.Name;
 			playerLevel.Text = model.PlayerModel.Profile.Level.ToString();
+			bool own = model.Achievements != null;
+			foreach (var part in new[] { achievementsCount.gameObject, collectionsCount.gameObject, inboxButton.gameObject })
+				part.SetActive(own);
+			Clear(achievements);
+			Clear(fisheries);
+			if (!own)
+				return;
+			foreach (var quest in Game.Instance.AchievementManager.Quests.Where(q => q.IsCompleted))
+				Row(achievements, quest.Id, quest.Id).AddComponent<Button>().clicked += b => claimAchievementRewards.Invoke(quest.Id);
+			foreach (var fishery in model.FisheriesModel)
+				Row(fisheries, fishery.Id, fishery.TranslationId).AddComponent<Button>().clicked += b => claimedFishCollectionReward.Invoke(fishery, fishery.Id);
+			ShowCounts();
+		}
+
+		private void ShowCounts()
+		{
 			achievementsCount.Text = model.Achievements.Amount.ToString();
 			collectionsCount.Text = model.FisheriesClaimableCollectionsCountModel.Amount.ToString();
-			foreach (var row in fisheries.transform.Cast<Transform>().ToList())
-			{
-				row.SetParent(null);
-				Destroy(row.gameObject);
-			}
-			foreach (var fishery in model.FisheriesModel)
-			{
-				var row = new GameObject(fishery.Id);
-				row.transform.SetParent(fisheries.transform);
-				row.AddComponent<LockitTextContent>().Text = fishery.TranslationId;
-			}
+			foreach (Transform row in fisheries.transform)
+				row.Find("claim").GetComponent<Button>().SetEnabled(model.FisheriesClaimableCollectionsCountModel.Amount > 0);
+		}
+
+		/// <summary>A row named after its id, showing the text of the translation id, with a claim button.</summary>
+		private static GameObject Row(GameObject list, string id, string translationId)
+		{
+			var row = new GameObject(id);
+			row.transform.SetParent(list.transform);
+			row.AddComponent<LockitTextContent>().Text = translationId;
+			var claim = new GameObject("claim");
+			claim.transform.SetParent(row.transform);
+			return claim;
+		}
+
+		private static void Clear(GameObject list)
+		{
+			list.transform.Cast<Transform>().ToList().ForEach(Remove);
+		}
+
+		private static void Remove(Transform row)
+		{
+			row.SetParent(null);
+			Destroy(row.gameObject);
 		}
 
 		public void SetActiveFishery(FisheryModel fishery)
@@ -53,12 +94,15 @@ namespace Assets.Code.View.Windows
 
 		public void ShowClaimAchievementRewardsAnimation(string achievementId)
 		{
-			achievementsCount.Text = Game.Instance.AchievementManager.Achievements.Amount.ToString();
+			var row = achievements.transform.Find(achievementId);
+			if (row != null)
+				Remove(row);
+			ShowCounts();
 		}
 
 		public void ShowClaimCollectionRewardsAnimation(string collectionId)
 		{
-			collectionsCount.Text = Game.Instance.FisheryManager.AllClaimableCollectionsCountModel.Amount.ToString();
+			ShowCounts();
 		}
 	}
 }

@@ -1,4 +1,5 @@
 using Assets.Code.Gui;
+using Assets.Code.StateMachines.CoreStateMachine;
 using Dallato;
 using UnityEngine;
 
@@ -11,6 +12,8 @@ namespace Assets.Code.View.Windows
 
 		[SerializeField] private LockitTextContent description;
 		[SerializeField] private Button acceptButton;
+
+		public override WindowLayer Layer => WindowLayer.POPUP;
 
 		protected override void Awake()
 		{

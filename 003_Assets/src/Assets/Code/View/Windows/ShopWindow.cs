@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Assets.Code.Gui;
 using Assets.Code.Model;
+using Assets.Code.Model.Backpack;
 using Assets.Code.Model.ClaimableRewards;
 using Assets.Code.Utils;
 using Dallato;
@@ -16,8 +17,11 @@ namespace Assets.Code.View.Windows
 		private const float BUY_ANIMATION_TIME = 1f;
 
 		[SerializeField] private Button closeButton;
+		[SerializeField] private TextContent resources;
 		[SerializeField] private GameObject tabs;
 		[SerializeField] private GameObject items;
+		[SerializeField] private TextContent giftCode;
+		[SerializeField] private Button redeemButton;
 		private List<ShopCategoryModel> categories = new List<ShopCategoryModel>();
 		private ShopItemType currentCategory;
 
@@ -27,6 +31,24 @@ namespace Assets.Code.View.Windows
 		{
 			base.Awake();
 			closeButton.clicked += button => OnCloseButtonClicked();
+			redeemButton.clicked += button => Game.Instance.ShopManager.ClaimGiftCode(giftCode.Text);
+			PlayerResources.HardCurrency.update += ShowResources;
+			PlayerResources.SoftCurrency.update += ShowResources;
+			ShowResources();
+		}
+
+		protected override void OnDestroy()
+		{
+			PlayerResources.HardCurrency.update -= ShowResources;
+			PlayerResources.SoftCurrency.update -= ShowResources;
+			base.OnDestroy();
+		}
+
+		private static ResourcesModel PlayerResources => Game.Instance.PlayerManager.Player.Resources;
+
+		private void ShowResources()
+		{
+			resources.Text = PlayerResources.HardCurrency.Amount + " " + Lockit.GetLockit("HARD_CURRENCY") + ", " + PlayerResources.SoftCurrency.Amount + " " + Lockit.GetLockit("SOFT_CURRENCY");
 		}
 
 		public void Setup(IEnumerable<ShopCategoryModel> model)
@@ -68,9 +90,16 @@ namespace Assets.Code.View.Windows
 			ShowItem(item => item.Id == id, true);
 		}
 
+		/// <summary>Marks the bought item's row for the animation's time.</summary>
 		public void AnimateItemAfterBuy(IShopItem item, Action onFinished)
 		{
-			Timer.AddTask(onFinished, BUY_ANIMATION_TIME);
+			var mark = new GameObject("bought");
+			mark.transform.SetParent(items.transform.Find(item.Id) ?? items.transform);
+			Timer.AddTask(() =>
+			{
+				Destroy(mark);
+				onFinished();
+			}, BUY_ANIMATION_TIME);
 		}
 
 		/// <summary>The shop stays shown under what opens next, so there is nothing to wait for.</summary>

@@ -5,7 +5,7 @@ using UnityEngine;
 
 namespace Assets.Code.View.Windows
 {
-	/// <summary>The splash screen: over every window, with a progress bar and a hint, and tappable as a whole.</summary>
+	/// <summary>The splash screen: over every window but popups, with a progress bar and a hint, and tappable as a whole.</summary>
 	public class SplashScreenController : Window
 	{
 		[SerializeField] private Button tapArea;

@@ -5,7 +5,7 @@ using Assets.Code.View.Windows;
 
 namespace Assets.Code.Views.Parts
 {
-	/// <summary>Shows the current language and quality on the settings panel; its language button opens the language picker.</summary>
+	/// <summary>Shows the current language and quality on the settings panel; its language button opens the language picker, its support entries the support request and the help center.</summary>
 	public class SettingsPanelPart
 	{
 		private readonly SettingsPanel panel;
@@ -14,6 +14,8 @@ namespace Assets.Code.Views.Parts
 		{
 			this.panel = panel;
 			panel.languageClicked += OpenLanguagePicker;
+			panel.supportClicked += () => Game.Instance.GameStateMachine.AddState<SupportApplicationSubjectState>();
+			panel.helpCenterClicked += Game.Instance.ZendeskManager.ShowHelpCenter;
 		}
 
 		public void Setup()

@@ -1,4 +1,4 @@
 namespace Assets.Code.Model.Content.Price
 {
-	public enum ResourceType { HARD_CURRENCY }
+	public enum ResourceType { HARD_CURRENCY, SOFT_CURRENCY }
 }

@@ -28,12 +28,12 @@ namespace Assets.Code.View.Elements.Gear.NewGear
 
 		protected abstract TPanelModel ConvertModel(TModel model);
 
-		/// <summary>The panel shows again what states opened above may have changed.</summary>
+		/// <summary>The parent's window, this panel shown in it, shows again what states opened above may have changed.</summary>
 		internal override void OnResumeSubstate()
 		{
 			base.OnResumeSubstate();
-			if (substateModel != null)
-				panel.Setup(ConvertModel(substateModel));
+			if (substateModel != null && panel.gameObject.activeSelf)
+				SetupWindow();
 		}
 	}
 }

@@ -16,6 +16,8 @@ namespace Assets.Code.View.Elements.Mainscreen.Gear
 	/// </summary>
 	public class OldGearPerksPanel : MonoBehaviour, ISetupable<OldGearPerksPanelModel>
 	{
+		private const float UPGRADE_ANIMATION_TIME = 1f;
+
 		public OrderedDelegate<OldGearPerksPanelElementModel> elementSelected = new OrderedDelegate<OldGearPerksPanelElementModel>();
 		public OrderedDelegate<ExtendedGearModel> gearUpgrade = new OrderedDelegate<ExtendedGearModel>();
 		public OrderedDelegate<ExtendedGearPerkSlotModel> openPerkShuffleWindow = new OrderedDelegate<ExtendedGearPerkSlotModel>();
@@ -35,12 +37,12 @@ namespace Assets.Code.View.Elements.Mainscreen.Gear
 		private void Awake()
 		{
 			upgradeButton.clicked += b => gearUpgrade.Invoke(shown.ExtendedGear);
+			upgradeAnimation.SetActive(false);
 		}
 
 		public void Setup(OldGearPerksPanelModel model)
 		{
 			locked = false;
-			upgradeAnimation.SetActive(false);
 			if (builtElements != model.ElementModels)
 			{
 				builtElements = model.ElementModels;
@@ -73,6 +75,7 @@ namespace Assets.Code.View.Elements.Mainscreen.Gear
 		public void AnimateUpgrade()
 		{
 			upgradeAnimation.SetActive(true);
+			Timer.AddTask(() => upgradeAnimation.SetActive(false), UPGRADE_ANIMATION_TIME);
 		}
 
 		/// <summary>The slots ignore taps until the next setup.</summary>

@@ -1,0 +1,203 @@
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Assets.Code;
+using Assets.Code.Managers;
+using Assets.Code.Model.Proto;
+using Com.NorvoTia.Mobile.Sharing.Android;
+using UnityEngine;
+using Xunit;
+using static Assets.Code.Managers.ZenvalorLoginResultState;
+using GameObject = UnityEngine.GameObject;
+
+namespace Game.Tests
+{
+	public class PlatformTests
+	{
+		private const string Peer = "com.dorvoro.managers.";
+		private const string User = "{\"id\":7,\"username\":\"angler\"}";
+
+		public PlatformTests()
+		{
+			Dallato.Input.Input.Instance.OnNextTouch.Clear();
+			AndroidJavaObject.Calls.Clear();
+		}
+
+		private static string Until(GameRun run, string text)
+		{
+			var screen = run.Screen();
+			for (int i = 0; i < 100 && !screen.Contains(text); i++, Thread.Sleep(20))
+				screen = run.Do("wait 0.1") + run.Screen();
+			Assert.True(screen.Contains(text), text + " not in:\n" + screen);
+			return screen;
+		}
+
+		private static string MainScreen(GameRun run)
+		{
+			run.Connect(1);
+			return Until(run, "states: OldMainscreenWindowState\n");
+		}
+
+		private static T Get<T>() where T : Component => GameObject.Find("Game").GetComponent<T>();
+
+		private static ZenvalorController Kit => Get<ZenvalorController>();
+
+		private static int Pearls(Server.World.Player p) => p.Resource(Assets.Code.Model.Proto.Content.ResourceTypeEnumProto.HARD_CURRENCY).amount;
+
+		[Fact]
+		public void SupportMailsFeedbackOnACategoryAndTheHelpCenterOpensItsAddress()
+		{
+			using (var run = new GameRun())
+			{
+				MainScreen(run);
+				run.Do("tap profileElement/button");
+				run.Do("tap settingsPanel/supportButton");
+				Until(run, "SupportApplicationSubjectState");
+				Application.OpenedUrls.Clear();
+				run.Do("tap categoryButtons2/component/button");
+				Assert.StartsWith("mailto:feedback@example.com?subject=Feedback&body=%0A%0APlayer%201%20(Player1)", Application.OpenedUrls.Single());
+				run.Do("back");
+				run.Do("tap settingsPanel/helpCenterButton");
+				Assert.Equal(Config.ZendeskHelpCenterUrl, Application.OpenedUrls.Last());
+			}
+		}
+
+		[Fact]
+		public void RateUsRewardsTheFirstRatingOnLeavingTheThanksAndConsentShowsUntilAccepted()
+		{
+			using (var run = new GameRun())
+			{
+				MainScreen(run);
+				var player = run.Server.World.Players.Values.Single();
+				run.Server.Push(new RateUsMessage());
+				Assert.Contains("get pearls x5", Until(run, "RateUsState"));
+				run.Do("tap okButton");
+				Assert.Contains("pearlsText \"x5\"", Until(run, "ThanksForRateState"));
+				run.Do("back");
+				Until(run, "hardCurrency \"55\"");
+				run.Server.Push(new RateUsMessage());
+				Until(run, "RateUsState");
+				run.Do("tap cancelButton");
+				Assert.Equal(new[] { true, false }, run.Server.Received.OfType<RateUsRequest>().Select(r => r.fiveStars));
+				run.Server.Push(new NeedRodoClaimMessage());
+				Until(run, "RodoWindowState");
+				run.Do("back");
+				run.Do("tap acceptButton");
+				Until(run, "states: OldMainscreenWindowState\n");
+				Assert.Equal((55, true, false), (Pearls(player), player.RodoClaimed, Get<RodoManager>().NeedRodoClaim));
+			}
+		}
+
+		[Fact]
+		public void OnAndroidManagersForwardToJavaPeersAndCrashMailZipsTheLogs()
+		{
+			using var run = new GameRun(platform: RuntimePlatform.Android);
+			var calls = AndroidJavaObject.Calls;
+			foreach (var peer in new[] { "SharingManager", "DeviceInfoManager", "WindowManager", "LocalNotificationManager" })
+				Assert.Contains("new " + Peer + peer + "(com.unity3d.player.UnityPlayer.currentActivity, Game, null)", calls);
+			Assert.Contains(Peer + "WindowManager.addWindowFlags(128)", calls);
+			Assert.Null(Get<NativeManager>().SecureAndroidMd5 ?? Get<NativeManager>().SecureAndroidMd5);
+			Assert.Equal(3, calls.Count(c => c == Peer + "DeviceInfoManager.getSecureAndroidMd5()"));
+			MainScreen(run);
+			Assert.DoesNotContain(Peer + "WindowManager.clearWindowFlags(128)", calls);
+			run.Do("tap profileElement/button");
+			Assert.Contains(Peer + "WindowManager.clearWindowFlags(128)", calls);
+			Get<ZendeskManager>().ShowRequestCreator(true, ZendeskManager.Category.NONE, Get<LoggerManager>().LogFilePaths);
+			Assert.StartsWith(Peer + "SharingManager.sendMail(feedback@example.com, Crash report, What happened", calls.Last());
+			Assert.Matches(@"crash\.zip, byte\[\d{3,}\]\)$", calls.Last());
+		}
+
+		[Fact]
+		public void PausingSchedulesRemindersAndResumingCancelsThem()
+		{
+			using var run = new GameRun(platform: RuntimePlatform.Android);
+			MainScreen(run);
+			var calls = AndroidJavaObject.Calls;
+			calls.Clear();
+			Engine.Pause(true);
+			Assert.Contains(Peer + "LocalNotificationManager.scheduleLocalNotification(5, 3600, ", calls.First());
+			calls.Clear();
+			Engine.Pause(false);
+			Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 7, 9, 10 }.Select(id => Peer + "LocalNotificationManager.cancelLocalNotification(" + id + ")"), calls);
+		}
+
+		[Fact]
+		public void ScreenshotsComeAfterTheFrameAndDevicesShareThroughThePlugIn()
+		{
+			using (var run = new GameRun())
+			{
+				Texture2D shot = null;
+				Get<ScreenshotManager>().Take(t => shot = t);
+				Assert.Null(shot);
+				run.Do("wait 0.1");
+				var native = Get<NativeManager>();
+				int shared = NativeShare.Shared.Count, saved = NativeGallery.Saved.Count;
+				native.Share(shot, "s", "t");
+				native.Save(shot);
+				Assert.Equal((shared, saved), (NativeShare.Shared.Count, NativeGallery.Saved.Count));
+				Application.platform = RuntimePlatform.Android;
+				native.Share(shot, "s", "t");
+				native.Save(shot);
+				var last = NativeShare.Shared.Last();
+				Assert.Equal(("s", "t", Path.Combine(Application.temporaryCachePath, "tmp.png")), (last.Subject, last.Text, last.Files.Single()));
+				Assert.StartsWith("fc/", NativeGallery.Saved.Last());
+				new GameObject("share").AddComponent<NativeShareManager>().Share(shot);
+				Assert.Equal(("Subject", "Text", last.Files.Single()), (NativeShare.Shared.Last().Subject, NativeShare.Shared.Last().Text, NativeShare.Shared.Last().Files.Single()));
+			}
+		}
+
+		[Fact]
+		public void PublisherLoginIsCheckedTheNoticeLeadsOnAndTheKitNeverPays()
+		{
+			using var run = new GameRun(publisher: Platform.ZenvalorAndroid);
+			run.Connect(1);
+			Until(run, "WaitForZenvalorLogin");
+			int afterLogin = 0;
+			Get<ZenvalorManager>().fireAfterLogin.Add(() => afterLogin++);
+			Kit.loginResult(FAILED, null);
+			Kit.loginResult(LOGOUT, null);
+			Assert.StartsWith("states: WaitForZenvalorLogin", run.Do("wait 0.5") + run.Screen());
+			Kit.loginResult(LOGIN, User);
+			Kit.loginResult(LOGIN, User);
+			Assert.Contains("Play in moderation", Until(run, "HealthyPlayZenvalorState"));
+			run.Do("tap okButton");
+			Until(run, "states: OldMainscreenWindowState\n");
+			var player = run.Server.World.Players.Values.Single();
+			Assert.Equal((1, Get<NativeManager>().GetAuthId(), ZenvalorUserState.VERIFIED), (afterLogin, run.Server.World.ZenvalorLinks[7], Get<ZenvalorManager>().User.State));
+			Assert.Equal(player.Number.ToString(), ZenvalorUtils.GetExtendedData().get("roleId"));
+			run.Do("tap shopButton");
+			run.Do("tap tabs/IN_APP_PURCHASE");
+			var (log, error) = (new StringWriter(), System.Console.Error);
+			System.Console.SetError(log);
+			Debug.Enabled = true;
+			run.Do("tap items/hc_small/buy");
+			run.Do("tap items/hc_big/buy");
+			Kit.payResult("{\"result\":\"1\"}");
+			Debug.Enabled = false;
+			System.Console.SetError(error);
+			Assert.Matches(@"NPSDK id: hc_small, unitPrice: 600, count: 1, developerPayload: [-0-9a-f]{36}, url: https://[\s\S]*failed, EXISTING_PURCHASE_PENDING[\s\S]*failed, UNKNOWN", log.ToString());
+			run.Do("wait 0.5");
+			Assert.Empty(run.Server.Received.OfType<InAppPurchaseVerifyReceiptRequest>());
+			Assert.Equal(50, Pearls(player));
+		}
+
+		[Fact]
+		public void PublisherAccountsSwitchOrAreReportedLinkedAndAVisitorAfterLogoutStartsANewOne()
+		{
+			using var run = new GameRun(publisher: Platform.ZenvalorAndroid);
+			run.Server.World.ZenvalorLinks[7] = "other";
+			foreach (var (user, then) in new[] { (User, "ChooseConfigState"), (User.Replace("7", "8"), "already linked to another account") })
+			{
+				run.Connect(1);
+				Until(run, "WaitForZenvalorLogin");
+				Kit.loginResult(LOGIN, user);
+				Until(run, then);
+			}
+			Assert.Equal("other", Get<NativeManager>().GetAuthId());
+			Kit.loginResult(LOGOUT, null);
+			Kit.loginResult(LOGIN, User.Replace("angler", "visitor"));
+			Until(run, "ChooseConfigState");
+			Assert.Null(Get<NativeManager>().GetAuthId());
+		}
+	}
+}
