@@ -19,7 +19,7 @@ namespace UnityEngine
             public Dictionary<string, string> tags = new Dictionary<string, string>();
         }
 
-        [SerializeField] private string controller;
+        [SerializeField] private string controller = null;
         private Controller data;
         private string state;
         private readonly Queue<string> pendingStates = new Queue<string>();

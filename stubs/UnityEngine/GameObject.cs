@@ -65,7 +65,7 @@ namespace UnityEngine
             var c = (Component)CreateComponent(type);
             c.gameObject = this;
             foreach (var f in Object.SerializedFields(type))
-                if (f.GetValue(c) == null && f.FieldType.IsClass && f.FieldType.IsSerializable && !f.FieldType.IsAbstract && f.FieldType != typeof(string)
+                if (f.GetValue(c) == null && f.FieldType.IsClass && f.FieldType.IsDefined(typeof(SerializableAttribute), false) && !f.FieldType.IsAbstract && f.FieldType != typeof(string)
                     && !typeof(Object).IsAssignableFrom(f.FieldType) && f.FieldType.GetConstructor(Type.EmptyTypes) != null)
                     f.SetValue(c, Activator.CreateInstance(f.FieldType));
             components.Add(c);

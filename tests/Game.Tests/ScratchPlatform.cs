@@ -25,12 +25,13 @@ namespace Game.Tests
 					ProtoUtils.WriteMessage(other.GetStream(), new LoginRequest { authId = "282", language = "en" });
 					for (int i = 0; i < 50 && !run.Screen().Contains("SessionSupersededState"); i++) { Thread.Sleep(20); run.Do("wait 0.1"); }
 				}
-				run.Do("tap okButton");
-				run.Connect(1);
+				System.Console.WriteLine("OK:" + run.Do("tap okButton"));
+				System.Console.WriteLine("C:" + run.Do("tap saved/0/choose"));
+				run.Do("wait 1");
 				for (int i = 0; i < 50 && !run.Screen().Contains("OldMainscreenWindowState"); i++) { Thread.Sleep(20); run.Do("wait 0.1"); }
 				System.Console.SetError(err);
 				System.Console.WriteLine(run.Screen());
-				System.Console.WriteLine(string.Join("\n", log.ToString().Split('\n').Where(l => !l.Contains("NativeManager")).Take(80)));
+				System.Console.WriteLine(string.Join("\n", log.ToString().Split('\n').Where(l => !l.Contains("NativeManager: SystemInfo")).Take(150)));
 			}
 		}
 	}

@@ -26,6 +26,7 @@ namespace Assets.Code.View.Windows
 		public void SetActiveProgress(bool active)
 		{
 			progress.SetActive(active);
+			progressText.gameObject.SetActive(active);
 		}
 
 		public void SetProgress(float value)
