@@ -50,7 +50,7 @@ namespace Player
 		}
 	}
 
-	/// <summary>Runs the game and carries out the commands: screen, tap PATH ("name#N": the N-th active child of that name), hold PATH SECONDS, type PATH TEXT, back, wait SECONDS, stub PROCESSOR.METHOD, quit.</summary>
+	/// <summary>Runs the game and carries out the commands: screen, tap PATH ("name#N": the N-th active child of that name), hold PATH SECONDS, type PATH TEXT, back, wait SECONDS, stub PROCESSOR.METHOD, kit ANSWER, quit.</summary>
 	public class Shell
 	{
 		private readonly TextWriter output;
@@ -107,6 +107,7 @@ namespace Player
 				case "back": Engine.PressKey(KeyCode.Escape); Engine.Step(); break;
 				case "wait": Engine.Run(float.Parse(argument, System.Globalization.CultureInfo.InvariantCulture)); break;
 				case "stub": Stub(argument); break;
+				case "kit": Kit(argument); break;
 				case "quit": return false;
 				default: output.WriteLine("unknown command: " + parts[0]); break;
 			}
@@ -204,6 +205,18 @@ namespace Player
 				return;
 			}
 			output.WriteLine("hold: nothing took the touch on " + argument.Substring(0, space));
+		}
+
+		/// <summary>The publisher's kit answers as it does on the device: kit login|logout|failed [USER JSON], kit pay RESULT JSON.</summary>
+		private static void Kit(string argument)
+		{
+			var parts = argument.Split(new[] { ' ' }, 2);
+			var kit = Game.Instance.GetComponent<ZenvalorController>();
+			if (parts[0] == "pay")
+				kit.payResult(parts[1]);
+			else
+				kit.loginResult(Enum.Parse<Assets.Code.Managers.ZenvalorLoginResultState>(parts[0], true), parts.Length > 1 ? parts[1] : null);
+			Engine.Step();
 		}
 
 		/// <summary>Calls a [StubEditorMethod] method of a processor on the game's object, as the editor's stub window does.</summary>

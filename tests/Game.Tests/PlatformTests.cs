@@ -7,7 +7,6 @@ using Assets.Code.Model.Proto;
 using Com.NorvoTia.Mobile.Sharing.Android;
 using UnityEngine;
 using Xunit;
-using static Assets.Code.Managers.ZenvalorLoginResultState;
 using GameObject = UnityEngine.GameObject;
 
 namespace Game.Tests
@@ -15,7 +14,7 @@ namespace Game.Tests
 	public class PlatformTests
 	{
 		private const string Peer = "com.dorvoro.managers.";
-		private const string User = "{\"id\":7,\"username\":\"angler\"}";
+		private const string User = "login {\"id\":7,\"username\":\"angler\"}";
 
 		public PlatformTests()
 		{
@@ -39,8 +38,6 @@ namespace Game.Tests
 		}
 
 		private static T Get<T>() where T : Component => GameObject.Find("Game").GetComponent<T>();
-
-		private static ZenvalorController Kit => Get<ZenvalorController>();
 
 		private static int Pearls(Server.World.Player p) => p.Resource(Assets.Code.Model.Proto.Content.ResourceTypeEnumProto.HARD_CURRENCY).amount;
 
@@ -138,6 +135,7 @@ namespace Game.Tests
 				Application.platform = RuntimePlatform.Android;
 				native.Share(shot, "s", "t");
 				native.Save(shot);
+				Application.platform = RuntimePlatform.WindowsEditor;
 				var last = NativeShare.Shared.Last();
 				Assert.Equal(("s", "t", Path.Combine(Application.temporaryCachePath, "tmp.png")), (last.Subject, last.Text, last.Files.Single()));
 				Assert.StartsWith("fc/", NativeGallery.Saved.Last());
@@ -154,11 +152,11 @@ namespace Game.Tests
 			Until(run, "WaitForZenvalorLogin");
 			int afterLogin = 0;
 			Get<ZenvalorManager>().fireAfterLogin.Add(() => afterLogin++);
-			Kit.loginResult(FAILED, null);
-			Kit.loginResult(LOGOUT, null);
+			run.Do("kit failed");
+			run.Do("kit logout");
 			Assert.StartsWith("states: WaitForZenvalorLogin", run.Do("wait 0.5") + run.Screen());
-			Kit.loginResult(LOGIN, User);
-			Kit.loginResult(LOGIN, User);
+			run.Do("kit " + User);
+			run.Do("kit " + User);
 			Assert.Contains("Play in moderation", Until(run, "HealthyPlayZenvalorState"));
 			run.Do("tap okButton");
 			Until(run, "states: OldMainscreenWindowState\n");
@@ -172,7 +170,7 @@ namespace Game.Tests
 			Debug.Enabled = true;
 			run.Do("tap items/hc_small/buy");
 			run.Do("tap items/hc_big/buy");
-			Kit.payResult("{\"result\":\"1\"}");
+			run.Do("kit pay {\"result\":\"1\"}");
 			Debug.Enabled = false;
 			System.Console.SetError(error);
 			Assert.Matches(@"NPSDK id: hc_small, unitPrice: 600, count: 1, developerPayload: [-0-9a-f]{36}, url: https://[\s\S]*failed, EXISTING_PURCHASE_PENDING[\s\S]*failed, UNKNOWN", log.ToString());
@@ -190,12 +188,12 @@ namespace Game.Tests
 			{
 				run.Connect(1);
 				Until(run, "WaitForZenvalorLogin");
-				Kit.loginResult(LOGIN, user);
+				run.Do("kit " + user);
 				Until(run, then);
 			}
 			Assert.Equal("other", Get<NativeManager>().GetAuthId());
-			Kit.loginResult(LOGOUT, null);
-			Kit.loginResult(LOGIN, User.Replace("angler", "visitor"));
+			run.Do("kit logout");
+			run.Do("kit " + User.Replace("angler", "visitor"));
 			Until(run, "ChooseConfigState");
 			Assert.Null(Get<NativeManager>().GetAuthId());
 		}

@@ -10,9 +10,9 @@ namespace Assets.Code.Managers
 	/// <summary>Adds to an object the native managers of the platform the game runs on.</summary>
 	public static partial class ManagerFactory
 	{
-		private static bool IsAndroid => PlatformHelper.Main == Platform.Android;
+		private static bool IsAndroid => PlatformHelper.Main == Platform.Android || PlatformHelper.Main == Platform.ZenvalorAndroid;
 
-		private static bool IsIos => PlatformHelper.Main == Platform.iOS;
+		private static bool IsIos => PlatformHelper.Main == Platform.iOS || PlatformHelper.Main == Platform.ZenvalorIOS;
 
 		public static AbstractSharingManager AddSharingManager(GameObject gameObject)
 		{
