@@ -75,6 +75,8 @@ namespace Game.Tests
 				run.Server.Push(new RateUsMessage());
 				Until(run, "RateUsState");
 				run.Do("tap cancelButton");
+				for (int i = 0; i < 100 && run.Server.Received.OfType<RateUsRequest>().Count() < 2; i++, Thread.Sleep(20))
+					run.Do("wait 0.05");
 				Assert.Equal(new[] { true, false }, run.Server.Received.OfType<RateUsRequest>().Select(r => r.fiveStars));
 				run.Server.Push(new NeedRodoClaimMessage());
 				Until(run, "RodoWindowState");
