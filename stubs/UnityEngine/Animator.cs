@@ -1,8 +1,9 @@
 // Stand-in for the Unity engine's Animator, StateMachineBehaviour and BoxCollider. There is no animation: an animator's
 // controller is an optional data file Animators/<controller>.json saying which state each parameter leads to
 // ({"bools": {"param": ["stateWhenFalse", "stateWhenTrue"]}, "triggers": {"param": ["state", "next state", ...]},
-// "tags": {"state": "tag"}}); a change of state happens at the animator's next frame, one state a frame, and tells the
-// behaviours the state left (OnStateExit, with its tag's hash) and the state entered (OnStateEnter, with its name's hash).
+// "tags": {"state": "tag"}, "events": {"state": "Method"}}); a change of state happens at the animator's next frame, one state a frame, and tells the
+// behaviours the state left (OnStateExit, with its tag's hash) and the state entered (OnStateEnter, with its name's hash);
+// a state's animation event calls its method on the animator's object and those above it.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,6 +18,7 @@ namespace UnityEngine
             public Dictionary<string, string[]> bools = new Dictionary<string, string[]>();
             public Dictionary<string, string[]> triggers = new Dictionary<string, string[]>();
             public Dictionary<string, string> tags = new Dictionary<string, string>();
+            public Dictionary<string, string> events = new Dictionary<string, string>();
         }
 
         [SerializeField] private string controller = null;
@@ -84,6 +86,8 @@ namespace UnityEngine
                 foreach (var b in behaviours.ToList()) b.OnStateExit(this, StringToHash(tag ?? ""));
             }
             state = next;
+            string method;
+            if (Data.events.TryGetValue(next, out method)) gameObject.SendMessageUpwards(method);
             foreach (var b in behaviours.ToList()) b.OnStateEnter(this, StringToHash(next));
         }
     }

@@ -181,7 +181,20 @@ namespace UnityEngine
 
         public void SendMessage(string methodName, object value) => Send(methodName, value, true);
 
+        /// <summary>Calls the method on this object's behaviours and on those of every object above it.</summary>
+        public void SendMessageUpwards(string methodName)
+        {
+            bool received = false;
+            for (var t = transform; t != null; t = t.parent) received |= t.gameObject.TrySend(methodName, null, false);
+            if (!received) Debug.LogError("SendMessageUpwards " + methodName + " has no receiver on '" + name + "'");
+        }
+
         private void Send(string methodName, object value, bool hasValue)
+        {
+            if (!TrySend(methodName, value, hasValue)) Debug.LogError("SendMessage " + methodName + " has no receiver on '" + name + "'");
+        }
+
+        private bool TrySend(string methodName, object value, bool hasValue)
         {
             bool received = false;
             foreach (var c in components.ToArray())
@@ -198,7 +211,7 @@ namespace UnityEngine
                     break;
                 }
             }
-            if (!received) Debug.LogError("SendMessage " + methodName + " has no receiver on '" + name + "'");
+            return received;
         }
     }
 }

@@ -105,9 +105,9 @@ namespace UnityEngine
 
         internal static IEnumerable<FieldInfo> SerializedFields(Type type)
         {
-            for (var t = type; t != null && t.Assembly != typeof(Object).Assembly && t != typeof(object); t = t.BaseType)
+            for (var t = type; t != null && t != typeof(object); t = t.BaseType)
                 foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    if (IsSerialized(f)) yield return f;
+                    if (IsSerialized(f) && (t.Assembly != typeof(Object).Assembly || f.IsDefined(typeof(SerializeField), false))) yield return f;
         }
 
         private static void CopySerializedFields(object from, object to, Dictionary<object, object> map, int depth = 0)
