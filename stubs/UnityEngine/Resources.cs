@@ -2,8 +2,9 @@
 // A prefab's optional data file Prefabs/<TypeName>.json gives, by serialized field name: {"type": "Full.TypeName", ...} the component
 // type to create (a subclass of the field's) and the data of its own fields; [ {...}, ... ] the entries of a list or array, plain
 // objects whose fields take strings, enum names, numbers, or for an engine-object field the name of a field of the prefab's root
-// whose object it references; a number for a list or array of components: that many children (named field + index);
-// a number or string for a field of that kind: its value.
+// whose object it references; for a list or array of components a number: that many children (named field + index), or
+// [ {...}, ... ]: a child for each, filled from its data; a number, string or enum name for a field of that kind: its value; null:
+// the field left empty; "components": {"Full.TypeName": {...}, ...} in a component's data: more components on its object, after it.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -76,10 +77,9 @@ namespace UnityEngine
             {
                 var ft = f.FieldType;
                 var d = data.ValueKind == JsonValueKind.Object && data.TryGetProperty(f.Name, out var fd) ? fd : default;
-                if ((ft.IsPrimitive || ft == typeof(string)) && d.ValueKind != JsonValueKind.Undefined) f.SetValue(c, d.Deserialize(ft));
-                if (f.GetValue(c) != null) continue;
-                if (d.ValueKind == JsonValueKind.Object && d.TryGetProperty("type", out var t))
-                    ft = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(t.GetString())).First(x => x != null);
+                if ((ft.IsPrimitive || ft.IsEnum || ft == typeof(string)) && d.ValueKind != JsonValueKind.Undefined) f.SetValue(c, ft.IsEnum ? Enum.Parse(ft, d.GetString()) : d.Deserialize(ft));
+                if (f.GetValue(c) != null || d.ValueKind == JsonValueKind.Null) continue;
+                if (d.ValueKind == JsonValueKind.Object && d.TryGetProperty("type", out var t)) ft = TypeNamed(t.GetString());
                 if (ft == typeof(GameObject)) f.SetValue(c, Child(c, f.Name));
                 else if (ft == typeof(Transform)) f.SetValue(c, Child(c, f.Name).transform);
                 else if (typeof(Component).IsAssignableFrom(ft) && !ft.IsAbstract && !ft.ContainsGenericParameters &&
@@ -91,6 +91,8 @@ namespace UnityEngine
                     f.SetValue(c, added);
                     path.Add(ft);
                     Fill(added, path, d, root, entries);
+                    if (d.ValueKind == JsonValueKind.Object && d.TryGetProperty("components", out var more))
+                        foreach (var m in more.EnumerateObject()) Fill(added.gameObject.AddComponent(TypeNamed(m.Name)), path, m.Value, root, entries);
                     path.RemoveAt(path.Count - 1);
                 }
                 else if (ft.IsArray || ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>))
@@ -98,17 +100,18 @@ namespace UnityEngine
                     var et = ft.IsArray ? ft.GetElementType() : ft.GetGenericArguments()[0];
                     var list = (System.Collections.IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(et));
                     f.SetValue(c, ft.IsArray ? Array.CreateInstance(et, 0) : list);
-                    if (d.ValueKind == JsonValueKind.Number && typeof(Component).IsAssignableFrom(et))
+                    bool each = d.ValueKind == JsonValueKind.Array;
+                    if (typeof(Component).IsAssignableFrom(et) && (each || d.ValueKind == JsonValueKind.Number))
                     {
-                        for (int i = 0; i < d.GetInt32(); i++)
+                        for (int i = 0; i < (each ? d.GetArrayLength() : d.GetInt32()); i++)
                         {
                             var e = Child(c, f.Name + i).AddComponent(et);
-                            Fill(e, path, default, root, entries);
+                            Fill(e, path, each ? d[i] : default, root, entries);
                             list.Add(e);
                         }
                         if (ft.IsArray) { var a = Array.CreateInstance(et, list.Count); list.CopyTo(a, 0); f.SetValue(c, a); }
                     }
-                    if (d.ValueKind == JsonValueKind.Array)
+                    else if (each)
                         entries.Add(() =>
                         {
                             foreach (var e in d.EnumerateArray()) list.Add(Entry(et, e, root));
@@ -117,6 +120,8 @@ namespace UnityEngine
                 }
             }
         }
+
+        private static Type TypeNamed(string name) => AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(name)).First(x => x != null);
 
         private static object Entry(Type type, JsonElement data, Component root)
         {

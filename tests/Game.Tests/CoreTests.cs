@@ -156,7 +156,7 @@ namespace Game.Tests
 					Assert.Contains(text, screen);
 				foreach (var pair in new[] { "startFishingButton MinigameWaitForCatchState", "duelButton SearchForOpponentState", "shopButton ShopWindowState",
 					"equipmentButton GearWindowState", "cardAlbumButton CardAlbumWindowState", "clanButton/button ClanWindowState", "eventButton/button ShortEventHubState",
-					"challengeButton/button ChallengeWindowState", "profileElement/button MyProfileState", "championshipButton/button ChampionshipWindowState" })
+					"challengeButton/button ChallengeWindowState", "profileElement/button MyProfileState" })
 				{
 					var parts = pair.Split(' ');
 					run.Do("tap " + parts[0]);

@@ -89,6 +89,8 @@ namespace Game.Tests
 			{
 				Me(run).ChampionshipPoints = 400;
 				run.Server.World.ChampionshipLength = (float)World.Now + 8;
+				run.Server.Push(new UnlockedFeatureMessage { feature = LockedFeatureType.CHAMPIONSHIP });
+				Until(run, "championshipButton\n    button [button]\n");
 				run.Do("tap championshipButton/button");
 				Until(run, "> TutorWindowState\n");
 				run.Do("back");

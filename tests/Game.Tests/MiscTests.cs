@@ -141,7 +141,8 @@ namespace Game.Tests
 				Assert.StartsWith(Main + " > MyProfileState\n", Do(run));
 				Assert.StartsWith(Main + " > CheckForMessagesState > SetPlayerNameState\n", Do(run, "back"));
 				Assert.Contains("ShowPlayerChangesState\nShowPlayerChangesWindow\n  hcText \"10\"\n  levelElement\n    element\n      levelText \"2\"", Do(run, "back"));
-				Assert.StartsWith(Main + "\n", Do(run, "back"));
+				Assert.Contains("ShowPlayerChangesState", run.Do("tap closeButton/button") + run.Screen());
+				Assert.StartsWith(Main + "\n", Do(run));
 			}
 		}
 
@@ -223,22 +224,32 @@ namespace Game.Tests
 			}
 		}
 
-		[Fact]
-		public void ReachingTheUnlockLevelUnlocksTheChampionship()
+		[Theory]
+		[InlineData(false)]
+		[InlineData(true)]
+		public void TheLockedChampionshipHintsItsLevelUntilTheLevelOrTheServerUnlocksIt(bool message)
 		{
 			using (var run = new GameRun())
 			{
-				MainScreen(run);
+				var screen = MainScreen(run);
+				Assert.Contains("championshipButton\n    button [button, disabled]", screen);
+				Assert.Contains("levelText \"5\"", screen);
+				Assert.Contains("nothing took the tap", run.Do("tap championshipButton/button"));
+				run.Do("tap championshipButton/button/lockerInjector/component");
+				Assert.Contains("text \"Championships unlock at level 5\"", run.Screen());
 				int asked = Count<ChampionshipRankingRequest>(run);
-				Player(run).Level = 5;
-				Push(run, Player(run).ToPlayerInfo());
-				Do(run);
+				if (!message)
+					Player(run).Level = 5;
+				Push(run, message ? new UnlockedFeatureMessage { feature = LockedFeatureType.CHAMPIONSHIP } : Player(run).ToPlayerInfo());
+				screen = Do(run);
+				Assert.Contains("championshipButton\n    button [button]\n", screen);
+				Assert.DoesNotContain("lockerInjector", screen);
 				Assert.Equal(asked + 1, Count<ChampionshipRankingRequest>(run));
 			}
 		}
 
 		[Fact]
-		public void DuringTheTutorialTheBackKeyIsIgnoredAndTheTutorSkipsIt()
+		public void TheTutorAdvancesOnePerTapIgnoresTheBackKeyDuringTheTutorialAndSkipsIt()
 		{
 			using (var run = new GameRun())
 			{
@@ -247,10 +258,13 @@ namespace Game.Tests
 				Push(run, Player(run).ToPlayerInfo());
 				Assert.StartsWith(Main + "\n", Do(run, "back"));
 				Do(run, "tap forceFinishQuestButton");
-				Assert.StartsWith(Tutor, Do(run, "back"));
+				var screen = Do(run, "back");
+				Assert.StartsWith(Tutor, screen);
+				Assert.Contains("tutorText \"Well done, quest complete!\"", screen);
+				Assert.Contains("tutorText \"A new quest is waiting.\"", Do(run, "tap blendeButtonInjector/button"));
 				Do(run, "tap skipButton/button");
-				Assert.StartsWith(Main + "\n", Do(run, "back"));
 				Assert.True(Player(run).TutorialFinished);
+				Assert.StartsWith(Main + "\n", Do(run, "tap blendeButtonInjector/button"));
 			}
 		}
 	}

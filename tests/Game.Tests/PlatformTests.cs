@@ -51,7 +51,10 @@ namespace Game.Tests
 				run.Do("tap settingsPanel/supportButton");
 				Until(run, "SupportApplicationSubjectState");
 				Application.OpenedUrls.Clear();
+				var picked = ZendeskManager.Category.NONE;
+				((Assets.Code.View.Windows.SupportApplicationSubjectWindow)Get<Assets.Code.Gui.WindowManager>().TopWindow).categoryClicked += c => picked = c;
 				run.Do("tap categoryButtons2/component/button");
+				Assert.Equal(ZendeskManager.Category.TECHNICAL, picked);
 				Assert.StartsWith("mailto:feedback@example.com?subject=Feedback&body=%0A%0APlayer%201%20(Player1)", Application.OpenedUrls.Single());
 				run.Do("back");
 				run.Do("tap settingsPanel/helpCenterButton");
