@@ -1,4 +1,17 @@
+using Assets.Code.Model.Events.ClanEvents;
+using Assets.Code.View.Windows;
+using Dallato;
+using UnityEngine;
+
 namespace Assets.Code.View.Elements.Mainscreen.Events.ClanEvents
 {
-	public partial class ClanEventClaimRewardElement {}
+	public partial class ClanEventClaimRewardElement : MonoBehaviour, ISetupable<ClanEventClaimRewardModel>
+	{
+		[SerializeField] private TextContent rewardText;
+
+		public void Setup(ClanEventClaimRewardModel model)
+		{
+			rewardText.Text = model.EventId + " " + model.Reward.Count;
+		}
+	}
 }

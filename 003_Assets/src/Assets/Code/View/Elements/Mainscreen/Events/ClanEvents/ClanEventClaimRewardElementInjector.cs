@@ -1,4 +1,8 @@
+using Assets.Code.View.Injectors;
+
 namespace Assets.Code.View.Elements.Mainscreen.Events.ClanEvents
 {
-	public partial class ClanEventClaimRewardElementInjector {}
+	public partial class ClanEventClaimRewardElementInjector : TemplatedInjector<ClanEventClaimRewardElement>
+	{
+	}
 }

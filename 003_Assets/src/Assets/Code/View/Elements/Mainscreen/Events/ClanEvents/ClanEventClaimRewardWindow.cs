@@ -1,4 +1,9 @@
+using Assets.Code.Model.Events.ClanEvents;
+using Assets.Code.View.Windows;
+
 namespace Assets.Code.View.Elements.Mainscreen.Events.ClanEvents
 {
-	public partial class ClanEventClaimRewardWindow {}
+	public partial class ClanEventClaimRewardWindow : EventClaimRewardWindow<ClanEventClaimRewardModel, ClanEventClaimRewardElement, ClanEventClaimRewardElementInjector>
+	{
+	}
 }

@@ -1,8 +1,0 @@
-using Assets.Code.View.Injectors;
-
-namespace Assets.Code.View.Elements.Mainscreen.Events.ClanEvents
-{
-	public partial class ClanEventClaimRewardElementInjector : TemplatedInjector<ClanEventClaimRewardElement>
-	{
-	}
-}
