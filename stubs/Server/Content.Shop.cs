@@ -15,7 +15,7 @@ namespace Server
 		public static readonly Dictionary<string, RewardProto> ShopRewards = new Dictionary<string, RewardProto>
 		{
 			["hc_small"] = R(0, 50), ["hc_big"] = R(0, 300), ["sc_small"] = R(500, 0), ["sc_big"] = R(6000, 0),
-			["starter_pack"] = R(1000, 20), ["daily_deal"] = R(0, 5), ["luck"] = R(0, 0), ["duel_time"] = R(0, 0),
+			["starter_pack"] = R(1000, 20), ["daily_deal"] = R(0, 5), ["challenge_bundle"] = R(3000, 0), ["luck"] = R(0, 0), ["duel_time"] = R(0, 0),
 		};
 
 		public static readonly Dictionary<string, RewardProto> GiftCodes = new Dictionary<string, RewardProto> { ["FISHDAY"] = R(300, 10) };
@@ -34,6 +34,7 @@ namespace Server
 			Category(model, ShopItemTypeEnumProto.SHOP_BUNDLE);
 			model.offerPacks.Add(new OfferPackProto { id = "starter_pack", price = Item("", HARD_CURRENCY, 30).price });
 			model.shopBundles.Add(new ShopBundleProto { id = "daily_deal", price = Item("", SOFT_CURRENCY, 200).price });
+			model.shopBundles.Add(new ShopBundleProto { id = "challenge_bundle", price = Item("", HARD_CURRENCY, 20).price });
 			foreach (var (id, cents) in new[] { ("hc_small", 600), ("hc_big", 3000) })
 				model.inAppPurchasePacks.Add(new InAppPurchasePackProto { id = id, price = cents, currencyCode = "CNY" });
 		}
@@ -68,7 +69,7 @@ namespace Server
 			{
 				("HARD_CURRENCY", "pearls"), ("SOFT_CURRENCY", "coins"), ("hc_small", "Handful of pearls"), ("hc_big", "Chest of pearls"),
 				("sc_small", "Bag of coins"), ("sc_big", "Sack of coins"), ("luck", "Luck"), ("duel_time", "Extra duel time"),
-				("starter_pack", "Starter pack"), ("daily_deal", "Daily deal"), ("gift_code_title", "Gift code"),
+				("starter_pack", "Starter pack"), ("daily_deal", "Daily deal"), ("challenge_bundle", "Challenge bundle"), ("gift_code_title", "Gift code"),
 				("buy_hard_currency_popup_title", "Not enough pearls"), ("buy_hard_currency_popup_description", "Buy more pearls?"),
 				("buy_with_alternative_price_popup_title", "Not enough coins"), ("buy_with_alternative_price_popup_description", "Pay {0} {1} instead?"),
 				("insufficient_resources_popup_title", "Not enough resources"), ("insufficient_resources_popup_description", "You cannot afford this yet"),

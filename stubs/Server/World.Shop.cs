@@ -10,7 +10,7 @@ namespace Server
 {
 	public partial class World
 	{
-		/// <summary>Settings: "rewards" (a new player has rewards to claim), "offerpack" (he is offered a pack), "noads".</summary>
+		/// <summary>Settings: "rewards" (a new player has rewards to claim), "offerpack" (he is offered a pack), "noads", "levelup" (a new player is a point short of level 2).</summary>
 		public bool WelcomeRewards = Setting("rewards"), OfferPack = Setting("offerpack"), AdsEnabled = !Setting("noads");
 
 		public int AdViewsPerPlacement = 3, FreeRewardSeconds = 60, LevelPoints = 500;
@@ -24,7 +24,7 @@ namespace Server
 			public readonly HashSet<string> Bought = new HashSet<string>(), GiftCodes = new HashSet<string>();
 			public readonly Dictionary<string, int> AdViews = new Dictionary<string, int>();
 			public bool Welcomed;
-			public int Points, LastCatchSoftCurrency;
+			public int Points = Setting("levelup") ? 499 : 0, LastCatchSoftCurrency;
 			private int lastReward;
 			/// <summary>When the free reward can be claimed again.</summary>
 			public double FreeRewardAt;
@@ -75,8 +75,9 @@ namespace Server
 
 			public IEnumerable<OfferedBundle> Offers(World world)
 			{
-				var offers = world.OfferPack ? new[] { "daily_deal", "starter_pack" } : new[] { "daily_deal" };
-				return offers.Select(id => new OfferedBundle { id = id, bundleId = id, type = id == "daily_deal" ? OfferedBundle.Type.DAILY_DEAL : OfferedBundle.Type.OFFERPACK, bought = Bought.Contains(id) });
+				var offers = world.OfferPack ? new[] { "daily_deal", "challenge_bundle", "starter_pack" } : new[] { "daily_deal", "challenge_bundle" };
+				return offers.Select(id => new OfferedBundle { id = id, bundleId = id, bought = Bought.Contains(id),
+					type = id == "daily_deal" ? OfferedBundle.Type.DAILY_DEAL : id == "challenge_bundle" ? OfferedBundle.Type.CHALLENGE : OfferedBundle.Type.OFFERPACK });
 			}
 
 			public FreeReward FreeReward() => new FreeReward { amount = FreeRewardAt <= Now ? 1 : 0, timeToNext = Seconds(FreeRewardAt) };

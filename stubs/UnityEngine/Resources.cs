@@ -1,10 +1,12 @@
 // Stand-in for the Unity engine's Resources: text assets read from a folder, and prefabs stood in for by components built from their fields.
+// Art is not rebuilt: a GameObject prefab or a Material is a blank placeholder (an asset) named after the path's last part.
 // A prefab's optional data file Prefabs/<TypeName>.json gives, by serialized field name: {"type": "Full.TypeName", ...} the component
 // type to create (a subclass of the field's) and the data of its own fields; [ {...}, ... ] the entries of a list or array, plain
 // objects whose fields take strings, enum names, numbers, or for an engine-object field the name of a field of the prefab's root
 // whose object it references; for a list or array of components a number: that many children (named field + index), or
 // [ {...}, ... ]: a child for each, filled from its data; a number, string or enum name for a field of that kind: its value; null:
-// the field left empty; "components": {"Full.TypeName": {...}, ...} in a component's data: more components on its object, after it.
+// the field left empty; "components": {"Full.TypeName": {...}, ...} in a component's data: more components on its object, after it;
+// {"children": ["name", ...]} for a GameObject field: its object's children.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -41,6 +43,8 @@ namespace UnityEngine
             Object loaded = null;
             if (typeof(T) == typeof(TextAsset)) loaded = LoadText(path);
             else if (typeof(Component).IsAssignableFrom(typeof(T)) && !typeof(T).IsAbstract) loaded = LoadPrefab(typeof(T), path);
+            else if (typeof(T) == typeof(GameObject)) { var go = new GameObject(LastPart(path)); go.MakeAsset(); loaded = go; }
+            else if (typeof(T) == typeof(Material)) loaded = new Material { name = LastPart(path) };
             if (loaded is not null) cache[(path, typeof(T))] = loaded;
             return (T)loaded;
         }
@@ -80,7 +84,13 @@ namespace UnityEngine
                 if ((ft.IsPrimitive || ft.IsEnum || ft == typeof(string)) && d.ValueKind != JsonValueKind.Undefined) f.SetValue(c, ft.IsEnum ? Enum.Parse(ft, d.GetString()) : d.Deserialize(ft));
                 if (f.GetValue(c) != null || d.ValueKind == JsonValueKind.Null) continue;
                 if (d.ValueKind == JsonValueKind.Object && d.TryGetProperty("type", out var t)) ft = TypeNamed(t.GetString());
-                if (ft == typeof(GameObject)) f.SetValue(c, Child(c, f.Name));
+                if (ft == typeof(GameObject))
+                {
+                    var go = Child(c, f.Name);
+                    f.SetValue(c, go);
+                    if (d.ValueKind == JsonValueKind.Object && d.TryGetProperty("children", out var names))
+                        foreach (var n in names.EnumerateArray()) Child(go.transform, n.GetString());
+                }
                 else if (ft == typeof(Transform)) f.SetValue(c, Child(c, f.Name).transform);
                 else if (typeof(Component).IsAssignableFrom(ft) && !ft.IsAbstract && !ft.ContainsGenericParameters &&
                          ft != typeof(Component) && ft != typeof(Behaviour) && ft != typeof(MonoBehaviour) && !path.Contains(ft))
@@ -136,6 +146,8 @@ namespace UnityEngine
             }
             return entry;
         }
+
+        private static GameObject Child(Transform owner, string name) => Child((Component)owner, name);
 
         private static GameObject Child(Component owner, string name)
         {

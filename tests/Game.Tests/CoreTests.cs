@@ -226,8 +226,13 @@ namespace Game.Tests
 				Assert.Null(content.Object);
 				text.SetActive(true);
 				content.Setup(AssetBundleEntryModel.CreateFromAssetBundlePath("hud/b"));
+				var prefab = Object.Instantiate(Resources.Load<AssetBundlePrefabContent>("prefab"));
+				var quad = Object.Instantiate(Resources.Load<AssetBundleQuadContent>("quad"));
+				prefab.Setup(AssetBundleEntryModel.CreateFromAssetBundlePath("hud/boat"));
+				quad.Setup(AssetBundleEntryModel.CreateFromAssetBundlePath("hud/lake"));
 				run.Do("wait 0.2");
 				Assert.Equal("hud/b", content.Object.text);
+				Assert.Equal(("boat(Clone)", "prefabContent", 5, "lake"), (prefab.Object.name, prefab.Object.transform.parent.name, prefab.Object.layer, quad.Object.name));
 				Assert.Equal(new[] { "hud" }, (HashSet<string>)typeof(AssetManager).GetField("loadedBundles", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(assets));
 			}
 			Resources.Root = null;

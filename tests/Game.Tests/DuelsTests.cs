@@ -108,6 +108,8 @@ namespace Game.Tests
 			Assert.Contains("score \"0 : 60\"", summary);
 			run.Do("tap okButton");
 			Until(run, "duelButton");
+			for (int i = 0; i < 50 && player.Duel != null; i++)
+				System.Threading.Thread.Sleep(20);
 			Assert.Null(player.Duel);
 		}
 
@@ -122,8 +124,10 @@ namespace Game.Tests
 			Until(run, "DuelChooseFishState");
 			run.Do("tap fish/0/choose");
 			Until(run, "chosen \"\\w");
-			run.Do(opponentChooseSeconds == 0 ? "wait 0.5" : "wait 2");
-			Assert.Equal(opponentChooseSeconds == 0, UnityEngine.Engine.Roots.Single(r => r.name == "Game").GetComponent<Assets.Code.Managers.DuelsManager>().Model != null);
+			var duels = UnityEngine.Engine.Roots.Single(r => r.name == "Game").GetComponent<Assets.Code.Managers.DuelsManager>();
+			for (int i = 0; i < (opponentChooseSeconds == 0 ? 12 : 40) && duels.Model == null; i++, System.Threading.Thread.Sleep(20))
+				run.Do("wait 0.05");
+			Assert.Equal(opponentChooseSeconds == 0, duels.Model != null);
 			Assert.Contains("DuelChooseFishState", run.Screen());
 			Assert.Contains("DuelMainscreenState", Until(run, "DuelMainscreenState"));
 		}

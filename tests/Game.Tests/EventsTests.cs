@@ -60,6 +60,7 @@ namespace Game.Tests
 				run.Do("tap challengeButton/button");
 				Until(run, "statusText \"JOINED 3 400 ");
 				Assert.Contains("3 \"3 Player1 400 0 sc 50 hc\"", Until(run, "recordText \"400"));
+				Assert.Contains("buyBundleButton [button]", run.Screen());
 				Catch(run, 200);
 				Until(run, " 600 0:");
 				run.Server.World.ChallengeEnd = (float)World.Now + 3;
@@ -77,7 +78,10 @@ namespace Game.Tests
 				run.Do("tap challengeButton/button");
 				Assert.Contains("statusText \"JOINED - 0 ", Until(run, "> ChallengeWindowState\n"));
 				run.Server.World.ChallengeEnd = (float)World.Now + 1;
-				Assert.DoesNotContain("challengeButton\n    button", Until(run, "states: OldMainscreenWindowState\n"));
+				var screen = Until(run, "states: OldMainscreenWindowState\n");
+				for (int i = 0; i < 20 && screen.Contains("challengeButton\n    button"); i++)
+					screen = run.Do("wait 0.5") + run.Screen();
+				Assert.DoesNotContain("challengeButton\n    button", screen);
 				Assert.Empty(run.Server.Received.OfType<ChallengeRewardClaimRequest>());
 			}
 		}

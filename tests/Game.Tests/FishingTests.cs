@@ -1,8 +1,12 @@
 using System.Linq;
 using Assets.Code.Model.Proto;
 using Assets.Code.Model.Proto.Content;
+using Assets.Code.StateMachines.GameStateMachine;
+using Assets.Code.View.Windows;
 using Server;
 using Xunit;
+using GameObject = UnityEngine.GameObject;
+using Resources = UnityEngine.Resources;
 
 namespace Game.Tests
 {
@@ -152,6 +156,18 @@ namespace Game.Tests
 				Assert.Equal(FinishFishingRequest.FishingResult.CANCELED, run.Server.Received.OfType<FinishFishingRequest>().Last().result);
 				Assert.Equal(0, Player(run).CaughtFishAmount);
 				Assert.Null(Player(run).Hooked);
+			}
+		}
+
+		[Fact]
+		public void HowToPlayShowsTheLiveHandAndReelTensionPanel()
+		{
+			using (var run = new GameRun())
+			{
+				run.Connect(4);
+				Until(run, "startFishingButton [button]");
+				GameObject.Find("Game").GetComponent<GameStateMachine>().AddState<HowToPlayWindowState>();
+				Assert.Contains("> HowToPlayWindowState\nHowToPlayWindow\n  hands\n    hold\n  reelTensionPanel (ON)", run.Screen());
 			}
 		}
 	}

@@ -189,7 +189,7 @@ namespace Game.Tests
 			TakeCard(run);
 			Assert.Contains("levelText \"2\"", Until(run, "blende [button]"));
 			run.Do("tap blende");
-			Until(run, "states: OldMainscreenWindowState\n");
+			Assert.Contains("level \"2\"", Until(run, "states: OldMainscreenWindowState\n"));
 			Assert.Equal(60, player.Resource(HARD_CURRENCY).amount);
 		}
 	}

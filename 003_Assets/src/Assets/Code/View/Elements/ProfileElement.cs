@@ -13,6 +13,7 @@ namespace Assets.Code.View.Elements
 		[SerializeField] private TextContent level;
 		[SerializeField] private TextContent notification;
 		private AmountNotificationCounter counter;
+		private PlayerProfileModel profile;
 
 		public OrderedDelegate clicked = new OrderedDelegate();
 
@@ -21,15 +22,26 @@ namespace Assets.Code.View.Elements
 			button.clicked += b => clicked.Invoke();
 		}
 
+		/// <summary>Shows the player's profile, again on each of its updates (a level up).</summary>
 		public void Setup(PlayerModel player)
 		{
-			playerName.Text = player.Profile.Name;
-			level.Text = player.Profile.Level.ToString();
+			if (profile != null)
+				profile.update -= ShowProfile;
+			profile = player.Profile;
+			profile.update += ShowProfile;
+			ShowProfile();
+		}
+
+		private void ShowProfile()
+		{
+			playerName.Text = profile.Name;
+			level.Text = profile.Level.ToString();
 		}
 
 		public void SetupNotification(AmountNotificationCounter counter)
 		{
-			OnDestroy();
+			if (this.counter != null)
+				this.counter.update -= ShowNotification;
 			this.counter = counter;
 			counter.update += ShowNotification;
 			ShowNotification();
@@ -44,6 +56,8 @@ namespace Assets.Code.View.Elements
 		{
 			if (counter != null)
 				counter.update -= ShowNotification;
+			if (profile != null)
+				profile.update -= ShowProfile;
 		}
 	}
 }
