@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's AndroidJavaObject and AndroidJavaClass: no device; every call is recorded and answers its type's default.
+// Stand-in for the Unity engine's AndroidJavaObject and AndroidJavaClass: no device; every call is recorded and answers its type's default (or what a test set in Answers).
 using System;
 using System.Collections.Generic;
 
@@ -8,6 +8,9 @@ namespace UnityEngine
     {
         /// <summary>Every call made, as "class.method(arg, ...)" (constructions as "new class(arg, ...)").</summary>
         public static readonly List<string> Calls = new List<string>();
+
+        /// <summary>Answers a test gives to calls, by "class.method"; other calls answer their type's default.</summary>
+        public static readonly Dictionary<string, object> Answers = new Dictionary<string, object>();
 
         private readonly string className;
 
@@ -41,6 +44,7 @@ namespace UnityEngine
         {
             if (typeof(T) == typeof(AndroidJavaObject)) return (T)(object)new AndroidJavaObject(source, false);
             if (typeof(T) == typeof(AndroidJavaClass)) return (T)(object)new AndroidJavaClass(source);
+            if (Answers.TryGetValue(source, out var answer)) return (T)answer;
             return default;
         }
 

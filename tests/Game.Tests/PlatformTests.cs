@@ -100,6 +100,10 @@ namespace Game.Tests
 			Assert.Contains(Peer + "WindowManager.addWindowFlags(128)", calls);
 			Assert.Null(Get<NativeManager>().SecureAndroidMd5 ?? Get<NativeManager>().SecureAndroidMd5);
 			Assert.Equal(3, calls.Count(c => c == Peer + "DeviceInfoManager.getSecureAndroidMd5()"));
+			AndroidJavaObject.Answers[Peer + "DeviceInfoManager.getSecureAndroidMd5"] = "md5";
+			Assert.Equal(("md5", "md5"), (Get<NativeManager>().SecureAndroidMd5, Get<NativeManager>().SecureAndroidMd5));
+			Assert.Equal(4, calls.Count(c => c == Peer + "DeviceInfoManager.getSecureAndroidMd5()"));
+			AndroidJavaObject.Answers.Clear();
 			MainScreen(run);
 			Assert.DoesNotContain(Peer + "WindowManager.clearWindowFlags(128)", calls);
 			run.Do("tap profileElement/button");
