@@ -15,6 +15,7 @@ namespace Assets.Code.Model.Events
 		public bool IsActive { get; protected set; }
 		public float StartTimestamp { get; protected set; }
 		public float EndTimestamp { get; protected set; }
+		public double Score { get; protected set; }
 		public List<EventIntervalModel> Intervals { get; } = new List<EventIntervalModel>();
 
 		public EventIntervalModel CurrentInterval => Intervals.FirstOrDefault(i => i.IsActive) ?? Intervals.LastOrDefault();

@@ -15,7 +15,6 @@ namespace Assets.Code.Model.Events.ClanEvents
 		}
 
 		public ClanEventInfo.Status Status { get; private set; }
-		public double Score { get; private set; }
 		public string AssignedLeague { get; private set; }
 		public string RewardsLeague { get; private set; }
 		public List<ClanEventRankingEntry> ClanRanking { get; private set; }

@@ -5,7 +5,6 @@ namespace Assets.Code.Model.Events.ShortEvents
 {
 	public class ShortEventModel : EventModel
 	{
-		public double Score { get; private set; }
 		/// <summary>The player's place in the ranking; 0 while he has none.</summary>
 		public int Place { get; private set; }
 		public bool ShowAnyRanking { get; private set; }

@@ -1,36 +1,15 @@
-using Assets.Code.Gui;
-using Assets.Code.StateMachines;
+using Assets.Code.View.Elements.Gear.NewGear;
 using Assets.Code.View.Windows;
 using UnityEngine;
 
 namespace Assets.Code.View.Elements.Mainscreen.Gear
 {
 	/// <summary>A substate whose panel is set up with the substate's model itself.</summary>
-	public abstract class WindowSubstate<TPanel, TModel> : Substate where TPanel : MonoBehaviour, ISetupable<TModel>
+	public abstract class WindowSubstate<TPanel, TModel> : WindowSubstate<TPanel, TModel, TModel> where TPanel : MonoBehaviour, ISetupable<TModel>
 	{
-		protected TPanel panel;
-		protected TModel substateModel;
-
-		public void Init<TState, TWindow>(TPanel panel, BaseWindowState<TState, TWindow> parent)
-			where TState : BaseWindowState<TState, TWindow>
-			where TWindow : Window
+		protected override TModel ConvertModel(TModel model)
 		{
-			this.panel = panel;
-			Attach(parent);
-		}
-
-		public void Setup(TModel model)
-		{
-			substateModel = model;
-			panel.Setup(model);
-		}
-
-		/// <summary>The parent's window, this panel shown in it, shows again what states opened above may have changed.</summary>
-		internal override void OnResumeSubstate()
-		{
-			base.OnResumeSubstate();
-			if (substateModel != null && panel.gameObject.activeSelf)
-				SetupWindow();
+			return model;
 		}
 	}
 }
