@@ -25,7 +25,7 @@ namespace Assets.Code.View.Windows
 		public void Setup(CardAlbumWindowState.Model model)
 		{
 			var equipped = Game.Instance.PlayerManager.Player.Equipment.LureModel;
-			GearRows.Clear(fish);
+			Rows.Clear(fish);
 			foreach (var visible in model.VisibleFish)
 			{
 				var lure = visible.Lure == null ? null : model.Lures.FirstOrDefault(l => l.Id == visible.Lure.Id);

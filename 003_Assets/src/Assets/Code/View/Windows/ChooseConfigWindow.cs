@@ -45,11 +45,7 @@ namespace Assets.Code.View.Windows
 
 		private void SetupGroup(GameObject group, List<ConfigModel> configs)
 		{
-			foreach (var row in group.transform.Cast<Transform>().ToList())
-			{
-				row.SetParent(null);
-				Destroy(row.gameObject);
-			}
+			Rows.Clear(group);
 			for (int i = 0; i < configs.Count; i++)
 			{
 				var config = configs[i];

@@ -22,11 +22,7 @@ namespace Assets.Code.View.Windows
 
 		public void Setup(Model model)
 		{
-			foreach (var row in countries.transform.Cast<Transform>().ToList())
-			{
-				row.SetParent(null);
-				Destroy(row.gameObject);
-			}
+			Rows.Clear(countries);
 			foreach (var country in model.allCountries)
 			{
 				var row = new GameObject(string.IsNullOrEmpty(country.Id) ? "any" : country.Id);

@@ -21,11 +21,7 @@ namespace Assets.Code.View.Windows
 
 		public void Setup(Model model)
 		{
-			foreach (var row in languages.transform.Cast<Transform>().ToList())
-			{
-				row.SetParent(null);
-				Destroy(row.gameObject);
-			}
+			Rows.Clear(languages);
 			foreach (var language in model.languages)
 			{
 				var row = new GameObject(language.Code);

@@ -44,11 +44,7 @@ namespace Assets.Code.View.Windows
 		{
 			timestamp = model.Timestamp;
 			choosing = true;
-			foreach (var row in fish.transform.Cast<Transform>().ToList())
-			{
-				row.SetParent(null);
-				Destroy(row.gameObject);
-			}
+			Rows.Clear(fish);
 			for (int i = 0; i < model.Elements.Count; i++)
 			{
 				var element = model.Elements[i];

@@ -33,11 +33,7 @@ namespace Assets.Code.View.Windows
 
 		public void SetupInvitations(List<ClanInvitationModel> models)
 		{
-			foreach (var row in invitations.transform.Cast<Transform>().ToList())
-			{
-				row.SetParent(null);
-				Destroy(row.gameObject);
-			}
+			Rows.Clear(invitations);
 			for (int i = 0; i < models.Count; i++)
 			{
 				var model = models[i];

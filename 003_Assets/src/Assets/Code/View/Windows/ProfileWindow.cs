@@ -45,8 +45,8 @@ namespace Assets.Code.View.Windows
 			bool own = model.Achievements != null;
 			foreach (var part in new[] { achievementsCount.gameObject, collectionsCount.gameObject, inboxButton.gameObject })
 				part.SetActive(own);
-			Clear(achievements);
-			Clear(fisheries);
+			Rows.Clear(achievements);
+			Rows.Clear(fisheries);
 			if (!own)
 				return;
 			foreach (var quest in Game.Instance.AchievementManager.Quests.Where(q => q.IsCompleted))
@@ -73,11 +73,6 @@ namespace Assets.Code.View.Windows
 			var claim = new GameObject("claim");
 			claim.transform.SetParent(row.transform);
 			return claim;
-		}
-
-		private static void Clear(GameObject list)
-		{
-			list.transform.Cast<Transform>().ToList().ForEach(Remove);
 		}
 
 		private static void Remove(Transform row)

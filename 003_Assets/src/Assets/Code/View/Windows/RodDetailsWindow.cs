@@ -36,7 +36,7 @@ namespace Assets.Code.View.Windows
 		public void Setup(Model model)
 		{
 			rodPanel.Setup(model.Rod);
-			GearRows.Clear(perks);
+			Rows.Clear(perks);
 			perks.SetActive(!model.IsWindowSimplified);
 			if (model.Perks != null)
 				model.Perks.ForEach(perk => GearRows.Add(perks, perk.Id, perk.Name));

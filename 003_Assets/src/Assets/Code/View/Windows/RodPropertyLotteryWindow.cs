@@ -28,7 +28,7 @@ namespace Assets.Code.View.Windows
 		public void Setup(RodModel model)
 		{
 			rodPanel.Setup(model);
-			GearRows.Clear(slots);
+			Rows.Clear(slots);
 			foreach (var property in model.Properties)
 			{
 				var slot = Instantiate(slotPrefab, slots.transform);

@@ -54,16 +54,16 @@ namespace Assets.Code.View.Windows
 		public void Setup(IEnumerable<ShopCategoryModel> model)
 		{
 			categories = model.ToList();
-			Clear(tabs);
+			Rows.Clear(tabs);
 			foreach (var category in categories)
-				AddButton(tabs, category.Type.ToString()).clicked += button => ShowCategory(category.Type, true);
+				Rows.AddButton(tabs, category.Type.ToString()).clicked += button => ShowCategory(category.Type, true);
 			ShowCategory(currentCategory, false);
 		}
 
 		public void ShowCategory(ShopItemType type, bool animated)
 		{
 			currentCategory = type;
-			Clear(items);
+			Rows.Clear(items);
 			var category = categories.Find(c => c.Type == type);
 			if (category == null)
 				return;
@@ -73,7 +73,7 @@ namespace Assets.Code.View.Windows
 				row.transform.SetParent(items.transform);
 				var price = item.Price == null ? "" : " " + item.Price.DefaultPrice.Amount + " " + Lockit.GetLockit(item.Price.DefaultPrice.ResourceType.ToString());
 				row.AddComponent<TextContent>().Text = Lockit.GetLockit(item.Id) + price;
-				AddButton(row, "buy").clicked += button => buyItem.Invoke(item);
+				Rows.AddButton(row, "buy").clicked += button => buyItem.Invoke(item);
 			}
 		}
 
@@ -106,22 +106,6 @@ namespace Assets.Code.View.Windows
 		public void OnHidden(Action onHidden)
 		{
 			onHidden();
-		}
-
-		private static void Clear(GameObject parent)
-		{
-			foreach (var child in parent.transform.Cast<Transform>().ToList())
-			{
-				child.SetParent(null);
-				Destroy(child.gameObject);
-			}
-		}
-
-		private static Button AddButton(GameObject parent, string name)
-		{
-			var button = new GameObject(name);
-			button.transform.SetParent(parent.transform);
-			return button.AddComponent<Button>();
 		}
 	}
 }

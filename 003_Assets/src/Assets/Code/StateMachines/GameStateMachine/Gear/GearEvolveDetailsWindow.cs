@@ -37,7 +37,7 @@ namespace Assets.Code.StateMachines.GameStateMachine.Gear
 		{
 			currentLevelRodPanel.Setup(model.RodToEvolve);
 			nextLevelRodPanel.SetupAdditionalLevel(model.RodToEvolve);
-			GearRows.Clear(resourceRods);
+			Rows.Clear(resourceRods);
 			model.ResourceRods.ForEach(rod => GearRows.Add(resourceRods, rod.InstanceId.ToString(), rod.Name));
 		}
 	}

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Assets.Code.Model.Player;
+using Assets.Code.View.Windows;
 using Dallato;
 using UnityEngine;
 
@@ -12,7 +13,7 @@ namespace Assets.Code.View.Elements.Gear
 
 		public void Setup(IEnumerable<RodModel.AssignedLure> assignedLures)
 		{
-			GearRows.Clear(lures);
+			Rows.Clear(lures);
 			foreach (var assigned in assignedLures)
 				GearRows.Add(lures, assigned.Lure.Id, assigned.Lure.Content.TranslationId.GetLockit());
 		}

@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using Assets.Code.Gui;
 using Dallato;
 using UnityEngine;
@@ -9,15 +8,6 @@ namespace Assets.Code.View.Elements.Gear
 	/// <summary>Rows that gear views build at run time under a container: a child per item, showing a text, tappable when given a click.</summary>
 	public static class GearRows
 	{
-		public static void Clear(GameObject container)
-		{
-			foreach (var row in container.transform.Cast<Transform>().ToList())
-			{
-				row.SetParent(null);
-				UnityEngine.Object.Destroy(row.gameObject);
-			}
-		}
-
 		public static Button Add(GameObject container, string name, string text, Action click = null)
 		{
 			var row = new GameObject(name);

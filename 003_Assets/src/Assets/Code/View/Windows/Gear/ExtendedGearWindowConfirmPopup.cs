@@ -5,6 +5,7 @@ using Assets.Code.Model.Player;
 using Assets.Code.StateMachines.CoreStateMachine;
 using Assets.Code.Utils;
 using Assets.Code.View.Elements.Gear;
+using Assets.Code.View.Windows;
 using Dallato;
 using UnityEngine;
 
@@ -35,13 +36,13 @@ namespace Assets.Code.View.Windows.Gear
 			currentPerk.Text = slot.PerkModel == null ? Lockit.GetLockit("gear_perk_empty") : slot.PerkModel.Name;
 			confirmButton.gameObject.SetActive(true);
 			confirmButton.SetupTextPermanent(slot.ExtendedGear.Content.shufflePrice.ToString());
-			GearRows.Clear(shuffledPerks);
+			Rows.Clear(shuffledPerks);
 		}
 
 		public void ShowShuffledPerks(List<BasePerkModel> perks)
 		{
 			confirmButton.gameObject.SetActive(false);
-			GearRows.Clear(shuffledPerks);
+			Rows.Clear(shuffledPerks);
 			foreach (var perk in perks)
 				GearRows.Add(shuffledPerks, perk.Id, perk.Name, () => perkChosen.Invoke(perk));
 		}

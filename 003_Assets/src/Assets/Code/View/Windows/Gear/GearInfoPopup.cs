@@ -3,6 +3,7 @@ using Assets.Code.Model.Proto.Content;
 using Assets.Code.StateMachines.CoreStateMachine;
 using Assets.Code.Utils;
 using Assets.Code.View.Elements.Gear;
+using Assets.Code.View.Windows;
 using Dallato;
 using UnityEngine;
 
@@ -26,7 +27,7 @@ namespace Assets.Code.View.Windows.Gear
 		public void Setup(RodProto rod)
 		{
 			rodName.Text = Lockit.GetLockit(rod.translationId);
-			GearRows.Clear(properties);
+			Rows.Clear(properties);
 			foreach (var property in rod.properties.ConvertAll(LiveContent.GetRodProperty))
 				GearRows.Add(properties, property.id, Lockit.GetLockit(property.translationId) + " " + property.minValue + "-" + property.maxValue);
 		}

@@ -46,19 +46,19 @@ namespace Assets.Code.View.Elements.Gear.NewGear
 		public void Setup(GearNewRodsPanelModel model)
 		{
 			var current = model.CurrentElementModel;
-			GearRows.Clear(fisheries);
+			Rows.Clear(fisheries);
 			foreach (var element in model.ElementModels)
 				GearRows.Add(fisheries, element.Fishery.Id, Lockit.GetLockit(element.Fishery.TranslationId), () => elementSelected.Invoke(element))
 					.SetToggled(element.Fishery == current.Fishery);
 
-			GearRows.Clear(rods);
+			Rows.Clear(rods);
 			foreach (var rod in current.Rods)
 				GearRows.Add(rods, rod.InstanceId.ToString(), RodText(rod) + (rod.IsNew ? " " + Lockit.GetLockit("gear_rod_new") : ""), () => rodClicked.Invoke(rod))
 					.SetToggled(rod == current.SelectedRod);
 
 			var rodModel = current.SelectedRod;
 			selectedRod.Text = rodModel == null ? "" : RodText(rodModel) + " " + string.Join(", ", rodModel.AvailableAssignedLures.Select(l => l.Lure.Content.TranslationId.GetLockit()));
-			GearRows.Clear(properties);
+			Rows.Clear(properties);
 			if (rodModel != null)
 				foreach (var property in rodModel.Properties)
 					GearRows.Add(properties, property.Id, property.Name + " " + property.RawValue);

@@ -46,7 +46,7 @@ namespace Assets.Code.View.Elements.Mainscreen.Gear
 			if (builtElements != model.ElementModels)
 			{
 				builtElements = model.ElementModels;
-				GearRows.Clear(fisheries);
+				Rows.Clear(fisheries);
 				elementButtons.Clear();
 				foreach (var element in model.ElementModels)
 					elementButtons[element] = GearRows.Add(fisheries, element.Fishery.Id, Lockit.GetLockit(element.Fishery.TranslationId)
@@ -60,7 +60,7 @@ namespace Assets.Code.View.Elements.Mainscreen.Gear
 			licence.Text = Lockit.GetLockit(gear.IsPremium ? "gear_licence_premium" : "gear_licence_basic", gear.Level.ToString());
 			upgradeButton.gameObject.SetActive(!gear.IsPremium);
 			upgradeButton.SetupTextPermanent(gear.Content.premiumPrice.ToString());
-			GearRows.Clear(slots);
+			Rows.Clear(slots);
 			foreach (var slot in gear.PerkSlots)
 				GearRows.Add(slots, slot.Index.ToString(), (slot.PerkModel == null ? Lockit.GetLockit("gear_perk_empty") : slot.PerkModel.Name) + (slot.IsNew ? " " + Lockit.GetLockit("gear_perk_new") : ""),
 					() => { if (!locked) openPerkShuffleWindow.Invoke(slot); });

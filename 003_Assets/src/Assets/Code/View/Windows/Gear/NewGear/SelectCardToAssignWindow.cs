@@ -3,6 +3,7 @@ using Assets.Code.Gui;
 using Assets.Code.Model.Player;
 using Assets.Code.StateMachines.GameStateMachine;
 using Assets.Code.View.Elements.Gear;
+using Assets.Code.View.Windows;
 using Dallato;
 using UnityEngine;
 
@@ -29,7 +30,7 @@ namespace Assets.Code.View.Windows.Gear.NewGear
 		public void Setup(SelectCardToAssignState.Model model)
 		{
 			rodName.Text = model.Rod.Name;
-			GearRows.Clear(lures);
+			Rows.Clear(lures);
 			foreach (var lure in model.Fishery.AvailableLures)
 				GearRows.Add(lures, lure.Id, lure.Content.TranslationId.GetLockit(), () => lureSelected.Invoke(lure)).SetToggled(model.Rod.IsAssigned(lure));
 			unassignButton.SetEnabled(model.Rod.AvailableAssignedLures.Any(l => l.IsForcedAssigned));
