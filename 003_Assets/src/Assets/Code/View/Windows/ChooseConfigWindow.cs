@@ -49,19 +49,10 @@ namespace Assets.Code.View.Windows
 			for (int i = 0; i < configs.Count; i++)
 			{
 				var config = configs[i];
-				var row = new GameObject(i.ToString());
-				row.transform.SetParent(group.transform);
-				row.AddComponent<TextContent>().Text = config.ToString();
-				AddButton(row, "choose").clicked += button => configChoosen?.Invoke(config);
-				AddButton(row, "save").clicked += button => saveConfig?.Invoke(config);
+				var row = Rows.Add(group, i.ToString(), config.ToString());
+				Rows.AddButton(row, "choose").clicked += button => configChoosen?.Invoke(config);
+				Rows.AddButton(row, "save").clicked += button => saveConfig?.Invoke(config);
 			}
-		}
-
-		private static Button AddButton(GameObject row, string name)
-		{
-			var button = new GameObject(name);
-			button.transform.SetParent(row.transform);
-			return button.AddComponent<Button>();
 		}
 	}
 }

@@ -49,14 +49,10 @@ namespace Assets.Code.View.Windows
 			{
 				var element = model.Elements[i];
 				var slot = (uint)i;
-				var row = new GameObject(i.ToString());
-				row.transform.SetParent(fish.transform);
-				row.AddComponent<TextContent>().Text = element.Lure.Fish.Id
+				var row = Rows.Add(fish, i.ToString(), element.Lure.Fish.Id
 					+ (element.InChampionship ? " " + Lockit.GetLockit("duel_fish_in_championship") : "")
-					+ (element.Perk != null ? " " + Lockit.GetLockit("duel_fish_perk") : "");
-				var button = new GameObject("choose");
-				button.transform.SetParent(row.transform);
-				button.AddComponent<Button>().clicked += b =>
+					+ (element.Perk != null ? " " + Lockit.GetLockit("duel_fish_perk") : ""));
+				Rows.AddButton(row, "choose").clicked += b =>
 				{
 					if (choosing)
 						lureSelected.Invoke(element.Lure, slot);

@@ -27,9 +27,7 @@ namespace Assets.Code.View.Windows
 			fishName.Text = fish.TranslationId;
 			foreach (var entry in entries)
 			{
-				var row = new GameObject(entry.position.ToString());
-				row.transform.SetParent(ranking.transform);
-				row.AddComponent<TextContent>().Text = entry.position + ". " + entry.playerName + " " + entry.weight.ToString("0.00");
+				Rows.Add(ranking, entry.position.ToString(), entry.position + ". " + entry.playerName + " " + entry.weight.ToString("0.00"));
 			}
 			var first = fromTop ? entries.FirstOrDefault() : entries.FirstOrDefault(e => e.own) ?? entries.FirstOrDefault();
 			scrolledTo.Text = first?.position.ToString() ?? "";

@@ -1,6 +1,6 @@
 using System;
 using Assets.Code.Gui;
-using Dallato;
+using Assets.Code.View.Windows;
 using UnityEngine;
 
 namespace Assets.Code.View.Elements.Gear
@@ -10,9 +10,7 @@ namespace Assets.Code.View.Elements.Gear
 	{
 		public static Button Add(GameObject container, string name, string text, Action click = null)
 		{
-			var row = new GameObject(name);
-			row.transform.SetParent(container.transform);
-			row.AddComponent<TextContent>().Text = text;
+			var row = Rows.Add(container, name, text);
 			if (click == null)
 				return null;
 			var button = row.AddComponent<Button>();
