@@ -23,8 +23,10 @@ namespace Server
 
 		public int Port => ((IPEndPoint)listener.LocalEndpoint).Port;
 
-		/// <summary>The requests received, in order, by every session.</summary>
-		public List<IExtensible> Received { get; } = new List<IExtensible>();
+		private readonly List<IExtensible> received = new List<IExtensible>();
+
+		/// <summary>The requests received so far, in order, by every session (a copy: sessions go on adding).</summary>
+		public List<IExtensible> Received { get { lock (received) return received.ToList(); } }
 
 		public GameServer(int port = 0)
 		{
@@ -83,7 +85,7 @@ namespace Server
 				IExtensible request;
 				while ((request = ProtoUtils.ReadMessage(session.Stream)) != null)
 				{
-					lock (Received) Received.Add(request);
+					lock (received) received.Add(request);
 					Func<Session, IExtensible, IEnumerable<IExtensible>> handler;
 					if (!handlers.TryGetValue(request.GetType(), out handler))
 					{
