@@ -122,7 +122,7 @@ namespace Game.Tests
 				Connect(run);
 				using (var other = new TcpClient("127.0.0.1", run.Server.Port))
 				{
-					ProtoUtils.WriteMessage(other.GetStream(), new LoginRequest { authId = "282", language = "en" });
+					ProtoUtils.WriteMessage(other.GetStream(), new LoginRequest { authId = run.Server.World.Players.Keys.Single(), language = "en" });
 					WaitFor(run, "SessionSupersededState");
 				}
 				run.Do("tap okButton");

@@ -1,3 +1,5 @@
+using System.Linq;
+using Assets.Code.Model.Proto;
 using Xunit;
 
 namespace Game.Tests
@@ -41,6 +43,17 @@ namespace Game.Tests
 				Assert.Contains("SplashScreenController", screen);
 				run.Do("wait 1");
 				Assert.IsType<Assets.Code.Model.Proto.Hello>(run.Server.Received[0]);
+			}
+		}
+
+		[Fact]
+		public void AForcedAuthIdIsTheIdTheServerGets()
+		{
+			using (var run = new GameRun())
+			{
+				run.Do("type forcedAuth tester42");
+				run.Connect(2);
+				Assert.Equal("tester42", run.Server.Received.OfType<LoginRequest>().Single().authId);
 			}
 		}
 

@@ -30,7 +30,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
 			Game.AnalyticsManager.LogStartingEvent(StartingEvent.AppLinkAvailable);
 			LoginRequest loginRequest = new LoginRequest
 			{
-				authId = "282",
+				authId = Game.AccountManager.GetAuthId(),
 				deviceInfo = new Proto.DeviceInfo
 				{
 					modelId = SystemInfo.deviceModel,
