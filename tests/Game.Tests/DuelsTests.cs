@@ -36,6 +36,7 @@ namespace Game.Tests
 		{
 			using var run = new GameRun();
 			var player = Mainscreen(run);
+			player.Backpack.lures.RemoveRange(1, player.Backpack.lures.Count - 1);
 			int cards = player.Backpack.lures.Sum(l => l.amount);
 			OpenBooster(run);
 			run.Do("tap cardButton");
@@ -45,12 +46,14 @@ namespace Game.Tests
 			var summary = Until(run, "summary");
 			Assert.DoesNotContain("cardButton", summary);
 			Assert.Contains("rod [button]", summary);
+			Assert.Equal(cards + 3, player.Backpack.lures.Sum(l => l.amount));
+			run.Do("tap summary/1/upgrade");
+			Assert.Matches("0 \"\\w+\"\n(.*\n){2}    1 \"\\w+ upgraded\"\n(.*\n){2}    2 \"\\w+\"\n", Until(run, "upgraded"));
 			run.Do("tap summary/0/rod");
 			Assert.Contains("RodDetailsState", Until(run, "RodDetailsState"));
 			run.Do("back");
 			run.Do("tap closeButton");
 			Assert.Contains("duelButton", Until(run, "duelButton"));
-			Assert.Equal(cards + 3, player.Backpack.lures.Sum(l => l.amount));
 		}
 
 		[Fact]

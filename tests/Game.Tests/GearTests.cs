@@ -121,11 +121,15 @@ namespace Game.Tests
 				Do(run, "tap slots/rod_power/drawButton", "value \"5.5 > ");
 				var value = "\"Power\"\n      value \"" + player.Backpack.rods[0].properties[0].value + "\"\n      drawButton [button]\n";
 				Do(run, null, value);
+				Assert.Contains("properties \"Power " + player.Backpack.rods[0].properties[0].value + ",", run.Screen());
 				Assert.Equal(980, Soft(player).amount);
 				Soft(player).amount = 10;
 				run.Do("tap slots/rod_power/drawButton");
 				Do(run, null, value);
 				Assert.Equal(10, Soft(player).amount);
+				run.Do("back");
+				run.Do("back");
+				Do(run, null, "rodName \"Basic rod level 2\"");
 			}
 		}
 

@@ -23,7 +23,8 @@ namespace Assets.Code.View.Windows
 		[SerializeField] private GameObject summary;
 
 		private List<LureModel> cards;
-		private readonly Dictionary<LureModel, TextContent> summaryTexts = new Dictionary<LureModel, TextContent>();
+		private readonly List<TextContent> summaryTexts = new List<TextContent>();
+		private int upgradedRow = -1;
 		private int revealed;
 		private bool summaryShown;
 
@@ -68,22 +69,27 @@ namespace Assets.Code.View.Windows
 			for (int i = 0; i < cards.Count; i++)
 			{
 				var lure = cards[i];
+				var index = i;
 				var row = new GameObject(i.ToString());
 				row.transform.SetParent(summary.transform);
-				summaryTexts[lure] = row.AddComponent<TextContent>();
-				summaryTexts[lure].Text = CardText(lure);
-				AddButton(row, "upgrade").clicked += button => upgrade.Invoke(lure);
+				summaryTexts.Add(row.AddComponent<TextContent>());
+				summaryTexts[i].Text = CardText(lure);
+				AddButton(row, "upgrade").clicked += button =>
+				{
+					upgradedRow = index;
+					upgrade.Invoke(lure);
+				};
 				var rod = Game.Instance.PlayerManager.Player.Backpack.GetEquippedRod(lure);
 				if (rod != null)
 					AddButton(row, "rod").clicked += button => rodClicked.Invoke(rod);
 			}
 		}
 
+		/// <summary>Marks the row whose upgrade was tapped.</summary>
 		public void AnimateFusion(LureModel lure)
 		{
-			TextContent text;
-			if (summaryTexts.TryGetValue(lure, out text))
-				text.Text = CardText(lure) + " " + Lockit.GetLockit("booster_card_upgraded");
+			if (upgradedRow >= 0 && cards[upgradedRow] == lure)
+				summaryTexts[upgradedRow].Text = CardText(lure) + " " + Lockit.GetLockit("booster_card_upgraded");
 		}
 
 		private void OnLastCardRevealed()

@@ -18,6 +18,7 @@ namespace Assets.Code.View.Windows
 		[SerializeField] private Button closeButton;
 
 		private bool touchEnabled = true;
+		private RodModel rod;
 
 		protected override void Awake()
 		{
@@ -27,6 +28,7 @@ namespace Assets.Code.View.Windows
 
 		public void Setup(RodModel model)
 		{
+			rod = model;
 			rodPanel.Setup(model);
 			Rows.Clear(slots);
 			foreach (var property in model.Properties)
@@ -38,10 +40,12 @@ namespace Assets.Code.View.Windows
 			}
 		}
 
-		/// <summary>While disabled the window ignores taps.</summary>
+		/// <summary>While disabled the window ignores taps; enabled again after a draw, the rod shows its values as they now are.</summary>
 		public void SetTouchEnabled(bool enabled)
 		{
 			touchEnabled = enabled;
+			if (enabled)
+				rodPanel.Setup(rod);
 		}
 	}
 }

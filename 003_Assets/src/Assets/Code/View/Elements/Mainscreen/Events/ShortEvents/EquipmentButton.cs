@@ -15,8 +15,11 @@ namespace Assets.Code.View.Elements.Mainscreen.Events.ShortEvents
 		[SerializeField] private TextContent rodName;
 		[SerializeField] private GameObject gearIndicator;
 
+		private EquipmentModel equipment;
+
 		public void Setup(EquipmentModel equipment)
 		{
+			this.equipment = equipment;
 			var rod = equipment.Rod;
 			rodName.Text = rod == null ? "" : rod.Name + " " + Lockit.GetLockit("gear_rod_level", rod.Level.ToString());
 		}
@@ -24,6 +27,9 @@ namespace Assets.Code.View.Elements.Mainscreen.Events.ShortEvents
 		public void SetupGearIndicator(IEnumerable<ExtendedGearModel> extendedGears, ICollection<RodModel> rods)
 		{
 			gearIndicator.SetActive(rods.Any(rod => rod.IsNew) || extendedGears.Any(gear => gear.PerkSlots.Any(slot => slot.IsNew)));
+			// The main screen sets the indicator each time it shows again; the rod may have changed since.
+			if (equipment != null)
+				Setup(equipment);
 		}
 	}
 }
