@@ -64,6 +64,11 @@ namespace Game.Tests
 				Assert.Contains("3 \"Marta: Welcome! (0)\"", screen);
 				Assert.Contains("chestInfo \"Available 0\"", Do(run, "chestButton [button]"));
 				Assert.Contains("chestInfo \"Opened 0\"", Do(run, "Opened", "tap inClan/chestButton"));
+				Do(run, "mainEventButton [button]");
+				Do(run, "clan_cup \"Clan cup", "back");
+				Do(run, "leaveButton", "tap clanButton/button");
+				Do(run, "Leave the clan?", "tap inClan/leaveButton");
+				Do(run, "!clan_cup", "tap confirmButton");
 			}
 		}
 

@@ -188,14 +188,14 @@ namespace Game.Tests
 					World.Count(me, Event(run, "clan_cup"), 0, 1);
 					Event(run, "spring_catch").End = Event(run, "clan_cup").End = (float)World.Now + 1;
 				}
-				Assert.Contains("rewardsText \"1 1 1\"", Until(run, "> ShortEventClaimRewardWindowState\n"));
+				Assert.Contains("rewardsText \"300 sc 0 hc, 0 sc 50 hc, 0 sc 100 hc\"", Until(run, "> ShortEventClaimRewardWindowState\n"));
 				run.Do("tap claimButton");
-				Assert.Contains("rewardText \"clan_cup 1\"", Until(run, "> ClanEventClaimRewardWindowState\n"));
+				Assert.Contains("rewardText \"0 sc 50 hc\"", Until(run, "> ClanEventClaimRewardWindowState\n"));
 				var claims = run.Server.Received.OfType<ClaimRewardPartRequest>().Select(r => r.rewardId).ToList();
 				Assert.Equal(claims.OrderBy(id => int.Parse(id.Split("-r")[1])), claims);
 				Assert.Equal(3, claims.Count);
 				run.Do("tap claimButton");
-				Until(run, "states: OldMainscreenWindowState\n");
+				Assert.StartsWith("states: OldMainscreenWindowState\n", Until(run, "softCurrency \"1300\"\n    hardCurrency \"250\""));
 				Assert.Equal(4, run.Server.Received.OfType<ClaimRewardPartRequest>().Count());
 			}
 		}

@@ -133,7 +133,7 @@ namespace Assets.Code.Managers
 		{
 			Send<LeaveClanRequest, LeaveClanReply>(new LeaveClanRequest(), reply =>
 			{
-				MyClanModel = null;
+				SetMyClan(null);
 				UpdateCounters();
 				onLeft();
 			});
@@ -237,15 +237,19 @@ namespace Assets.Code.Managers
 
 		private void OnKickedOut(KickedOutFromClanMessage message)
 		{
-			MyClanModel = null;
+			SetMyClan(null);
 			UpdateCounters();
 			Game.MessagesManager.AddMessage(new RemovedFromClanMessage(message.clanName));
 			myClanChanged.Invoke(null);
 		}
 
+		/// <summary>The clan's events are loaded again whenever the player's clan changes.</summary>
 		private void SetMyClan(DetailedClanInfo info)
 		{
+			long? previousId = MyClanModel?.Id;
 			MyClanModel = info == null ? null : CreateModel(info);
+			if (previousId != MyClanModel?.Id)
+				Game.ClanEventManager.Refresh(() => { });
 		}
 
 		private void UpdateCounters()

@@ -23,6 +23,9 @@ namespace Assets.Code.Model.ClaimableRewards
 
 		public bool FullClaimed => Parts.All(p => p.Claimed);
 
+		/// <summary>The soft currency all parts give.</summary>
+		public int SC => Parts.SelectMany(p => p.Resources).Where(r => r.type == ResourceTypeEnumProto.SOFT_CURRENCY).Sum(r => r.amount);
+
 		/// <summary>The hard currency all parts give.</summary>
 		public int HC => Parts.SelectMany(p => p.Resources).Where(r => r.type == ResourceTypeEnumProto.HARD_CURRENCY).Sum(r => r.amount);
 

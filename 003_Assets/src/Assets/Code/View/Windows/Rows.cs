@@ -1,6 +1,8 @@
 using System.Linq;
 using Assets.Code.Gui;
+using Assets.Code.Model.ClaimableRewards;
 using Assets.Code.Model.Content.Reward;
+using Assets.Code.Model.Proto.Content;
 using Dallato;
 using UnityEngine;
 
@@ -45,6 +47,12 @@ namespace Assets.Code.View.Windows
 		public static string Reward(RewardContentModel reward)
 		{
 			return reward.SoftCurrency + " sc " + reward.HardCurrency + " hc";
+		}
+
+		/// <summary>A claimable reward as the reward rows show one, then the lure cards it gives.</summary>
+		public static string Reward(ClaimableRewardModel reward)
+		{
+			return Reward(new RewardContentModel(new RewardProto { softCurrency = reward.SC, hardCurrency = reward.HC })) + string.Concat(reward.Parts.SelectMany(p => p.Lures).Select(l => " " + l.Id));
 		}
 	}
 }

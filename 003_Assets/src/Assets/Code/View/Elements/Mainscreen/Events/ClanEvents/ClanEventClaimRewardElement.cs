@@ -1,3 +1,4 @@
+using System.Linq;
 using Assets.Code.Model.Events.ClanEvents;
 using Assets.Code.View.Windows;
 using Dallato;
@@ -11,7 +12,7 @@ namespace Assets.Code.View.Elements.Mainscreen.Events.ClanEvents
 
 		public void Setup(ClanEventClaimRewardModel model)
 		{
-			rewardText.Text = model.EventId + " " + model.Reward.Count;
+			rewardText.Text = string.Join(", ", model.Reward.Select(reward => Rows.Reward(reward)));
 		}
 	}
 }

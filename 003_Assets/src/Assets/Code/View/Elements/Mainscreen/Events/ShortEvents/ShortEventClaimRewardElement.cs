@@ -1,3 +1,4 @@
+using System.Linq;
 using Assets.Code.Gui;
 using Assets.Code.Model;
 using Assets.Code.View.Windows;
@@ -14,7 +15,7 @@ namespace Assets.Code.View.Elements.Mainscreen.Events.ShortEvents
 		public void Setup(ShortEventClaimRewardModel model)
 		{
 			nameText.Text = model.NameId;
-			rewardsText.Text = model.GuaranteedReward.Count + " " + model.RankingReward.Count + " " + model.ClanRankingReward.Count;
+			rewardsText.Text = string.Join(", ", model.GuaranteedReward.Concat(model.RankingReward).Concat(model.ClanRankingReward).Select(reward => Rows.Reward(reward)));
 		}
 	}
 }
