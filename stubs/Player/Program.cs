@@ -50,7 +50,7 @@ namespace Player
 		}
 	}
 
-	/// <summary>Runs the game and carries out the commands: screen, tap PATH ("name#N": the N-th active child of that name), hold PATH SECONDS, type PATH TEXT, back, wait SECONDS, stub PROCESSOR.METHOD, kit ANSWER, quit.</summary>
+	/// <summary>Runs the game and carries out the commands: screen, tap PATH ("name#N": the N-th active child of that name), hold PATH SECONDS, type PATH TEXT, back, pause, resume, wait SECONDS, stub PROCESSOR.METHOD, kit ANSWER, quit.</summary>
 	public class Shell
 	{
 		private readonly TextWriter output;
@@ -108,6 +108,8 @@ namespace Player
 				case "wait": Engine.Run(float.Parse(argument, System.Globalization.CultureInfo.InvariantCulture)); break;
 				case "stub": Stub(argument); break;
 				case "kit": Kit(argument); break;
+				case "pause": Engine.Pause(true); break;
+				case "resume": Engine.Pause(false); break;
 				case "quit": return false;
 				default: output.WriteLine("unknown command: " + parts[0]); break;
 			}
@@ -207,15 +209,22 @@ namespace Player
 			output.WriteLine("hold: nothing took the touch on " + argument.Substring(0, space));
 		}
 
-		/// <summary>The publisher's kit answers as it does on the device: kit login|logout|failed [USER JSON], kit pay RESULT JSON.</summary>
+		/// <summary>The publisher's kit answers as it does on the device: kit login|logout|failed [USER JSON], kit pay RESULT JSON; an answer that throws is logged, as the engine logs what a delivered message throws.</summary>
 		private static void Kit(string argument)
 		{
 			var parts = argument.Split(new[] { ' ' }, 2);
 			var kit = Game.Instance.GetComponent<ZenvalorController>();
-			if (parts[0] == "pay")
-				kit.payResult(parts[1]);
-			else
-				kit.loginResult(Enum.Parse<Assets.Code.Managers.ZenvalorLoginResultState>(parts[0], true), parts.Length > 1 ? parts[1] : null);
+			try
+			{
+				if (parts[0] == "pay")
+					kit.payResult(parts[1]);
+				else
+					kit.loginResult(Enum.Parse<Assets.Code.Managers.ZenvalorLoginResultState>(parts[0], true), parts.Length > 1 ? parts[1] : null);
+			}
+			catch (Exception e)
+			{
+				Debug.LogException(e);
+			}
 			Engine.Step();
 		}
 

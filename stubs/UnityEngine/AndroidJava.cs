@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's AndroidJavaObject and AndroidJavaClass: no device; every call is recorded and answers its type's default (or what a test set in Answers).
+// Stand-in for the Unity engine's AndroidJavaObject and AndroidJavaClass: no device; every call is recorded, logged and answers its type's default (or what a test set in Answers).
 using System;
 using System.Collections.Generic;
 
@@ -53,7 +53,9 @@ namespace UnityEngine
             var parts = new List<string>();
             foreach (var a in args ?? Array.Empty<object>())
                 parts.Add(a switch { null => "null", byte[] b => "byte[" + b.Length + "]", AndroidJavaObject o => o.className, _ => a.ToString() });
-            lock (Calls) Calls.Add(call + (args == null ? "" : "(" + string.Join(", ", parts) + ")"));
+            var entry = call + (args == null ? "" : "(" + string.Join(", ", parts) + ")");
+            lock (Calls) Calls.Add(entry);
+            Debug.Log("Android: " + entry);
         }
     }
 

@@ -20,6 +20,7 @@ namespace Game.Tests
 		{
 			Dallato.Input.Input.Instance.OnNextTouch.Clear();
 			AndroidJavaObject.Calls.Clear();
+			AndroidJavaObject.Answers.Clear();
 		}
 
 		private static string Until(GameRun run, string text)
@@ -111,6 +112,17 @@ namespace Game.Tests
 			Get<ZendeskManager>().ShowRequestCreator(true, ZendeskManager.Category.NONE, Get<LoggerManager>().LogFilePaths);
 			Assert.StartsWith(Peer + "SharingManager.sendMail(feedback@example.com, Crash report, What happened", calls.Last());
 			Assert.Matches(@"crash\.zip, byte\[\d{3,}\]\)$", calls.Last());
+		}
+
+		[Fact]
+		public void OnAndroidTheAppInfoIsTheDevicesThroughItsJavaPeer()
+		{
+			AndroidJavaObject.Answers[Peer + "ApplicationInfoManager.getVersionCode"] = 42;
+			AndroidJavaObject.Answers[Peer + "ApplicationInfoManager.getApplicationId"] = "org.test.app";
+			using var run = new GameRun(platform: RuntimePlatform.Android);
+			run.Connect(1);
+			Assert.Equal(42, run.Server.Received.OfType<Hello>().First().versionCode);
+			Assert.Equal("market://details?id=org.test.app", Config.StoreUrl);
 		}
 
 		[Fact]

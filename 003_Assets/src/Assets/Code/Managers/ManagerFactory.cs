@@ -35,7 +35,7 @@ namespace Assets.Code.Managers
 
 		public static UnityApplicationInfoManager AddApplicationInfoManager(GameObject gameObject)
 		{
-			return gameObject.AddComponent<UnityApplicationInfoManager>();
+			return IsAndroid ? gameObject.AddComponent<AndroidApplicationInfoManager>() : gameObject.AddComponent<UnityApplicationInfoManager>();
 		}
 
 		public static UnityLocalNotificationManager AddLocalNotificationManager(GameObject gameObject)
