@@ -209,22 +209,18 @@ namespace Player
 			output.WriteLine("hold: nothing took the touch on " + argument.Substring(0, space));
 		}
 
-		/// <summary>The publisher's kit answers as it does on the device: kit login|logout|failed [USER JSON], kit pay RESULT JSON; an answer that throws is logged, as the engine logs what a delivered message throws.</summary>
+		/// <summary>The publisher's kit answers as it does on the device, delivered in the next frame (the engine logs what an answer throws): kit login|logout|failed [USER JSON], kit pay RESULT JSON.</summary>
 		private static void Kit(string argument)
 		{
 			var parts = argument.Split(new[] { ' ' }, 2);
 			var kit = Game.Instance.GetComponent<ZenvalorController>();
-			try
+			Engine.Post(() =>
 			{
 				if (parts[0] == "pay")
 					kit.payResult(parts[1]);
 				else
 					kit.loginResult(Enum.Parse<Assets.Code.Managers.ZenvalorLoginResultState>(parts[0], true), parts.Length > 1 ? parts[1] : null);
-			}
-			catch (Exception e)
-			{
-				Debug.LogException(e);
-			}
+			});
 			Engine.Step();
 		}
 

@@ -109,7 +109,8 @@ namespace UnityEngine
             Resources.ClearCache();
         }
 
-        internal static void Post(Action action) => posted.Add(action);
+        /// <summary>Runs the action at the start of the next frame; what it throws is logged.</summary>
+        public static void Post(Action action) => posted.Add(action);
 
         private static void Guard(Action a)
         {
