@@ -31,7 +31,9 @@ namespace Server
 			server.On<ClaimFrontendTutorialMinistepRequest>((session, request) =>
 			{
 				session.Player.Ministeps.Add(request.ministep);
-				return new IExtensible[] { new ClaimFrontendTutorialMinistepReply() };
+				// Opening the first booster is the tutorial's last step.
+				session.Player.TutorialFinished |= request.ministep == "booster_open";
+				return new IExtensible[] { session.Player.ToPlayerInfo(), new ClaimFrontendTutorialMinistepReply() };
 			});
 			server.On<ConfirmStoryQuestRequest>((session, request) => ClaimStoryQuest(session.Player, new List<IExtensible>()));
 			server.On<ForceFinishStoryQuest>((session, request) =>

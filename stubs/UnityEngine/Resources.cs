@@ -6,7 +6,8 @@
 // whose object it references; for a list or array of components a number: that many children (named field + index), or
 // [ {...}, ... ]: a child for each, filled from its data; a number, string or enum name for a field of that kind: its value; null:
 // the field left empty; "components": {"Full.TypeName": {...}, ...} in a component's data: more components on its object, after it;
-// {"children": ["name", ...]} for a GameObject field: its object's children.
+// {"children": ["name", ...]} for a GameObject field: its object's children; "parent": "path" in a component's data: its object moved,
+// once the prefab is built, under that path from the prefab's root (missing parts made).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -101,6 +102,8 @@ namespace UnityEngine
                     f.SetValue(c, added);
                     path.Add(ft);
                     Fill(added, path, d, root, entries);
+                    if (d.ValueKind == JsonValueKind.Object && d.TryGetProperty("parent", out var parent))
+                        entries.Add(() => added.transform.SetParent(parent.GetString().Split('/').Aggregate(root.transform, (t, n) => t.Find(n) ?? Child(t, n).transform)));
                     if (d.ValueKind == JsonValueKind.Object && d.TryGetProperty("components", out var more))
                         foreach (var m in more.EnumerateObject()) Fill(added.gameObject.AddComponent(TypeNamed(m.Name)), path, m.Value, root, entries);
                     path.RemoveAt(path.Count - 1);

@@ -249,7 +249,7 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void TheTutorAdvancesOnePerTapIgnoresTheBackKeyDuringTheTutorialAndSkipsIt()
+		public void TheTutorAdvancesOnePerTapIgnoresTheBackKeyDuringTheTutorialWhichTheFirstBoosterOpenedEnds()
 		{
 			using (var run = new GameRun())
 			{
@@ -261,10 +261,20 @@ namespace Game.Tests
 				var screen = Do(run, "back");
 				Assert.StartsWith(Tutor, screen);
 				Assert.Contains("tutorText \"Well done, quest complete!\"", screen);
+				Assert.Contains("skipButtonStateSwitch (OFF)\n", screen);
+				Assert.DoesNotContain("skipButton\n", screen);
 				Assert.Contains("tutorText \"A new quest is waiting.\"", Do(run, "tap blendeButtonInjector/button"));
-				Do(run, "tap skipButton/button");
-				Assert.True(Player(run).TutorialFinished);
 				Assert.StartsWith(Main + "\n", Do(run, "tap blendeButtonInjector/button"));
+				Assert.Contains("\n  tutorial\n", Do(run, "tap startFishingButton"));
+				Do(run, "tap cancelButton");
+				WaitFor(run, "    ready\n");
+				Assert.Contains("BoosterCardsState", Do(run, "tap duelBooster/button"));
+				Do(run, "tap closeButton", "tap closeButton");
+				Assert.DoesNotContain("\n  tutorial\n", Do(run, "tap startFishingButton"));
+				Assert.True(Player(run).TutorialFinished);
+				Do(run, "tap cancelButton");
+				Assert.StartsWith(Main + " > MyProfileState\n", Do(run, "tap profileElement/button"));
+				Assert.StartsWith(Main + "\n", Do(run, "back"));
 			}
 		}
 	}

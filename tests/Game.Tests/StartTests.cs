@@ -58,13 +58,20 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void AServerThatDoesNotAnswerEndsInTheConnectionErrorPopup()
+		public void AServerThatDoesNotAnswerEndsInTheConnectionErrorPopupWhoseBackTriesAgain()
 		{
 			using (var run = new GameRun(serverAnswers: false))
 			{
 				var screen = run.Connect(1);
 				Assert.StartsWith("states: StartGameConnectToServerState > OkPopupState", screen);
 				Assert.Contains("connection_failed_title", screen);
+				run.Do("back");
+				run.Do("wait 1");
+				Assert.StartsWith("states: StartGameConnectToServerState > OkPopupState", run.Screen());
+				run.Server.Start();
+				run.Do("back");
+				run.Do("wait 5");
+				Assert.StartsWith("states: OldMainscreenWindowState", run.Screen());
 			}
 		}
 	}

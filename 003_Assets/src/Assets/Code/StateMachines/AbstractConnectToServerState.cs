@@ -4,7 +4,7 @@ namespace Assets.Code.StateMachines
 {
 	/// <summary>
 	/// Connects to the chosen config's server when it starts. A failed connection shows the
-	/// connection error popup; its ok tries again.
+	/// connection error popup; its ok, or back, tries again.
 	/// </summary>
 	public abstract class AbstractConnectToServerState : GameState
 	{
@@ -29,7 +29,7 @@ namespace Assets.Code.StateMachines
 
 		protected virtual void OnConnectionFailed()
 		{
-			ChangeState<OkPopupState>().Setup(CONNECTION_FAILED_TITLE, CONNECTION_FAILED_DESCRIPTION, Connect);
+			ChangeState<OkPopupState>().Setup(CONNECTION_FAILED_TITLE, CONNECTION_FAILED_DESCRIPTION).stateClosed += Connect;
 		}
 	}
 }
