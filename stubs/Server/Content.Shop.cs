@@ -34,8 +34,8 @@ namespace Server
 			Category(model, ShopItemTypeEnumProto.SHOP_BUNDLE);
 			model.offerPacks.Add(new OfferPackProto { id = "starter_pack", price = Item("", HARD_CURRENCY, 30).price });
 			model.shopBundles.Add(new ShopBundleProto { id = "daily_deal", price = Item("", SOFT_CURRENCY, 200).price });
-			model.shopBundles.Add(new ShopBundleProto { id = "challenge_bundle", price = Item("", HARD_CURRENCY, 20).price });
-			foreach (var (id, cents) in new[] { ("hc_small", 600), ("hc_big", 3000) })
+			model.shopBundles.Add(new ShopBundleProto { id = "challenge_bundle", inAppPurchaseId = "challenge_bundle" });
+			foreach (var (id, cents) in new[] { ("hc_small", 600), ("hc_big", 3000), ("challenge_bundle", 1200) })
 				model.inAppPurchasePacks.Add(new InAppPurchasePackProto { id = id, price = cents, currencyCode = "CNY" });
 		}
 

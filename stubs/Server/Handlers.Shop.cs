@@ -34,6 +34,8 @@ namespace Server
 				var p = s.Player;
 				var reply = new InAppPurchaseVerifyReceiptReply { valid = world.PaidOrders.Remove(r.receipt ?? "") && Content.ShopRewards.ContainsKey(r.itemId) };
 				reply.reward = reply.valid ? p.Reward(Content.ShopRewards[r.itemId]) : null;
+				if (reply.valid)
+					p.Bought.UnionWith(Content.Model.shopBundles.Where(b => b.inAppPurchaseId == r.itemId).Select(b => b.id));
 				return new IExtensible[] { p.ToPlayerInfo(), reply };
 			});
 			server.On<GiftCodeClaimRequest>((s, r) =>

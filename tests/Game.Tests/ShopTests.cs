@@ -110,6 +110,37 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void APaidPublisherOrderGrantsItsRewardAndAPaidBundleLeavesTheShop()
+		{
+			using var run = new GameRun(publisher: Assets.Code.Platform.ZenvalorAndroid);
+			run.Connect();
+			Until(run, "WaitForZenvalorLogin");
+			run.Do("kit login {\"id\":7,\"username\":\"angler\"}");
+			Until(run, "HealthyPlayZenvalorState");
+			run.Do("tap okButton");
+			Until(run, "startFishingButton [button]");
+			var player = run.Server.World.Players.Values.Single();
+			run.Do("tap shopButton");
+			foreach (var (tab, item, resources) in new[] { ("IN_APP_PURCHASE", "hc_small", "100 pearls, 1000 coins"), ("SHOP_BUNDLE", "challenge_bundle", "100 pearls, 4000 coins") })
+			{
+				run.Do("tap tabs/" + tab);
+				var (log, error) = (new System.IO.StringWriter(), System.Console.Error);
+				System.Console.SetError(log);
+				UnityEngine.Debug.Enabled = true;
+				run.Do("tap items/" + item + "/buy");
+				UnityEngine.Debug.Enabled = false;
+				System.Console.SetError(error);
+				// The test's own call: the publisher's payment service reports the order paid.
+				run.Server.World.PaidOrders.Add(System.Text.RegularExpressions.Regex.Match(log.ToString(), "developerPayload: ([-0-9a-f]{36})").Groups[1].Value);
+				run.Do("kit pay {\"result\":\"0\"}");
+				Until(run, resources);
+			}
+			Assert.Equal((100, 4000), (player.Resource(HARD_CURRENCY).amount, player.Resource(SOFT_CURRENCY).amount));
+			Assert.DoesNotContain("challenge_bundle", run.Do("wait 1") + run.Screen());
+			Assert.Contains("challenge_bundle", player.Bought);
+		}
+
+		[Fact]
 		public void AnOfferedPackPopsUpIsShownInTheShopAndIsMarkedBoughtAfterItsPurchase()
 		{
 			using var run = new GameRun();
