@@ -271,16 +271,14 @@ namespace Game.Tests
 		public void Utilities()
 		{
 			Assert.Equal("00ff10", HexUtils.EncodeHex(HexUtils.DecodeHex("00FF10")));
-			var log = new StringWriter();
-			Console.SetError(log);
-			Debug.Enabled = true;
-			var map = new Dictionary<string, int> { { "a", 1 } };
-			Assert.Equal((1, 5, 0), (map.GetOrDefault("a", 5, "missing a"), map.GetOrDefault("b", 5), map.GetOrDefault("c", "missing c")));
-			foreach (var started in new[] { true, true, false, false })
-				if (started) Profiler.OnActionStarted("load"); else Profiler.OnActionFinished("load");
-			Debug.Enabled = false;
-			Console.SetError(new StreamWriter(Console.OpenStandardError()) { AutoFlush = true });
-			Assert.Equal("[Error] missing c\n[Log] [BRARIMEX PROFILER] ACTION load took 0 seconds\n", log.ToString().Replace("\r", ""));
+			var log = GameRun.Logged(() =>
+			{
+				var map = new Dictionary<string, int> { { "a", 1 } };
+				Assert.Equal((1, 5, 0), (map.GetOrDefault("a", 5, "missing a"), map.GetOrDefault("b", 5), map.GetOrDefault("c", "missing c")));
+				foreach (var started in new[] { true, true, false, false })
+					if (started) Profiler.OnActionStarted("load"); else Profiler.OnActionFinished("load");
+			});
+			Assert.Equal("[Error] missing c\n[Log] [BRARIMEX PROFILER] ACTION load took 0 seconds\n", log.Replace("\r", ""));
 		}
 	}
 }

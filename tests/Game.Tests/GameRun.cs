@@ -46,6 +46,18 @@ namespace Game.Tests
 
 		public string Screen() => Do("screen");
 
+		/// <summary>What the game logs while the action runs: the log is on only meanwhile.</summary>
+		public static string Logged(Action action)
+		{
+			var (log, error) = (new StringWriter(), Console.Error);
+			Console.SetError(log);
+			Debug.Enabled = true;
+			action();
+			Debug.Enabled = false;
+			Console.SetError(error);
+			return log.ToString();
+		}
+
 		/// <summary>Chooses the config of this run's server (saved as "local") and waits for the game to move on.</summary>
 		public string Connect(float seconds = 2)
 		{

@@ -186,15 +186,13 @@ namespace Game.Tests
 			Assert.Equal(player.Number.ToString(), ZenvalorUtils.GetExtendedData().get("roleId"));
 			run.Do("tap shopButton");
 			run.Do("tap tabs/IN_APP_PURCHASE");
-			var (log, error) = (new StringWriter(), System.Console.Error);
-			System.Console.SetError(log);
-			Debug.Enabled = true;
-			run.Do("tap items/hc_small/buy");
-			run.Do("tap items/hc_big/buy");
-			run.Do("kit pay {\"result\":\"1\"}");
-			Debug.Enabled = false;
-			System.Console.SetError(error);
-			Assert.Matches(@"NPSDK id: hc_small, unitPrice: 600, count: 1, developerPayload: [-0-9a-f]{36}, url: https://[\s\S]*failed, EXISTING_PURCHASE_PENDING[\s\S]*failed, UNKNOWN", log.ToString());
+			var log = GameRun.Logged(() =>
+			{
+				run.Do("tap items/hc_small/buy");
+				run.Do("tap items/hc_big/buy");
+				run.Do("kit pay {\"result\":\"1\"}");
+			});
+			Assert.Matches(@"NPSDK id: hc_small, unitPrice: 600, count: 1, developerPayload: [-0-9a-f]{36}, url: https://[\s\S]*failed, EXISTING_PURCHASE_PENDING[\s\S]*failed, UNKNOWN", log);
 			run.Do("wait 0.5");
 			Assert.Empty(run.Server.Received.OfType<InAppPurchaseVerifyReceiptRequest>());
 			Assert.Equal(50, Pearls(player));

@@ -124,14 +124,9 @@ namespace Game.Tests
 			foreach (var (tab, item, resources) in new[] { ("IN_APP_PURCHASE", "hc_small", "100 pearls, 1000 coins"), ("SHOP_BUNDLE", "challenge_bundle", "100 pearls, 4000 coins") })
 			{
 				run.Do("tap tabs/" + tab);
-				var (log, error) = (new System.IO.StringWriter(), System.Console.Error);
-				System.Console.SetError(log);
-				UnityEngine.Debug.Enabled = true;
-				run.Do("tap items/" + item + "/buy");
-				UnityEngine.Debug.Enabled = false;
-				System.Console.SetError(error);
+				var log = GameRun.Logged(() => run.Do("tap items/" + item + "/buy"));
 				// The test's own call: the publisher's payment service reports the order paid.
-				run.Server.World.PaidOrders.Add(System.Text.RegularExpressions.Regex.Match(log.ToString(), "developerPayload: ([-0-9a-f]{36})").Groups[1].Value);
+				run.Server.World.PaidOrders.Add(System.Text.RegularExpressions.Regex.Match(log, "developerPayload: ([-0-9a-f]{36})").Groups[1].Value);
 				run.Do("kit pay {\"result\":\"0\"}");
 				Until(run, resources);
 			}
