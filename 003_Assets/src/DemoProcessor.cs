@@ -128,10 +128,11 @@ public class DemoProcessor : StubRequestProcessor
     private IEnumerator DoGetFile(string filePath, Action<byte[]> callback)
     {
         var request = Resources.Load<TextAsset>(filePath);
-        // A missing asset is logged, but execution still continues and reads its bytes.
+        // A missing asset is logged and its reply is not decoded.
         if (request == null)
         {
             Debug.LogError("DoGetFile returns null");
+            yield break;
         }
 
         callback(request.bytes);

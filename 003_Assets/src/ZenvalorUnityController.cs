@@ -15,7 +15,7 @@ public class ZenvalorUnityController : ZenvalorController
     }
 
     #region Abstract methods
-    public void Exit()
+    public override void Exit()
     {
         exitResult (true);
     }
@@ -32,7 +32,7 @@ public class ZenvalorUnityController : ZenvalorController
         loginResult (ZenvalorLoginResultState.LOGIN, "");
     }
 
-    public void Logout()
+    public override void Logout()
     {
         // Logout passes null data, matching the Android controller's logout and failure results.
         loginResult (ZenvalorLoginResultState.LOGOUT, null);
@@ -42,40 +42,40 @@ public class ZenvalorUnityController : ZenvalorController
     {
     }
 
-    public void SetListeners()
+    public override void SetListeners()
     {
     }
 
-    public void ShowUserCenter()
+    public override void ShowUserCenter()
     {
     }
 
-    public void RegisterEvent(NEJSONObject gameInfo)
+    public override void RegisterEvent(NEJSONObject gameInfo)
     {
         Debug.Log("ZenvalorUnityController.Register");
     }
 
-    public void LoginEvent(NEJSONObject gameInfo)
+    public override void LoginEvent(NEJSONObject gameInfo)
     {
         Debug.Log("ZenvalorUnityController.Login");
     }
 
-    public void LevelUpEvent(NEJSONObject gameInfo)
+    public override void LevelUpEvent(NEJSONObject gameInfo)
     {
         Debug.Log("ZenvalorUnityController.LevelUp");
     }
 
-    public void Pay(string id, int unitPrice, int count, string currencyType, string developerPayload, string url)
+    public override void Pay(string id, int unitPrice, int count, string currencyType, string developerPayload, string url)
     {
     }
 
 
-    public void PaymentEvent(PurchaseDataModel model)
+    public override void PaymentEvent(PurchaseDataModel model)
     {
         Debug.Log("ZenvalorUnityController.Payment");
     }
 
-    public void SetRoleData(string id, string name, string level, string zoneId, string zoneName)
+    public override void SetRoleData(string id, string name, string level, string zoneId, string zoneName)
     {
         Debug.Log("ZenvalorUnityController.SetRoleData");
     }

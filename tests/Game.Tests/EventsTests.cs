@@ -118,6 +118,9 @@ namespace Game.Tests
 		{
 			using (var run = Start(clan: true))
 			{
+				// The clan's events are new to the game since its last refresh: the first tap only takes note of them.
+				run.Do("tap eventButton/button");
+				Assert.StartsWith("states: OldMainscreenWindowState\n", Until(run, "states: OldMainscreenWindowState\n", 4));
 				var screen = OpenHub(run);
 				Assert.True(screen.IndexOf("\"Spring catch\"") < screen.IndexOf("\"Clan cup\"") && screen.IndexOf("\"Clan cup\"") < screen.IndexOf("\"Night fishing\""));
 				Assert.Contains("> ShortEventWindowState\n", OpenHub(run, "0").Replace("> ShortEventHubState > ", "> "));
@@ -161,6 +164,8 @@ namespace Game.Tests
 			using (var run = Start(clan: true))
 			{
 				World.Count(Me(run), Event(run, "clan_cup"), 0, 2);
+				run.Do("tap eventButton/button");
+				run.Do("wait 0.5");
 				var screen = OpenHub(run, "1");
 				Assert.Contains("rankingButton", Until(run, "goalText \"Catch fish with your clan 2/9 (2)\""));
 				Assert.Contains("2 \"2 Pike Hunters 2\"", screen);

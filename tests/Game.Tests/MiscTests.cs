@@ -241,9 +241,10 @@ namespace Game.Tests
 				if (!message)
 					Player(run).Level = 5;
 				Push(run, message ? new UnlockedFeatureMessage { feature = LockedFeatureType.CHAMPIONSHIP } : Player(run).ToPlayerInfo());
+				Assert.Contains("lockerInjector\n        component\n          animator", run.Screen());
 				screen = Do(run);
 				Assert.Contains("championshipButton\n    button [button]\n", screen);
-				Assert.DoesNotContain("lockerInjector", screen);
+				Assert.DoesNotContain("lockerInjector\n        component", screen);
 				Assert.Equal(asked + 1, Count<ChampionshipRankingRequest>(run));
 			}
 		}

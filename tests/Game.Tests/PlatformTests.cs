@@ -48,6 +48,10 @@ namespace Game.Tests
 			using (var run = new GameRun())
 			{
 				MainScreen(run);
+				var player = run.Server.World.Players.Values.Single();
+				player.Name = "Bass & Pike #1?"; // characters that end a mailto field unless escaped
+				run.Server.Push(player.ToPlayerInfo());
+				run.Do("wait 0.5");
 				run.Do("tap profileElement/button");
 				run.Do("tap settingsPanel/supportButton");
 				Until(run, "SupportApplicationSubjectState");
@@ -56,7 +60,7 @@ namespace Game.Tests
 				((Assets.Code.View.Windows.SupportApplicationSubjectWindow)Get<Assets.Code.Gui.WindowManager>().TopWindow).categoryClicked += c => picked = c;
 				run.Do("tap categoryButtons2/component/button");
 				Assert.Equal(ZendeskManager.Category.TECHNICAL, picked);
-				Assert.StartsWith("mailto:feedback@example.com?subject=Feedback&body=%0A%0APlayer%201%20(Player1)", Application.OpenedUrls.Single());
+				Assert.StartsWith("mailto:feedback@example.com?subject=Feedback&body=%0A%0APlayer%201%20%28Bass%20%26%20Pike%20%231%3F%29%2C", Application.OpenedUrls.Single());
 				run.Do("back");
 				run.Do("tap settingsPanel/helpCenterButton");
 				Assert.Equal(Config.ZendeskHelpCenterUrl, Application.OpenedUrls.Last());

@@ -178,11 +178,13 @@ namespace Assets.Code.Gui
                 {
                     if (!retryOnFail)
                     {
-                        // Without retry, the content is cleared and the entry dropped, so asking
-                        // again for the same model starts a fresh load.
+                        // Without retry, the content is cleared.
                         Setup(default(T));
-                        AssetBundleEntryModel = null;
                     }
+                    // The failed entry is dropped, keeping the callbacks for SignalLoaded, so asking
+                    // again for the same model starts a fresh load.
+                    UnloadCurrentOrAddToUnloadQueue();
+                    CurrentEntryModel = null;
                 }
                 SignalLoaded(result.isSuccess);
             }

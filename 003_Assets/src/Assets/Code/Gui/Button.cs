@@ -15,14 +15,14 @@ namespace Assets.Code.Gui
     {
         public static ButtonOrderedDelegate operator +(ButtonOrderedDelegate del, OrderedDelegate value)
         {
-            // Each + wraps the handler in a new lambda, so the matching - creates a different
-            // delegate and, going by delegate equality, will not remove the one that was added.
-            del.Add((button) => { value.Invoke(); });
+            // The handler is bound to value itself, so the matching - builds an equal delegate
+            // and removes the one that was added.
+            del.Add(value.InvokeForButton);
             return del;
         }
         public static ButtonOrderedDelegate operator -(ButtonOrderedDelegate del, OrderedDelegate value)
         {
-            del.Remove((button) => { value.Invoke(); });
+            del.Remove(value.InvokeForButton);
             return del;
         }
 
@@ -47,6 +47,14 @@ namespace Assets.Code.Gui
         {
             del.Remove(value.Invoke);
             return del;
+        }
+    }
+
+    internal static class ButtonOrderedDelegateExtensions
+    {
+        internal static void InvokeForButton(this OrderedDelegate value, Button button)
+        {
+            value.Invoke();
         }
     }
 

@@ -228,7 +228,6 @@ namespace Assets.Code.Gui {
                     button.transform.localPosition = Vector3.zero;
                     button.transform.localScale = buttonPrefab.transform.localScale;
                     gameObjectToData.Add(button.gameObject, element);
-                    SetupText(button, element);
                 } else {
                     var injector = pool.Pop(buttonInjectorPrefab.gameObject, out added).GetComponent<TemplatedButtonInjector<TButton>>();
                     injector.transform.parent = null;

@@ -47,7 +47,8 @@ namespace Assets.Code.Gui {
         {
             // The animation plays only on a locked-to-unlocked change, never on a first update
             // that is already unlocked.
-            if (isLocked && !model.Locked)
+            bool unlocking = isLocked && !model.Locked;
+            if (unlocking)
             {
                 ShowUnlockAnimation();
             }
@@ -62,9 +63,12 @@ namespace Assets.Code.Gui {
 
             button?.SetEnabled(!model.Locked);
 
-            // Hidden at once when unlocked, even though the animation may still be playing on the
-            // same object.
-            lockerInjector.gameObject.SetActive(isLocked);
+            // Hidden at once when unlocked without the animation; the unlock animation hides the
+            // overlay itself once it has played.
+            if (!unlocking)
+            {
+                lockerInjector.gameObject.SetActive(isLocked);
+            }
 
             if (changed != null) changed(isLocked);
 

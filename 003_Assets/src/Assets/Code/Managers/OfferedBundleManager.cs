@@ -48,8 +48,7 @@ namespace Assets.Code.Managers
         public OfferPackModel BestOfferPack
         {
             // Walks the server's ordered offer pack ids and returns the first matching pack that
-            // can be bought. An id with no loaded pack gives a null candidate, and that throws
-            // here.
+            // can be bought. An id with no loaded pack is skipped.
             get
             {
                 foreach (string offerPackId in offerPacksInfos)
@@ -58,7 +57,7 @@ namespace Assets.Code.Managers
                     {
                         return offerPackId.Equals(offerPack.Id);
                     });
-                    if (candidate.CanBeBought)
+                    if (candidate != null && candidate.CanBeBought)
                         return candidate;
                 }
                 return null;

@@ -238,7 +238,7 @@ namespace Assets.Code.Managers
 
         void OnPay(String result)
         {
-            Debug.Log(String.Format("{1} result: {0}", "ZenvalorManager.PayResult", result));
+            Debug.Log(String.Format("{0} result: {1}", "ZenvalorManager.PayResult", result));
 
 
             _Zenvalor.unity.NEJSONObject jsonObject = new _Zenvalor.unity.NEJSONObject(result);

@@ -32,8 +32,9 @@ namespace Assets.Code.Managers.Sharing
 
         private String escapeUrl(String url)
         {
-            // Encodes spaces and newlines so the body survives inside the mailto URL.
-            return Uri.EscapeUriString(url);
+            // Encodes every reserved character (spaces, newlines, & # + ?) so the text survives
+            // inside the mailto URL.
+            return Uri.EscapeDataString(url);
         }
     }
 }

@@ -337,7 +337,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
 
         /// <summary>
         /// If the equipment or the fishery is not loaded yet, fishing starts when the lure-loaded
-        /// event fires. Each such click adds one more subscription.
+        /// event fires. Repeated clicks keep a single subscription.
         /// </summary>
         private void StartFishingClicked()
         {
@@ -347,6 +347,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
             }
             else
             {
+                this.Game.EquipmentManager.lureLoadedEvent -= this.OnLureLoaded;
                 this.Game.EquipmentManager.lureLoadedEvent += this.OnLureLoaded;
             }
         }
@@ -389,7 +390,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
             {
                 // If events changed during the refresh, the change details are cleared and the hub
                 // does not open on this click.
-                if (!this.Game.ShortEventManager.AnyEventChanged)
+                if (!this.Game.EventManager.AnyEventChanged)
                 {
                     this.ChangeState<ShortEventHubState>().Setup(this.Game.EventManager.AllEvents);
                 }

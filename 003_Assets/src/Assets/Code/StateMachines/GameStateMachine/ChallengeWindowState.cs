@@ -86,13 +86,13 @@ namespace Assets.Code.StateMachines.GameStateMachine
 
 		public void Setup(ChallengeStatusModel status, ChallengeRankingModel ranking)
 		{
-			// Proceeds only when the status is NO_CHALLENGE and the ranking has entries; otherwise
-			// it returns at once.
-			if (status.State != ChallengeStatusReply.State.NO_CHALLENGE || ranking.Entries.Count == 0)
+			// Proceeds only when a challenge is on and the ranking has entries; otherwise it
+			// returns at once.
+			if (status.State == ChallengeStatusReply.State.NO_CHALLENGE || ranking.Entries.Count == 0)
 				return;
 
-			SetupStatus(Game.ChallengesManager.Status);
-			SetupRanking(Game.ChallengesManager.Ranking);
+			SetupStatus(status);
+			SetupRanking(ranking);
 		}
 
 		private void OnStatusInit(ChallengeStatusModel status)

@@ -29,8 +29,8 @@ namespace Assets.Code.StateMachines.GameStateMachine
             base.OnWindowSetup();
 
             // The flag makes sure SetupWindow is added to update only once however often the
-            // window is set up. OnWindowDestroyed clears it.
-            if (!registeredForModelUpdate)
+            // window is set up, and only when there is a model. OnWindowDestroyed clears it.
+            if (!registeredForModelUpdate && stateModel != null)
             {
                 registeredForModelUpdate = true;
                 stateModel.update += SetupWindow;

@@ -37,7 +37,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
 				settings = LiveContent.ClanSettings,
 				applicationAmountCounter = Game.ClanManager.WaitingApplicationCounter,
 				clanEventToShow = Game.ClanEventManager.EventToShowInClanWindow,
-				mainClanEvent = Game.ClanEventManager.EventToShowInClanWindow
+				mainClanEvent = Game.ClanEventManager.MainEvent
 			};
 		}
 

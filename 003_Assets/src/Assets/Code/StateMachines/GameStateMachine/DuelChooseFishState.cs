@@ -58,6 +58,13 @@ namespace Assets.Code.StateMachines.GameStateMachine
 			}
 		}
 
+		protected override void OnDestroyState()
+		{
+			base.OnDestroyState();
+			Game.DuelsManager.fishSelected -= OnFishSelected;
+			Game.DuelsManager.duelStarted -= OnDuelStarted;
+		}
+
 		private void OnUserSelectedLure(Model.Player.LureModel lureModel, uint slotId)
 		{
 			Game.DuelsManager.ChooseFish(lureModel.Fish.Id, slotId);

@@ -25,12 +25,12 @@ namespace Assets.Code.StateMachines.GameStateMachine
 
 		private int cardsToRegister;
 		/// <summary>
-		/// Holds the number of rewards still to be registered; OnCardRegistered counts it down and
-		/// closes the window when it reaches zero.
+		/// Holds the number of reward claims still running, each finishing once all its rewards are
+		/// claimed; OnCardRegistered counts it down and closes the window when it reaches zero.
 		/// </summary>
 		private void OnReceiveButtonClicked(List<ClaimableRewardModel> receivedRewards)
 		{
-			cardsToRegister = receivedRewards.Count;
+			cardsToRegister++;
 			Game.RewardManager.ShowAndClaim(receivedRewards, OnCardRegistered);
 		}
 
@@ -48,8 +48,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
 		private void OnCardRegistered()
 		{
 			cardsToRegister--;
-			// Closes only at exactly zero; with an empty reward list no callback arrives and the
-			// window stays open.
+			// Closes when the last running claim has finished; an empty reward list finishes at once.
 			if (cardsToRegister == 0)
 				GoBackToPreviousState();
 		}

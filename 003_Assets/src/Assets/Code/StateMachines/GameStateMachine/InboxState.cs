@@ -96,8 +96,10 @@ namespace Assets.Code.StateMachines.GameStateMachine
 
 		private void OnInboxMessageReply(InboxOpenedReply reply)
 		{
-			// Unlike SetupInvitations this does not check the window for null.
-			window.AddMessages(reply.messagesToShow.Select(LiveContent.GetInboxMessage));
+			// As in SetupInvitations, a reply arriving after the window is closed is skipped.
+			if (window != null) {
+				window.AddMessages(reply.messagesToShow.Select(LiveContent.GetInboxMessage));
+			}
 		}
 	}
 }

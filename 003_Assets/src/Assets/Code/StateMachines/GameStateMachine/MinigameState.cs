@@ -44,8 +44,8 @@ namespace Assets.Code.StateMachines.GameStateMachine
 			}
 			set
 			{
-				// Both warnings share one alarm sound. Clearing either flag stops it, even if the
-				// other flag is still set.
+				// Both warnings share one alarm sound. Clearing the too-high flag leaves it playing
+				// while the too-low flag is set.
 				if (showLineTensionTooLowWarningEffect != value)
 				{
 					if (value)
@@ -75,7 +75,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
 					{
 						Sound.PlaySoundEffect(SoundName.SOUND_FISH_LINE_ALARM, true);
 					}
-					else
+					else if (!showLineTensionTooLowWarningEffect)
 					{
 						Sound.StopSoundEffect(SoundName.SOUND_FISH_LINE_ALARM);
 					}

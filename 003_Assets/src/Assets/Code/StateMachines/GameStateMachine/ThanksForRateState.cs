@@ -13,7 +13,8 @@ namespace Assets.Code.StateMachines.GameStateMachine {
             if (claimed) {
                 return;
             }
-            // Going back is delayed until the reward has been shown and claimed.
+            // Going back is delayed until the reward has been shown and claimed, once.
+            claimed = true;
             Game.RewardManager.ShowAndClaim(stateModel, base.GoBackToPreviousState);
         }
     }

@@ -43,8 +43,8 @@ namespace Assets.Code.View.Windows
 
 		private void OnClose()
 		{
-			// Subscribes on every close press; pressing close twice adds the handler twice, so the
-			// close callback could fire twice.
+			// Removed first, so pressing close twice keeps a single handler.
+			animator.GetBehaviour<OnStateExitEventAnimatorBehaviour>().onStateExitEvent -= OnStateExit;
 			animator.GetBehaviour<OnStateExitEventAnimatorBehaviour>().onStateExitEvent += OnStateExit;
 			animator.SetTrigger( "close" );
 		}

@@ -40,6 +40,7 @@ namespace Assets.Code.Managers.InAppPurchase.Unity
             // initializing the store again; the basic ids passed in are ignored.
             if (IsInitialized)
             {
+                allItems = new List<string>(allItemIds);
                 baseInAppsInitialized.Invoke();
                 LoadAdditionalItems();
                 return;

@@ -57,6 +57,7 @@ namespace Assets.Code.Managers.Native.Android
         private void Dispose()
         {
             androidJavaObject.Call("dispose");
+            androidJavaObject.Dispose();
         }
     }
 }

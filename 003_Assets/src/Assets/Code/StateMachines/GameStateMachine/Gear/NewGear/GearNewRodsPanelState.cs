@@ -132,6 +132,7 @@ namespace Assets.Code.StateMachines.GameStateMachine.Gear.NewGear
 			selectedRod = null;
 			forcedRodsOrder = null;
 			selectedFilter = GearRodsFilterType.ALL;
+			scrollRodsUp = true;
 		}
 
 		private void OnElementSelected(GearNewRodsPanelElementModel elementModel)
