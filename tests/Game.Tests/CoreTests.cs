@@ -234,6 +234,21 @@ namespace Game.Tests
 				Assert.Equal("hud/b", content.Object.text);
 				Assert.Equal(("boat(Clone)", "prefabContent", 5, "lake"), (prefab.Object.name, prefab.Object.transform.parent.name, prefab.Object.layer, quad.Object.name));
 				Assert.Equal(new[] { "hud" }, (HashSet<string>)typeof(AssetManager).GetField("loadedBundles", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(assets));
+				// A failed entry asked for again loads again; without retry, the failure reaches the caller.
+				var results = new List<string>();
+				Action<AssetBundleEntryModel> load = model =>
+				{
+					content.Setup(model, () => results.Add(content.Object.text), () => results.Add("failed"));
+					run.Do("wait 0.2");
+				};
+				var later = AssetBundleEntryModel.CreateFromAssetBundlePath("ui/c");
+				load(later);
+				File.WriteAllText(Path.Combine(root, "ui/c.txt"), "ui/c");
+				load(later);
+				typeof(AssetBundleObject<TextAsset>).GetField("retryOnFail", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(content, false);
+				load(AssetBundleEntryModel.CreateFromAssetBundlePath("hud/none"));
+				Assert.Equal(new[] { "failed", "ui/c", "failed" }, results);
+				Assert.Null(content.Object);
 			}
 			Resources.Root = null;
 		}
