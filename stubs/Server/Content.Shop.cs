@@ -18,7 +18,8 @@ namespace Server
 			["starter_pack"] = R(1000, 20), ["daily_deal"] = R(0, 5), ["challenge_bundle"] = R(3000, 0), ["luck"] = R(0, 0), ["duel_time"] = R(0, 0),
 		};
 
-		public static readonly Dictionary<string, RewardProto> GiftCodes = new Dictionary<string, RewardProto> { ["FISHDAY"] = R(300, 10) };
+		/// <summary>The rewards each gift code gives, one claimable reward each.</summary>
+		public static readonly Dictionary<string, RewardProto[]> GiftCodes = new Dictionary<string, RewardProto[]> { ["FISHDAY"] = new[] { R(300, 10) }, ["FISHWEEK"] = new[] { R(500, 0), R(0, 20) } };
 
 		public static RewardProto R(int softCurrency, int hardCurrency) => new RewardProto { softCurrency = softCurrency, hardCurrency = hardCurrency };
 

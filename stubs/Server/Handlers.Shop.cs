@@ -43,7 +43,7 @@ namespace Server
 				var code = r.code?.Trim().ToUpperInvariant() ?? "";
 				var reply = new GiftCodeClaimReply { valid = Content.GiftCodes.ContainsKey(code) && s.Player.GiftCodes.Add(code) };
 				if (reply.valid)
-					reply.rewards.Add(s.Player.Reward(Content.GiftCodes[code], s.Player.Equipment.lureId));
+					reply.rewards.AddRange(Content.GiftCodes[code].Select(g => s.Player.Reward(g, s.Player.Equipment.lureId)));
 				return new[] { reply };
 			});
 			server.On<ClaimFreeRewardRequest>((s, r) =>

@@ -13,6 +13,9 @@ namespace Server
 		/// <summary>Settings: "rewards" (a new player has rewards to claim), "offerpack" (he is offered a pack), "noads", "levelup" (a new player is a point short of level 2).</summary>
 		public bool WelcomeRewards = Setting("rewards"), OfferPack = Setting("offerpack"), AdsEnabled = !Setting("noads");
 
+		/// <summary>Offer pack ids the server lists first among the player's packs though it offers them to no one.</summary>
+		public readonly List<string> UnofferedPacks = new List<string>();
+
 		public int AdViewsPerPlacement = 3, FreeRewardSeconds = 60, LevelPoints = 500;
 
 		/// <summary>Orders the publisher's payment service reported paid (it is not here).</summary>
@@ -88,6 +91,7 @@ namespace Server
 				if (world == null)
 					return;
 				info.offeredBundles.AddRange(Offers(world));
+				info.offerPacksInfos.AddRange(world.UnofferedPacks);
 				info.offerPacksInfos.AddRange(info.offeredBundles.Where(o => o.type == OfferedBundle.Type.OFFERPACK).Select(o => o.id));
 				info.rewardedAdsEnabled = world.AdsEnabled;
 				info.availableRewardedAds.AddRange(Content.Model.rewardedAds.Select(a => a.id).Where(id => AdViews.GetValueOrDefault(id) < world.AdViewsPerPlacement));

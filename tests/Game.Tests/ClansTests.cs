@@ -69,6 +69,9 @@ namespace Game.Tests
 				Do(run, "leaveButton", "tap clanButton/button");
 				Do(run, "Leave the clan?", "tap inClan/leaveButton");
 				Do(run, "!clan_cup", "tap confirmButton");
+				run.Server.World.Events.Single(e => e.Team).Start = 1000;
+				Do(run, "Silent Lake", "tap clanButton/button");
+				Assert.DoesNotContain("mainEventButton", Join(run, 0, "eventButton [button]"));
 			}
 		}
 

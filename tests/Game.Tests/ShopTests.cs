@@ -140,6 +140,7 @@ namespace Game.Tests
 		{
 			using var run = new GameRun();
 			run.Server.World.OfferPack = true;
+			run.Server.World.UnofferedPacks.Add("summer_pack");
 			var player = Login(run, "OfferPackPopupState");
 			run.Do("tap okButton");
 			Until(run, "starter_pack \"Starter pack 30 pearls\"");
@@ -181,6 +182,14 @@ namespace Game.Tests
 			run.Do("tap receiveButton");
 			TakeCard(run);
 			Assert.Contains("60 pearls, 1300 coins", Until(run, "states: OldMainscreenWindowState > ShopWindowState\n"));
+			Assert.Empty(player.Rewards);
+			run.Do("type giftCode fishweek");
+			run.Do("tap redeemButton");
+			Until(run, "rewardsCount \"x2\"");
+			run.Do("tap receiveButton");
+			TakeCard(run);
+			TakeCard(run);
+			Assert.Contains("80 pearls, 1800 coins", Until(run, "states: OldMainscreenWindowState > ShopWindowState\n"));
 			Assert.Empty(player.Rewards);
 		}
 
