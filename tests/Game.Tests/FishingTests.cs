@@ -156,6 +156,18 @@ namespace Game.Tests
 				Assert.Equal(FinishFishingRequest.FishingResult.CANCELED, run.Server.Received.OfType<FinishFishingRequest>().Last().result);
 				Assert.Equal(0, Player(run).CaughtFishAmount);
 				Assert.Null(Player(run).Hooked);
+				lock (run.Server.World)
+					Player(run).Equipment.lureId = null;
+				run.Server.Push(Player(run).ToPlayerInfo());
+				var equipment = GameObject.Find("Game").GetComponent<Assets.Code.Managers.EquipmentManager>();
+				for (int i = 0; i < 30 && equipment.IsEquipmentLoaded; i++, System.Threading.Thread.Sleep(20))
+					run.Do("wait 0.1");
+				run.Do("tap startFishingButton");
+				run.Do("tap startFishingButton");
+				Assert.Contains("states: OldMainscreenWindowState\n", run.Screen());
+				run.Do("tap cardAlbumButton");
+				run.Do("tap fish/bass");
+				Assert.Contains("states: OldMainscreenWindowState > CardAlbumWindowState > MinigameWaitForCatchState\n", Until(run, "MinigameWaitForCatchWindow"));
 			}
 		}
 
