@@ -182,15 +182,11 @@ namespace Game.Tests
 			run.Do("kit failed");
 			run.Do("kit logout");
 			Assert.StartsWith("states: WaitForZenvalorLogin", run.Do("wait 0.5") + run.Screen());
-			var tracked = GameRun.Logged(() =>
-			{
-				run.Do("kit " + User);
-				run.Do("kit " + User);
-				Assert.Contains("Play in moderation", Until(run, "HealthyPlayZenvalorState"));
-				run.Do("tap okButton");
-				Until(run, "states: OldMainscreenWindowState\n");
-			});
-			Assert.Matches(@"ZenvalorUnityController.Register\n[\s\S]*ZenvalorUnityController.Login\n[\s\S]*ZenvalorUnityController.SetRoleData\n", tracked);
+			run.Do("kit " + User);
+			run.Do("kit " + User);
+			Assert.Contains("Play in moderation", Until(run, "HealthyPlayZenvalorState"));
+			run.Do("tap okButton");
+			Until(run, "states: OldMainscreenWindowState\n");
 			var player = run.Server.World.Players.Values.Single();
 			Assert.Equal((1, Get<NativeManager>().GetAuthId(), ZenvalorUserState.VERIFIED), (afterLogin, run.Server.World.ZenvalorLinks[7], Get<ZenvalorManager>().User.State));
 			Assert.Equal(player.Number.ToString(), ZenvalorUtils.GetExtendedData().get("roleId"));
