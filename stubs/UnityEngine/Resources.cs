@@ -21,7 +21,7 @@ namespace UnityEngine
         private static string root;
         private static readonly Dictionary<(string, Type), Object> cache = new Dictionary<(string, Type), Object>();
 
-        /// <summary>The Resources folder; by default the nearest 003_Assets/src/Assets/Resources above the current or the program's folder.</summary>
+        /// <summary>The Resources folder; by default the nearest src/Assets/Resources above the current or the program's folder.</summary>
         public static string Root
         {
             get => root ??= FindRoot(Directory.GetCurrentDirectory()) ?? FindRoot(AppContext.BaseDirectory) ?? Path.Combine(Directory.GetCurrentDirectory(), "Resources");
@@ -32,7 +32,7 @@ namespace UnityEngine
         {
             for (var dir = new DirectoryInfo(from); dir != null; dir = dir.Parent)
             {
-                var candidate = Path.Combine(dir.FullName, "003_Assets", "src", "Assets", "Resources");
+                var candidate = Path.Combine(dir.FullName, "src", "Assets", "Resources");
                 if (Directory.Exists(candidate)) return candidate;
             }
             return null;

@@ -69,7 +69,7 @@ namespace Game.Tests
 		/// <summary>The game's Resources folder, found from this file's place in the repository.</summary>
 		internal static string ResourcesFolder([System.Runtime.CompilerServices.CallerFilePath] string file = "")
 		{
-			return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(file), "../../003_Assets/src/Assets/Resources"));
+			return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(file), "../../src/Assets/Resources"));
 		}
 
 		private static int FreePort()
