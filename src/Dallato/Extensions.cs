@@ -1,10 +1,11 @@
 using System;
 using System.Collections.Generic;
+using Dallato.Input;
 using UnityEngine;
 
 namespace Dallato
 {
-	public static partial class Extensions
+	public static class Extensions
 	{
 		public static void ForEach<T>(this IEnumerable<T> items, Action<T> action)
 		{
@@ -30,6 +31,11 @@ namespace Dallato
 			gameObject.layer = layer;
 			foreach (Transform child in gameObject.transform)
 				child.gameObject.SetLayerRecursively(layer);
+		}
+
+		public static GestureHandlers GetGestureHandlers(this GameObject gameObject)
+		{
+			return Util.GetGestureHandlers(gameObject);
 		}
 	}
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Assets.Code.Enums;
+using Assets.Code.Model;
 using Assets.Code.Model.Content;
 using Assets.Code.Model.Content.Fish;
 using Assets.Code.Model.Content.Setting;
@@ -13,7 +14,7 @@ namespace Assets.Code
 	/// The content model the server sends (fish, fisheries, settings, ...), as the game's content
 	/// models. Each model is built from its proto the first time it is asked for.
 	/// </summary>
-	public static partial class LiveContent
+	public static class LiveContent
 	{
 		private static readonly Dictionary<Type, object> cache = new Dictionary<Type, object>();
 
@@ -101,5 +102,46 @@ namespace Assets.Code
 			bool value;
 			return bool.TryParse(GetAbOption(key, null), out value) ? value : defaultValue;
 		}
+
+		public static TimedBoosterContentModel GetTimedBooster(string id) => Find(Index(Model.timedBoosters, p => new TimedBoosterContentModel(p), p => p.id), id);
+
+		public static BuffProto GetBuff(string id) => Model.buffs.FirstOrDefault(p => p.id == id);
+
+		public static ClanEventProto GetClanEvent(string id) => Model.clanEvents.FirstOrDefault(p => p.id == id);
+
+		/// <summary>The championships window's introduction as content sets it (how many times in all); null when it has none.</summary>
+		public static WindowIntroductionModel ChampionshipsIntroduction
+		{
+			get
+			{
+				var settings = Model.settings;
+				return settings == null || settings.championshipsIntroductionTimes <= 0 ? null : new WindowIntroductionModel("championships",
+					new AssetBundleEntryModel(settings.championshipsIntroductionCharacter), settings.championshipsIntroductionTextId, settings.championshipsIntroductionTimes);
+			}
+		}
+
+		internal static FisheryProto GetFisheryProto(string id) => Model.fisheries.First(p => p.id == id);
+
+		public static MinigameComboProto MinigameCombo => Model.minigameCombo;
+
+		public static List<DuelChatItemContentModel> DuelChatItems => Cached(() => Model.duelChats.Select(p => new DuelChatItemContentModel(p)).ToList());
+
+		public static RodProto GetRod(string id) => Model.rods.FirstOrDefault(p => p.id == id);
+
+		public static RodPropertyProto GetRodProperty(string id) => Model.rodProperties.FirstOrDefault(p => p.id == id);
+
+		public static ExtendedGearProto GetExtendedGear(string id) => Model.extendedGears.FirstOrDefault(p => p.id == id);
+
+		public static ExtendedGearPerkProto GetExtendedGearPerk(string id) => Model.extendedGearPerks.FirstOrDefault(p => p.id == id);
+
+		public static List<LanguageContentModel> AllLanguages => Cached(() => Model.languages.Select(p => new LanguageContentModel(p)).ToList());
+
+		public static QualityAdaptContentModel QualityAdapt => Cached(() => new QualityAdaptContentModel(Model.qualityAdapt));
+
+		public static LockFeatureContentModel GetLockFeature(string id) => Find(Index(Model.lockFeatures, p => new LockFeatureContentModel(p), p => p.id), id);
+
+		public static List<ShopCategoryProto> ShopCategories => Model.shopCategories;
+
+		public static List<InAppPurchasePackProto> InAppPurchasePacks => Model.inAppPurchasePacks;
 	}
 }
