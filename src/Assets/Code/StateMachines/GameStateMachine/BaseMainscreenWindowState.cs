@@ -103,7 +103,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
             Dispatcher.RegisterEvent(this.window.openChallengeWindow, () => { this.ChangeState<ChallengeWindowState>(); });
             Dispatcher.RegisterEvent<TimedBoosterModel>(this.window.timedBoosterStartOpen, (model) => { this.Game.DuelsManager.OpenTimedBooster(model.Index); });
             Dispatcher.RegisterEvent<TimedBoosterModel>(this.window.timedBoosterInstantOpen, this.OpenInstantTimedBooster);
-            Dispatcher.RegisterEvent<TimedBoosterModel>(this.window.timedBoosterClaimClicked, booster => this.Game.DuelsManager.ClaimTimeBooster(ClaimableRewardModel => this.Game.RewardManager.ShowAndClaim(ClaimableRewardModel)));
+            Dispatcher.RegisterEvent<TimedBoosterModel>(this.window.timedBoosterClaimClicked, booster => this.Game.DuelsManager.ClaimTimeBooster(reward => this.Game.RewardManager.ShowAndClaim(reward)));
 
             Dispatcher.RegisterEvent<BuffModel>(this.window.buyBuff, (buffModel) =>
             {

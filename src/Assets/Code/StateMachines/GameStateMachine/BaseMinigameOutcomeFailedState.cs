@@ -44,12 +44,12 @@ namespace Assets.Code.StateMachines.GameStateMachine
 		protected override void CreateDispatcher()
 		{
 			base.CreateDispatcher();
-			Dispatcher.RegisterEvent(window.buttonOkClickedEvent, GoBackToPreviousState, 100);
+			Dispatcher.RegisterEvent(window.buttonOkClickedEvent, GoBackToPreviousState, Prioritizer.Priority.MEDIUM);
 			Dispatcher.RegisterEvent(window.buttonRestartFishingClickedEvent, () => {
 				// CheckResources calls RestartFishing only when the player can pay; otherwise it
 				// goes to the shop for the deficit.
 				Game.ShopManager.CheckResources(LiveContent.Settings.RestartFishingPrice, RestartFishing, ShopEnterModel.FromResourceDeficiency.ToRestartFishing);
-			}, 100);
+			}, Prioritizer.Priority.MEDIUM);
 		}
 
 		protected override void BeforeClose()

@@ -65,7 +65,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
 		{
 			// The trailing duel check applies to every platform, so the button is always hidden
 			// during a duel, whatever the platform flags say.
-			return (PlatformHelper.Main.HasFlag((Enum)Platform.ZenvalorAndroid) || PlatformHelper.Main.HasFlag((Enum)Platform.ZenvalorIOS) || (PlatformHelper.Main.HasFlag((Enum)Platform.Unity) && !Game.DuelsManager.IsDuringDuel)) && !Game.DuelsManager.IsDuringDuel;
+			return (PlatformHelper.Main.HasFlag(Platform.ZenvalorAndroid) || PlatformHelper.Main.HasFlag(Platform.ZenvalorIOS) || (PlatformHelper.Main.HasFlag(Platform.Unity) && !Game.DuelsManager.IsDuringDuel)) && !Game.DuelsManager.IsDuringDuel;
 		}
 
 		protected override void OnCreateState()

@@ -230,8 +230,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
 
 		private void SetupShopBundle()
 		{
-			ShopBundleModel shopBundleModel = Game.OfferPackManager.GetChallengeBundle(GetContentModel().Bundle.Id);
-			window.SetupShopBundle(shopBundleModel);
+			window.SetupShopBundle(Game.OfferPackManager.GetChallengeBundle(GetContentModel().Bundle.Id));
 		}
 
 		private void OnBuyButtonClicked()

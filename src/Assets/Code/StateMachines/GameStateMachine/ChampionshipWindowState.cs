@@ -58,16 +58,16 @@ namespace Assets.Code.StateMachines.GameStateMachine
 			base.CreateDispatcher();
 			// Reward models are built from whichever championship is shown now.
 			Dispatcher.RegisterEvent(window.showRewards, () => ChangeState<ChampionshipRewardsWindowState>().
-				Setup(championshipModel.Rewards.Select(reward => new ChampionshipRewardModel(reward)).ToList()), 100);
-			Dispatcher.RegisterEvent(window.duelClicked, () => Game.DuelsManager.StartMatching(window.ShowDuelLockedTooltip), 100);
-			Dispatcher.RegisterEvent(window.showCurrentChampionship, () => ChangeChampionships(true), 100);
-			Dispatcher.RegisterEvent(window.showPreviousChampionship, () => ChangeChampionships(false), 100);
+				Setup(championshipModel.Rewards.Select(reward => new ChampionshipRewardModel(reward)).ToList()), Prioritizer.Priority.MEDIUM);
+			Dispatcher.RegisterEvent(window.duelClicked, () => Game.DuelsManager.StartMatching(window.ShowDuelLockedTooltip), Prioritizer.Priority.MEDIUM);
+			Dispatcher.RegisterEvent(window.showCurrentChampionship, () => ChangeChampionships(true), Prioritizer.Priority.MEDIUM);
+			Dispatcher.RegisterEvent(window.showPreviousChampionship, () => ChangeChampionships(false), Prioritizer.Priority.MEDIUM);
 			Dispatcher.RegisterEvent<RodModel, System.Collections.Generic.List<Assets.Code.Model.Equipement.BasePerkModel>>(window.rodClicked, (rod, perks) =>
-				ChangeState<RodDetailsState>().Setup(new RodDetailsWindow.Model { Rod = rod, Perks = perks, IsWindowSimplified = false }), 100);
+				ChangeState<RodDetailsState>().Setup(new RodDetailsWindow.Model { Rod = rod, Perks = perks, IsWindowSimplified = false }), Prioritizer.Priority.MEDIUM);
 
-			Dispatcher.RegisterEvent(Game.DuelsManager.matchStarted, () => Game.GameStateMachine.AddState<SearchForOpponentState>(), 100);
-			Dispatcher.RegisterEvent(Game.KeyboardManager.onClicked(KeyCode.LeftArrow), () => window.MoveRankingFully(true), 100);
-			Dispatcher.RegisterEvent(Game.KeyboardManager.onClicked(KeyCode.RightArrow), () => window.MoveRankingFully(false), 100);
+			Dispatcher.RegisterEvent(Game.DuelsManager.matchStarted, () => Game.GameStateMachine.AddState<SearchForOpponentState>(), Prioritizer.Priority.MEDIUM);
+			Dispatcher.RegisterEvent(Game.KeyboardManager.onClicked(KeyCode.LeftArrow), () => window.MoveRankingFully(true), Prioritizer.Priority.MEDIUM);
+			Dispatcher.RegisterEvent(Game.KeyboardManager.onClicked(KeyCode.RightArrow), () => window.MoveRankingFully(false), Prioritizer.Priority.MEDIUM);
 		}
 
 		protected override void OnStopState()

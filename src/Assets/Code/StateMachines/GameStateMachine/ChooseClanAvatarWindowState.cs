@@ -22,7 +22,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
 	    {
 		    base.CreateDispatcher();
             // A chosen avatar becomes the result.
-            Dispatcher.RegisterEvent<ClanAvatarContentModel>(window.avatarChoosen, SetResult, 100);
+            Dispatcher.RegisterEvent<ClanAvatarContentModel>(window.avatarChoosen, SetResult, Prioritizer.Priority.MEDIUM);
 	    }
     }
 }

@@ -37,13 +37,12 @@ namespace Assets.Code.StateMachines.GameStateMachine
             // preferences when the reload starts.
             this.Game.PlayerPreferencesManager.Preferences.Language = model.Code;
 
-            const string reloadTileTranslationId = "languageChanged";
+            const string reloadTitleTranslationId = "languageChanged";
             const string reloadMessageTranslationId = "languageChangedMessage";
 
-            var reloadState = ChangeState<ReloadWindowState>();
-            reloadState.Setup(new Assets.Code.View.Windows.ReloadWindow.Model()
+            ChangeState<ReloadWindowState>().Setup(new Assets.Code.View.Windows.ReloadWindow.Model()
             {
-                titleTranslationId = reloadTileTranslationId,
+                titleTranslationId = reloadTitleTranslationId,
                 messageTranslationId = reloadMessageTranslationId,
                 logMessage = "language changed"
             });

@@ -35,7 +35,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
                         .Setup(country)
                         .Setup(true)
                         .RegisterForResult<CountryContentModel>(this.window.SetupCountry);
-                }, 100);
+                }, Prioritizer.Priority.MEDIUM);
         }
 
         protected override void OnResumeState()

@@ -15,7 +15,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
                 .RegisterEvent<bool>(window.confirm, result =>
                 {
                     SetResult(result);
-                }, 100);
+                }, Prioritizer.Priority.MEDIUM);
         }
     }
 }

@@ -50,19 +50,19 @@ namespace Assets.Code.StateMachines.GameStateMachine
         protected override void CreateDispatcher()
         {
             base.CreateDispatcher();
-            Dispatcher.RegisterEvent(window.leave, OnOnLeaveButtonClicked, 100);
-            Dispatcher.RegisterEvent(window.settings, () => { ChangeState<EditClanWindowState>().Setup(stateModel); }, 100);
-            Dispatcher.RegisterEvent(window.join, () => { Game.ClanManager.ApplyToClan(stateModel.Id, OnJoinFinished); }, 100);
+            Dispatcher.RegisterEvent(window.leave, OnLeaveButtonClicked, Prioritizer.Priority.MEDIUM);
+            Dispatcher.RegisterEvent(window.settings, () => { ChangeState<EditClanWindowState>().Setup(stateModel); }, Prioritizer.Priority.MEDIUM);
+            Dispatcher.RegisterEvent(window.join, () => { Game.ClanManager.ApplyToClan(stateModel.Id, OnJoinFinished); }, Prioritizer.Priority.MEDIUM);
             // The target role is derived from the member's current role. Only the profile id and
             // the new role are sent.
-            Dispatcher.RegisterEvent<ClanMemberModel>(window.promote, member => { Game.ClanManager.ChangeRole(member.Profile.Id, ClanModelHelper.GetHigherRole(member.Role)); }, 100);
-            Dispatcher.RegisterEvent<ClanMemberModel>(window.demote, member => { Game.ClanManager.ChangeRole(member.Profile.Id, ClanModelHelper.GetLowerRole(member.Role)); }, 100);
-            Dispatcher.RegisterEvent<ClanMemberModel>(window.discard, member => { Game.ClanManager.Discard(member.Profile.Id); }, 100);
-            Dispatcher.RegisterEvent<ClanMemberModel>(window.showProfile, member => { OnOpenPlayerProfile(member.Profile.Id); }, 100);
+            Dispatcher.RegisterEvent<ClanMemberModel>(window.promote, member => { Game.ClanManager.ChangeRole(member.Profile.Id, ClanModelHelper.GetHigherRole(member.Role)); }, Prioritizer.Priority.MEDIUM);
+            Dispatcher.RegisterEvent<ClanMemberModel>(window.demote, member => { Game.ClanManager.ChangeRole(member.Profile.Id, ClanModelHelper.GetLowerRole(member.Role)); }, Prioritizer.Priority.MEDIUM);
+            Dispatcher.RegisterEvent<ClanMemberModel>(window.discard, member => { Game.ClanManager.Discard(member.Profile.Id); }, Prioritizer.Priority.MEDIUM);
+            Dispatcher.RegisterEvent<ClanMemberModel>(window.showProfile, member => { OnOpenPlayerProfile(member.Profile.Id); }, Prioritizer.Priority.MEDIUM);
             Dispatcher.RegisterEvent(window.openChest, () =>
             {
                 Game.ClanManager.OpenChest(reward => { Game.RewardManager.ShowAndClaim(reward); });
-            }, 100);
+            }, Prioritizer.Priority.MEDIUM);
         }
 
         protected override void OnWindowDestroyed()
@@ -78,7 +78,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
             }
         }
 
-        private void OnOnLeaveButtonClicked()
+        private void OnLeaveButtonClicked()
         {
             var state = ChangeState<QuitClanWindowState>();
             state.Setup(stateModel);
@@ -97,8 +97,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
             {
                 case ApplyToClanResult.Ok:
                     SetupWindow();
-                    var state = ChangeState<ClanRequestConfirmedWindowState>();
-                    state.Setup(stateModel.Name);
+                    ChangeState<ClanRequestConfirmedWindowState>().Setup(stateModel.Name);
                     // Marks the application as sent only after the confirmation window has been
                     // opened.
                     stateModel.NotifyApplicationsSend();
@@ -124,8 +123,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
                     SetupWindow();
 
                     // Any other result shows the clan name with the result's translated text.
-                    var state2 = ChangeState<ClanRequestFailedWindowState>();
-                    state2.Setup(stateModel.Name, result.GetTranslation());
+                    ChangeState<ClanRequestFailedWindowState>().Setup(stateModel.Name, result.GetTranslation());
                     break;
             }
         }

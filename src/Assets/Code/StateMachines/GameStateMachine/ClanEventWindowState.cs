@@ -19,22 +19,22 @@ namespace Assets.Code.StateMachines.GameStateMachine
                 {
                     ChangeState<ClanEventGoalRankingWindowState>()
                         .Setup(model, element);
-                }, 100)
+                }, Prioritizer.Priority.MEDIUM)
                 .RegisterEvent<ClanEventModel>(window.rewardsClicked, model =>
                 {
                     ChangeState<ClanEventRewardsWindowState>()
                         .Setup(model);
-                }, 100)
+                }, Prioritizer.Priority.MEDIUM)
                 .RegisterEvent<ClanEventModel>(window.allRewardsClicked, model =>
                 {
                     ChangeState<ClanEventAllRewardsWindowState>()
                         .Setup(model);
-                }, 100)
+                }, Prioritizer.Priority.MEDIUM)
                 .RegisterEvent<ClanModel>(window.clanInfoClicked, model =>
                 {
                     // The clicked ClanModel is not used because Open takes no argument.
                     ClanWindowState.Open();
-                }, 100);
+                }, Prioritizer.Priority.MEDIUM);
         }
     }
 }

@@ -137,10 +137,9 @@ namespace Assets.Code.StateMachines.GameStateMachine
 		#region Convenience getters
 
 		/// <summary>
-		/// Throws InvalidCastException if the current state is not a GameState, and yields null
-		/// when there is no current state.
+		/// Yields null when there is no current state.
 		/// </summary>
-		private GameState CurrentGameState { get { return (GameState)CurrentState; } }
+		private GameState CurrentGameState { get { return CurrentState; } }
 		
 		#endregion
 	}

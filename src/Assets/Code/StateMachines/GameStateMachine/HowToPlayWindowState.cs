@@ -1,17 +1,17 @@
-using If = Assets.Code.View.Windows.HowToPlayWindow;
+using Assets.Code.View.Windows;
 using Assets.Code.Model.Content;
 
 namespace Assets.Code.StateMachines.GameStateMachine
 {
-	public class HowToPlayWindowState : AdvancedWindowState<HowToPlayWindowState, If, If.Model>
+	public class HowToPlayWindowState : AdvancedWindowState<HowToPlayWindowState, HowToPlayWindow, HowToPlayWindow.Model>
 	{
 		/// <summary>
 		/// Builds the window model fresh from live settings each time, so later changes to those
 		/// settings show on the next open.
 		/// </summary>
-		protected override If.Model ConvertStateModelToWindowModel()
+		protected override HowToPlayWindow.Model ConvertStateModelToWindowModel()
 		{
-			return new If.Model
+			return new HowToPlayWindow.Model
 			{
 				HandType = LiveContent.Settings.HowToPlay,
 				ReelTensionPanel = LiveContent.Settings.ReelTensionPanel

@@ -32,14 +32,14 @@ namespace Assets.Code.StateMachines.GameStateMachine
 		{
 			base.CreateDispatcher();
 
-			// All three invitation buttons are registered with the same value of 100.
-			Dispatcher.RegisterEvent<ClanInvitationModel>(window.accept, OnAccept, 100);
-			Dispatcher.RegisterEvent<ClanInvitationModel>(window.ignore, OnIgnore, 100);
+			// All three invitation buttons are registered with the same priority, MEDIUM.
+			Dispatcher.RegisterEvent<ClanInvitationModel>(window.accept, OnAccept, Prioritizer.Priority.MEDIUM);
+			Dispatcher.RegisterEvent<ClanInvitationModel>(window.ignore, OnIgnore, Prioritizer.Priority.MEDIUM);
 
 			Dispatcher.RegisterEvent<ClanInvitationModel>(window.goToClan, (model) =>
 			{
 				ChangeState<ClanDetailWindowState>().Setup(model.ClanModel);
-			}, 100);
+			}, Prioritizer.Priority.MEDIUM);
 		}
 
 		private void OnIgnore(ClanInvitationModel model)

@@ -15,8 +15,8 @@ namespace Assets.Code.StateMachines.GameStateMachine
 		protected override void CreateDispatcher()
 		{
 			base.CreateDispatcher();
-			Dispatcher.RegisterEvent(window.share, OnShare, 100);
-			Dispatcher.RegisterEvent(window.save, OnSave, 100);
+			Dispatcher.RegisterEvent(window.share, OnShare, Prioritizer.Priority.MEDIUM);
+			Dispatcher.RegisterEvent(window.save, OnSave, Prioritizer.Priority.MEDIUM);
 		}
 
 		private void OnSave()

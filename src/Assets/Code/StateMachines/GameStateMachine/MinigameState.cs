@@ -231,9 +231,9 @@ namespace Assets.Code.StateMachines.GameStateMachine
 				{
 					window.SetFishMaxHp(Game.FishingManager.Minigame.FishMaxHP);
 					window.SetFishHpProgressBar(minigameModel.FishHP);
-					Vector3 vector = Game.FishManager.FishMinigameController.elements.PointFromFishToWorld(Game.FishingManager.Minigame.FishPosition);
+					Vector3 fishWorldPosition = Game.FishManager.FishMinigameController.elements.PointFromFishToWorld(Game.FishingManager.Minigame.FishPosition);
 					// The third argument is 1 minus the depth z. For example, z = 0.25 gives 0.75.
-					window.SetFishHpWidgetPosition(vector, Game.FisheryManager.FisheryAnimationController.FisheryCamera, 1f - Game.FishingManager.Minigame.FishPosition.z);
+					window.SetFishHpWidgetPosition(fishWorldPosition, Game.FisheryManager.FisheryAnimationController.FisheryCamera, 1f - Game.FishingManager.Minigame.FishPosition.z);
 					if (minigameModel.ShouldTakeDamage)
 					{
 						window.TakeDamage(minigameModel.FishHP, minigameModel.TakenDamage, minigameModel.TakeFirstStrikeDamage);

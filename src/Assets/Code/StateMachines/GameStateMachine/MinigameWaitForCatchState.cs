@@ -79,8 +79,8 @@ namespace Assets.Code.StateMachines.GameStateMachine
 			base.CreateDispatcher();
 			// The lifetime dispatcher keeps these server events wired for the whole life of the
 			// state, not only while it is resumed.
-			LifetimeDispatcher.RegisterEvent(Game.FishingManager.rodThrown, window.ShowSonarReleaseButton, 100);
-			LifetimeDispatcher.RegisterEvent(Game.FishingManager.onStartFishingReply, OnStartFishingReply, 100);
+			LifetimeDispatcher.RegisterEvent(Game.FishingManager.rodThrown, window.ShowSonarReleaseButton, Prioritizer.Priority.MEDIUM);
+			LifetimeDispatcher.RegisterEvent(Game.FishingManager.onStartFishingReply, OnStartFishingReply, Prioritizer.Priority.MEDIUM);
 			Dispatcher.RegisterEvent(window.chatItemClicked, delegate(DuelChatItemContentModel itemModel)
 			{
 				Game.DuelsManager.SendChat(itemModel.Id);

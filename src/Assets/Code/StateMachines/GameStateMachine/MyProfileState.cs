@@ -45,14 +45,13 @@ namespace Assets.Code.StateMachines.GameStateMachine
         private void DoSetupWindowImplementation()
         {
            settings?.Setup();
-           ProfileState.Model stateModel = new ProfileState.Model()
+           Setup(new ProfileState.Model()
                 {
                     PlayerModel = Game.PlayerManager.Player,
                     Achievements = Game.AchievementManager.Achievements,
                     FisheriesModel = Game.FisheryManager.FisheryModels,
                     FisheriesClaimableCollectionsCountModel = Game.FisheryManager.AllClaimableCollectionsCountModel
-            };
-            Setup(stateModel);
+            });
         }
         private void OnClaimAchievementsRewards(string achievementId)
         {

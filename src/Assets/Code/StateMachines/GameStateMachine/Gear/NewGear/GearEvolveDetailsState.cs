@@ -19,8 +19,7 @@ namespace Assets.Code.StateMachines.GameStateMachine.Gear.NewGear
 		{
 			// The summary replaces this state, and closing it returns to the screen before this
 			// one.
-			var state = ChangeState<GearEvolveSummaryState>();
-			state.stateClosed += GoBackToPreviousState;
+			ChangeState<GearEvolveSummaryState>().stateClosed += GoBackToPreviousState;
 		}
 	}
 }
