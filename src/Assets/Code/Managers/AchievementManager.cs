@@ -8,7 +8,7 @@ using Assets.Code.View.Elements.Mainscreen.Events.ShortEvents;
 namespace Assets.Code.Managers
 {
 	/// <summary>The achievements of the content model as quests, and the number of them whose reward can be claimed.</summary>
-	public partial class AchievementManager : AbstractGameManager
+	public class AchievementManager : AbstractGameManager
 	{
 		private readonly Dictionary<string, AchievementQuestModel> quests = new Dictionary<string, AchievementQuestModel>();
 
@@ -44,5 +44,8 @@ namespace Assets.Code.Managers
 					onClaimed(Game.RewardManager.Create(reply.reward));
 				});
 		}
+
+		/// <summary>The achievements the player info reported and the player has not claimed.</summary>
+		public IEnumerable<AchievementQuestModel> Quests => quests.Values;
 	}
 }

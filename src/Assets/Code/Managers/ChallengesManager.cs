@@ -246,17 +246,17 @@ namespace Assets.Code.Managers
             }
         }
 
-        private void UpdateRanking(ChallengeRanking reply)
+        private void UpdateRanking(ChallengeRanking rankingProto)
         {
-            // A reply without ranking data keeps the previous Ranking.
-            if(reply == null)
+            // No ranking keeps the previous Ranking.
+            if(rankingProto == null)
             {
                 return;
             }
             var entries = new List<ChallengeRankingEntryModel> { };
             ChallengeRankingEntryModel ownEntry = null;
 
-            entries = reply.ranking.Select(x => new ChallengeRankingEntryModel(x)).ToList();
+            entries = rankingProto.ranking.Select(x => new ChallengeRankingEntryModel(x)).ToList();
             // The player's own row is found by profile id; if the player is not listed, ownEntry
             // stays null.
             ownEntry = entries.FirstOrDefault(x => x.Id == Game.PlayerManager.Player.Profile.Id);
@@ -268,9 +268,9 @@ namespace Assets.Code.Managers
             }
 
             // Places past the last rewardable one get a null reward.
-            entries.ForEach(x => x.SetupReward(GetRewardPerPlace(x.Place, reply.challengeId)));
+            entries.ForEach(x => x.SetupReward(GetRewardPerPlace(x.Place, rankingProto.challengeId)));
 
-            Ranking.Update(entries, ownEntry, GetPlayerRecordModel(reply.myFish, reply.challengeId), LiveContent.GetChallenge(reply.challengeId));
+            Ranking.Update(entries, ownEntry, GetPlayerRecordModel(rankingProto.myFish, rankingProto.challengeId), LiveContent.GetChallenge(rankingProto.challengeId));
         }
 
         public RewardContentModel GetRewardPerPlace(int place, string challengeId)

@@ -42,15 +42,15 @@ namespace Assets.Code.Managers
             Game.PlayerManager.initData += InitData;
         }
 
-        private void InitData(MyProfileReply obj)
+        private void InitData(MyProfileReply myProfileReply)
         {
-            OnChampionshipInfo(obj.CurrentChampionshipInfo);
+            OnChampionshipInfo(myProfileReply.CurrentChampionshipInfo);
             lockModel = Game.LockFeatureManager.GetLockModel(LockFeatureType.CHAMPIONSHIP);
             // Each InitData call adds another handler to the lock model's update.
             lockModel.update += OnLockChanged;
         }
 
-        private void OnChampionshipScoreUpdatedMessage(ChampionshipScoreUpdatedMessage obj)
+        private void OnChampionshipScoreUpdatedMessage(ChampionshipScoreUpdatedMessage message)
         {
             // Score pushes do not carry data used here; progress is rebuilt from its own state.
             championshipProgress.SetupProgress();
@@ -116,9 +116,9 @@ namespace Assets.Code.Managers
             {
                 // The field is cleared before invoking, so a new request made from inside the
                 // callback keeps its own callback.
-                Action<ChampionshipModel, ChampionshipModel, float, float> aux = getCurrentChampionshipCallback;
+                Action<ChampionshipModel, ChampionshipModel, float, float> callback = getCurrentChampionshipCallback;
                 getCurrentChampionshipCallback = null;
-                aux(previousChampionship, CurrentChampionship, championshipProgress.CurrentChampionshipFinishTimestamp, nextChampionshipTimestamp);
+                callback(previousChampionship, CurrentChampionship, championshipProgress.CurrentChampionshipFinishTimestamp, nextChampionshipTimestamp);
             }
         }
 

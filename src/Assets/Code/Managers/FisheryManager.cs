@@ -4,11 +4,13 @@ using Assets.Code.Model.Content.Fish;
 using Assets.Code.Model.Player;
 using Assets.Code.Model.Proto;
 using Assets.Code.View.Elements.Mainscreen.Events.ShortEvents;
+using System;
+using Assets.Code.Controllers.Animations;
 
 namespace Assets.Code.Managers
 {
 	/// <summary>The fisheries of the content model and the one the player fishes in, which the player's data names.</summary>
-	public partial class FisheryManager : AbstractGameManager
+	public class FisheryManager : AbstractGameManager
 	{
 		private List<FisheryModel> fisheryModels = new List<FisheryModel>();
 
@@ -48,5 +50,18 @@ namespace Assets.Code.Managers
 			CurrentFisheryModel = GetFishery(playerInfo.currentFisheryId) ?? CurrentFisheryModel;
 			AllClaimableCollectionsCountModel.Amount = playerInfo.claimableFishCollections;
 		}
+
+		public void ChangeFishery(string fisheryId, Action onChanged)
+		{
+			Game.ConnectionManager.SendDataAndRegister<ChangeFisheryRequest, ChangeFisheryReply>(new ChangeFisheryRequest { fisheryId = fisheryId }, reply =>
+			{
+				CurrentFisheryModel = GetFishery(fisheryId);
+				onChanged();
+			});
+		}
+
+		private FisheryAnimationController fisheryAnimationController;
+
+		public FisheryAnimationController FisheryAnimationController => fisheryAnimationController ?? (fisheryAnimationController = gameObject.AddComponent<FisheryAnimationController>());
 	}
 }

@@ -44,10 +44,9 @@ namespace Assets.Code.Managers
 		public StoryQuestModel GetStoryQuest(string id)
 		{
 			if (!storyQuests.ContainsKey(id)) {
-				var q = Game.FisheryManager
+				storyQuests[id] = Game.FisheryManager
 					.FisheryModels.First(fishery => fishery.StoryQuests.Any(quest => quest.Id == id))
 					.StoryQuests.First(quest => quest.Id == id);
-				storyQuests[id] = q;
 			}
 			return storyQuests[id];
 		}

@@ -118,8 +118,7 @@ namespace Assets.Code.Managers
 
         void RegisterTemporaryEvents()
         {
-            LevelManager lm = Game.LevelManager;
-            lm.levelUp += LevelUpEvent;
+            Game.LevelManager.levelUp += LevelUpEvent;
 
             // add handler to let player know when login is complete
             Game.PlayerManager.initData += LoginEvent;

@@ -20,7 +20,7 @@ namespace Assets.Code.Managers.Network
         public StartFishingReply GetStartFishingReply()
         {
             // Only common, rare or epic lures that have a fish in the current fishery qualify.
-            var possibleFishes = (from f in LiveContent.GetFishery(Game.Instance.FisheryManager.CurrentFisheryModel.Id).Lures
+            var possibleLures = (from f in LiveContent.GetFishery(Game.Instance.FisheryManager.CurrentFisheryModel.Id).Lures
                 where
                     f.Rarity == LureRarity.COMMON || f.Rarity == LureRarity.RARE ||
                     f.Rarity == LureRarity.EPIC
@@ -28,13 +28,12 @@ namespace Assets.Code.Managers.Network
                 select f).ToList();
             // The int overload of Random.Range excludes the maximum, so every index is valid; an
             // empty list throws.
-            currentLure = possibleFishes.ElementAt(Random.Range(0, possibleFishes.Count()));
-            var lureId = currentLure.Id;
+            currentLure = possibleLures.ElementAt(Random.Range(0, possibleLures.Count()));
             var fishId = currentLure.Fish.Id;
             // The float overload includes both ends of the range.
             var fishWeight = Random.Range(currentLure.Fish.MinFishWeight, currentLure.Fish.MaxFishWeight);
             var fishHp = currentLure.Fish.Hp;
-            var fishReply = new StartFishingReply
+            return new StartFishingReply
             {
                 id = fishId,
                 weight = fishWeight,
@@ -70,15 +69,12 @@ namespace Assets.Code.Managers.Network
                     },
                 }
             };
-            return fishReply;
         }
 
         public FinishFishingReply GetFinishFishingReply(FinishFishingRequest request, LureContentModel lure)
         {
             var result = new FinishFishingReply();
-            var success = FinishFishingRequest.FishingResult.SUCCESS;
-                
-            if (request.result == success)
+            if (request.result == FinishFishingRequest.FishingResult.SUCCESS)
             {
                 var fishSizeId = "medium";
                 // Uses the lure picked by the last start request, not the lure parameter; a finish

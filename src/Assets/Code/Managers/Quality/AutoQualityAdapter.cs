@@ -28,7 +28,7 @@ namespace Assets.Code.Managers.Quality
             this.settings = settings;
 
             adapter = new QualityAdapter(this, settings.RequiredStabilityLevel, OnAdapterStabilized, GetMinLevel(), GetMaxLevel());
-            Set = true;
+            IsSetUp = true;
         }
 
         /// <summary>
@@ -92,7 +92,7 @@ namespace Assets.Code.Managers.Quality
 
         private void Update()
         {
-            if (!Set)
+            if (!IsSetUp)
             {
                 return;
             }
@@ -151,6 +151,6 @@ namespace Assets.Code.Managers.Quality
         /// Example: target 60 with an offset of 5 raises quality only when the average is above 55.
         /// </summary>
         public float UpperFPSThreshold { get { return manager.TargetFPS - settings.UpperTargetFPSMaxOffset; } }
-        private bool Set { get; set; }
+        private bool IsSetUp { get; set; }
     }
 }

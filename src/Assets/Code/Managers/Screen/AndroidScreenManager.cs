@@ -16,12 +16,12 @@ namespace Assets.Code.Managers.Screen
         {
             // The Android window flag keeps the screen on while this window is visible, until
             // ResetKeepScreenOn clears it.
-            nativeAndroidWindowManager.AddWindowFlags((int)WindowManager.FLAG_KEEP_SCREEN_ON);
+            nativeAndroidWindowManager.AddWindowFlags(WindowManager.FLAG_KEEP_SCREEN_ON);
         }
 
         public override void ResetKeepScreenOn()
         {
-            nativeAndroidWindowManager.ClearWindowFlags((int)WindowManager.FLAG_KEEP_SCREEN_ON);
+            nativeAndroidWindowManager.ClearWindowFlags(WindowManager.FLAG_KEEP_SCREEN_ON);
         }
     }
 }

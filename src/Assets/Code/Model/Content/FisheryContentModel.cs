@@ -5,7 +5,7 @@ using Assets.Code.Model.Proto.Content;
 namespace Assets.Code.Model.Content
 {
 	/// <summary>A fishery of the content model: the lures whose fish live there and the lure a player starts with.</summary>
-	public partial class FisheryContentModel
+	public class FisheryContentModel
 	{
 		private readonly string defaultLureId;
 
@@ -20,5 +20,12 @@ namespace Assets.Code.Model.Content
 		public LureContentModel DefaultLure => LiveContent.GetLure(defaultLureId);
 
 		public IEnumerable<LureContentModel> Lures => LiveContent.AllLures.Where(l => l.FisheryId == Id);
+
+		public string TranslationId => LiveContent.GetFisheryProto(Id).translationId;
+
+		/// <summary>The Unix time the fishery opens at; 0 when it is always open.</summary>
+		public long OpenTime => LiveContent.GetFisheryProto(Id).openTime;
+
+		public bool ChinaLocked => LiveContent.GetFisheryProto(Id).chinaLocked;
 	}
 }
