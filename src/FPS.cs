@@ -24,7 +24,7 @@ public class FPS : MonoBehaviour
         {
             // The frame that closes the window is not counted; for example 60 frames over 1.02
             // seconds gives about 58.8.
-            m_lastFramerate = (float)m_frameCounter/m_timeCounter;
+            m_lastFramerate = m_frameCounter/m_timeCounter;
             m_frameCounter = 0;
             m_timeCounter = 0.0f;
             fpsUpdate(m_lastFramerate);

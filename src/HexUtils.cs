@@ -3,11 +3,11 @@ using System.Text;
 
 public class HexUtils
 {
-    public static string EncodeHex(byte[] ba)
+    public static string EncodeHex(byte[] bytes)
     {
         // Each byte becomes two lowercase hex digits.
-        StringBuilder hex = new StringBuilder(ba.Length * 2);
-        foreach (byte b in ba)
+        StringBuilder hex = new StringBuilder(bytes.Length * 2);
+        foreach (byte b in bytes)
             hex.AppendFormat("{0:x2}", b);
         return hex.ToString();
     }

@@ -23,16 +23,16 @@ public class ZenvalorAccountController : AccountController
 
 	public override void Init()
 	{
-		Game.ZenvalorManager.accountLinked += new Action<bool>(OnSocialAuthenticated);
-        Game.ZenvalorManager.logout += new Action(OnLogout);
-        Game.ZenvalorManager.login += new Action<bool>(OnLogin);
+		Game.ZenvalorManager.accountLinked += OnSocialAuthenticated;
+        Game.ZenvalorManager.logout += OnLogout;
+        Game.ZenvalorManager.login += OnLogin;
 	}
 
 	public override void Destroy()
 	{
-        Game.ZenvalorManager.accountLinked -= new Action<bool>(OnSocialAuthenticated);
-        Game.ZenvalorManager.logout -= new Action(OnLogout);
-        Game.ZenvalorManager.login -= new Action<bool>(OnLogin);
+        Game.ZenvalorManager.accountLinked -= OnSocialAuthenticated;
+        Game.ZenvalorManager.logout -= OnLogout;
+        Game.ZenvalorManager.login -= OnLogin;
 	}
 
     private void OnLogout()

@@ -79,7 +79,7 @@ public class testowy : MonoBehaviour {
             Debug.LogWarning("what tha  hell!");
             // The card turns itself off after time seconds. A second press before then turns it
             // off early, and the pending coroutine still calls Switch(false) later.
-            StartCoroutine(scaleUpAndDown(cardSwitch));
+            StartCoroutine(SwitchOffAfterTime(cardSwitch));
         }
         else
         {
@@ -130,7 +130,7 @@ public class testowy : MonoBehaviour {
             holderSwitch.Switch(true);
             messageSwtich1.Switch(true);
             // The icon turns off again after time seconds, while the message and holder stay on.
-            StartCoroutine(scaleUpAndDown(iconSwitch));
+            StartCoroutine(SwitchOffAfterTime(iconSwitch));
         }
         else
         {
@@ -152,7 +152,7 @@ public class testowy : MonoBehaviour {
     /// Waits time seconds, scaled by Time.timeScale, then switches el off whatever its state is by
     /// then.
     /// </summary>
-    IEnumerator scaleUpAndDown(ToggleStateSwitch el)
+    IEnumerator SwitchOffAfterTime(ToggleStateSwitch el)
     {
         yield return new WaitForSeconds(time);
         Debug.LogWarning("test");

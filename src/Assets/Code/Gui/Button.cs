@@ -180,7 +180,7 @@ namespace Assets.Code.Gui
             }
         }
 
-        private bool OnButtonReleased(GestureInfo panStopInfo)
+        private bool OnButtonReleased(GestureInfo gestureInfo)
 		{
 			if (state == ButtonState.PRESSED && !IsToggle)
 			{

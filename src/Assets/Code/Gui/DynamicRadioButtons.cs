@@ -146,9 +146,9 @@ namespace Assets.Code.Gui {
             dataInOrder = new List<DynamicRadioButtonDefinition>();
             dataToDefinition = new Dictionary<Object, DynamicRadioButtonDefinition>();
             foreach (var d in data) {
-                var trueDef = DynamicRadioButtonDefinition.Create(d);
-                dataInOrder.Add(trueDef);
-                dataToDefinition.Add(trueDef.data, trueDef);
+                var definition = DynamicRadioButtonDefinition.Create(d);
+                dataInOrder.Add(definition);
+                dataToDefinition.Add(definition.data, definition);
                 dataOnly.Add(d.data);
             }
 

@@ -34,7 +34,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
 			window.facebookConnectButtonClicked += OnFacebookButtonClicked;
 			window.rewardButtonClicked += OnRewardButtonClicked;
 			window.rodClicked += OnRodClicked;
-			window.lureModel += ShowLureInAlbum;
+			window.lureClicked += ShowLureInAlbum;
 			Game.MessagesManager.newMessage += OnNewMessage;
 
 			// The requests are sent first, then whatever is cached is shown at once; the replies
@@ -64,7 +64,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
 			window.facebookConnectButtonClicked -= OnFacebookButtonClicked;
 			window.rewardButtonClicked -= OnRewardButtonClicked;
 			window.rodClicked -= OnRodClicked;
-			window.lureModel -= ShowLureInAlbum;
+			window.lureClicked -= ShowLureInAlbum;
 			Game.MessagesManager.newMessage -= OnNewMessage;
 			Game.ChallengesManager.Pause();
 		}

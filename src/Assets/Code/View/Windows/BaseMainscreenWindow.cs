@@ -81,7 +81,7 @@ namespace Assets.Code.View.Windows
 			}
 
 			questElement.forceFinish += forceFinishQuest;
-			questElement.fishTapped += new Action<FishContentModel>(OnFishTapped);
+			questElement.fishTapped += OnFishTapped;
 
 			shortEventPanel.clicked += showEvent;
 			// The "more events" link in the panel opens the same window as the event button.
@@ -162,9 +162,9 @@ namespace Assets.Code.View.Windows
 			profileElement.SetupNotification(amountCounter);
 		}
 
-		public void SetupChampionshipNotification(ChampionshipProgressModel amountCounter)
+		public void SetupChampionshipNotification(ChampionshipProgressModel championshipProgress)
 		{
-			championshipButton.Setup(amountCounter);
+			championshipButton.Setup(championshipProgress);
 		}
 
 		public void SetupFishery(FisheryModel fisheryModel)
@@ -276,12 +276,12 @@ namespace Assets.Code.View.Windows
 		{
 			// Matches by reference, not by value, so the caller must pass the same model instance
 			// the element was set up with. First throws if no element holds it.
-			timedBoosters.First(i => (object)i.Model == (object)model).CloseInfoTooltip();
+			timedBoosters.First(i => i.Model == model).CloseInfoTooltip();
 		}
 
-		public void SetHowToPlayButtonVisible(bool isEnabled)
+		public void SetHowToPlayButtonVisible(bool visible)
 		{
-			howToPlayButton.gameObject.SetActive(isEnabled);
+			howToPlayButton.gameObject.SetActive(visible);
 		}
 
 		public void AnimateDuelBoosterProgressBar()

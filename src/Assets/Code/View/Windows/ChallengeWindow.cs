@@ -20,7 +20,7 @@ namespace Assets.Code.View.Windows
 		public OrderedDelegate facebookConnectButtonClicked = new OrderedDelegate();
 		public OrderedDelegate rewardButtonClicked = new OrderedDelegate();
 		public OrderedDelegate<RodModel, List<BasePerkModel>> rodClicked = new OrderedDelegate<RodModel, List<BasePerkModel>>();
-		public OrderedDelegate<LureModel> lureModel = new OrderedDelegate<LureModel>();
+		public OrderedDelegate<LureModel> lureClicked = new OrderedDelegate<LureModel>();
 
 		[SerializeField] private Button closeButton;
 		[SerializeField] private Button fishDetailsButton;
@@ -45,7 +45,7 @@ namespace Assets.Code.View.Windows
 			buyBundleButton.clicked += buyBundleClicked;
 			facebookConnectButton.clicked += facebookConnectButtonClicked;
 			rewardButton.clicked += rewardButtonClicked;
-			lureButton.clicked += button => lureModel.Invoke(recordLure);
+			lureButton.clicked += button => lureClicked.Invoke(recordLure);
 		}
 
 		public void SetupContent(ChallengeContentModel content)

@@ -25,10 +25,9 @@ namespace Assets.Code.View.Windows
 
 			foreach ( var componentInjector in categoryButtons )
 			{
-				var component = componentInjector.Component;
 				// Each button is wired once in Awake; buttons added to the array later are not
 				// hooked up.
-				component.categoryClicked += OnCategoryClicked;
+				componentInjector.Component.categoryClicked += OnCategoryClicked;
 			}
 		}
 

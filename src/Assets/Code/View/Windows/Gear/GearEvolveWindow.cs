@@ -104,8 +104,7 @@ namespace Assets.Code.View.Windows.Gear
 					// group creates instances lazily.
 					e.OnCreated.Add( ( _g, _e, _go ) =>
 					{
-						var comp = _go.GetComponent<NewRodSlotElement>();
-						comp.clicked += OnRodToChooseClicked;
+						_go.GetComponent<NewRodSlotElement>().clicked += OnRodToChooseClicked;
 					} );
 
 					// Element size is measured from a created instance, so slots can differ in

@@ -111,12 +111,10 @@ namespace Assets.Code.View.Windows.Gear
 			fisheryName.Text = model.Fishery.TranslationId;
 			SetupTabs( model.CurrentPanel );
 
-			GearTabButton b = GetTabButton( GearPanelType.RODS );
 			// Both enumerables are materialized here; a null one would throw.
-			b.SetNotifications( model.NotificationRods.ToArray() );
+			GetTabButton( GearPanelType.RODS ).SetNotifications( model.NotificationRods.ToArray() );
 		
-			GearTabButton c = GetTabButton( GearPanelType.PERKS );
-			c.SetNotifications( model.NotificationPerkSlots.ToArray() );
+			GetTabButton( GearPanelType.PERKS ).SetNotifications( model.NotificationPerkSlots.ToArray() );
 		}
 
 		private GearTabButton GetTabButton( GearPanelType type )

@@ -46,8 +46,7 @@ namespace Assets.Code.View.Windows.Gear.NewGear
 				// group may reuse or delay instances.
 				e.OnCreated.Add( ( _g, _e, _go ) =>
 				{
-					var comp = _go.GetComponent<Elements.Gear.NewGear.GearFishSelectionElement>();
-					comp.clicked += OnElementClicked;
+					_go.GetComponent<Elements.Gear.NewGear.GearFishSelectionElement>().clicked += OnElementClicked;
 				} );
 			} );
 
