@@ -14,14 +14,14 @@ namespace Server
 		/// <summary>What each item gives; a buff item gives the buff too.</summary>
 		public static readonly Dictionary<string, RewardProto> ShopRewards = new Dictionary<string, RewardProto>
 		{
-			["hc_small"] = R(0, 50), ["hc_big"] = R(0, 300), ["sc_small"] = R(500, 0), ["sc_big"] = R(6000, 0),
-			["starter_pack"] = R(1000, 20), ["daily_deal"] = R(0, 5), ["challenge_bundle"] = R(3000, 0), ["luck"] = R(0, 0), ["duel_time"] = R(0, 0),
+			["hc_small"] = CurrencyReward(0, 50), ["hc_big"] = CurrencyReward(0, 300), ["sc_small"] = CurrencyReward(500, 0), ["sc_big"] = CurrencyReward(6000, 0),
+			["starter_pack"] = CurrencyReward(1000, 20), ["daily_deal"] = CurrencyReward(0, 5), ["challenge_bundle"] = CurrencyReward(3000, 0), ["luck"] = CurrencyReward(0, 0), ["duel_time"] = CurrencyReward(0, 0),
 		};
 
 		/// <summary>The rewards each gift code gives, one claimable reward each.</summary>
-		public static readonly Dictionary<string, RewardProto[]> GiftCodes = new Dictionary<string, RewardProto[]> { ["FISHDAY"] = new[] { R(300, 10) }, ["FISHWEEK"] = new[] { R(500, 0), R(0, 20) } };
+		public static readonly Dictionary<string, RewardProto[]> GiftCodes = new Dictionary<string, RewardProto[]> { ["FISHDAY"] = new[] { CurrencyReward(300, 10) }, ["FISHWEEK"] = new[] { CurrencyReward(500, 0), CurrencyReward(0, 20) } };
 
-		public static RewardProto R(int softCurrency, int hardCurrency) => new RewardProto { softCurrency = softCurrency, hardCurrency = hardCurrency };
+		public static RewardProto CurrencyReward(int softCurrency, int hardCurrency) => new RewardProto { softCurrency = softCurrency, hardCurrency = hardCurrency };
 
 		static partial void AddShop(GameModelProto model)
 		{

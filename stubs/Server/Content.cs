@@ -29,7 +29,6 @@ namespace Server
 		{
 			var model = new GameModelProto();
 			AddCore(model);
-			AddPlayerContent(model);
 			AddFishing(model);
 			AddGear(model);
 			AddClans(model);
@@ -46,7 +45,6 @@ namespace Server
 		{
 			var texts = new Dictionary<string, string>();
 			TextsCore(texts);
-			TextsPlayerContent(texts);
 			TextsFishing(texts);
 			TextsGear(texts);
 			TextsClans(texts);
@@ -59,7 +57,6 @@ namespace Server
 		}
 
 		static partial void AddCore(GameModelProto model);
-		static partial void AddPlayerContent(GameModelProto model);
 		static partial void AddFishing(GameModelProto model);
 		static partial void AddGear(GameModelProto model);
 		static partial void AddClans(GameModelProto model);
@@ -70,7 +67,6 @@ namespace Server
 		static partial void AddPlatform(GameModelProto model);
 
 		static partial void TextsCore(Dictionary<string, string> texts);
-		static partial void TextsPlayerContent(Dictionary<string, string> texts);
 		static partial void TextsFishing(Dictionary<string, string> texts);
 		static partial void TextsGear(Dictionary<string, string> texts);
 		static partial void TextsClans(Dictionary<string, string> texts);

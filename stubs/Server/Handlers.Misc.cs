@@ -77,7 +77,7 @@ namespace Server
 
 		static partial void MyProfileMisc(Session session, MyProfileReply reply, List<IExtensible> before)
 		{
-			before.AddRange(settingPushes.Where(s => World.Setting(s.Key) && session.Player.MiscPushed.Add(s.Key)).Select(s => s.Value(session.Player)));
+			before.AddRange(settingPushes.Where(s => World.Setting(s.Key) && session.Player.SettingPushesSent.Add(s.Key)).Select(s => s.Value(session.Player)));
 		}
 
 		/// <summary>Writes the demo's files into a Resources folder, as this server answers: demo/ the replies (named after their

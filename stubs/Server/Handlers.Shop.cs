@@ -53,7 +53,7 @@ namespace Server
 				if (p.FreeRewardAt <= World.Now)
 				{
 					p.FreeRewardAt = World.Now + world.FreeRewardSeconds;
-					reply.reward = p.Reward(Content.R(100, 0), p.Equipment.lureId);
+					reply.reward = p.Reward(Content.CurrencyReward(100, 0), p.Equipment.lureId);
 				}
 				reply.freeReward = p.FreeReward();
 				return new[] { reply };
@@ -81,8 +81,8 @@ namespace Server
 			if (session.Server.World.WelcomeRewards && !p.Welcomed)
 			{
 				p.Welcomed = true;
-				p.Reward(Content.R(200, 0), p.Equipment.lureId);
-				p.Reward(Content.R(0, 10), p.Equipment.lureId);
+				p.Reward(Content.CurrencyReward(200, 0), p.Equipment.lureId);
+				p.Reward(Content.CurrencyReward(0, 10), p.Equipment.lureId);
 			}
 			var rewards = new AfterLoginClaimableRewards();
 			rewards.rewards.AddRange(p.Rewards.Values);

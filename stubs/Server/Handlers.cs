@@ -7,7 +7,6 @@ namespace Server
 		public static void Register(GameServer server)
 		{
 			RegisterCore(server);
-			RegisterPlayerContent(server);
 			RegisterFishing(server);
 			RegisterGear(server);
 			RegisterClans(server);
@@ -19,7 +18,6 @@ namespace Server
 		}
 
 		static partial void RegisterCore(GameServer server);
-		static partial void RegisterPlayerContent(GameServer server);
 		static partial void RegisterFishing(GameServer server);
 		static partial void RegisterGear(GameServer server);
 		static partial void RegisterClans(GameServer server);

@@ -13,7 +13,7 @@ namespace Server
 		{
 			/// <summary>New players start in the tutorial when the settings say "tutorial".</summary>
 			public bool TutorialFinished = !Setting("tutorial");
-			public readonly HashSet<string> MiscPushed = new HashSet<string>();
+			public readonly HashSet<string> SettingPushesSent = new HashSet<string>();
 			public readonly List<string> Ministeps = new List<string>();
 			/// <summary>The story quests started, in order; the last one is the current one.</summary>
 			public readonly List<Quest> Story = new List<Quest>();

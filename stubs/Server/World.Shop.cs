@@ -73,7 +73,7 @@ namespace Server
 			{
 				LastCatchSoftCurrency = softCurrency;
 				for (Points += points; Points >= world.LevelPoints * Level; Points -= world.LevelPoints * Level)
-					yield return new LevelUpMessage { level = ++Level, reward = Reward(Content.R(0, 5 * Level), Equipment.lureId) };
+					yield return new LevelUpMessage { level = ++Level, reward = Reward(Content.CurrencyReward(0, 5 * Level), Equipment.lureId) };
 			}
 
 			public IEnumerable<OfferedBundle> Offers(World world)

@@ -21,7 +21,6 @@ namespace Server
 			{
 				var info = new PlayerInfo();
 				FillCore(info);
-				FillPlayerContent(info);
 				FillFishing(info);
 				FillGear(info);
 				FillClans(info);
@@ -34,7 +33,6 @@ namespace Server
 			}
 
 			partial void FillCore(PlayerInfo info);
-			partial void FillPlayerContent(PlayerInfo info);
 			partial void FillFishing(PlayerInfo info);
 			partial void FillGear(PlayerInfo info);
 			partial void FillClans(PlayerInfo info);

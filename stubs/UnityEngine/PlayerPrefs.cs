@@ -83,8 +83,7 @@ namespace UnityEngine
 
         private static void Write()
         {
-            var dir = Path.GetDirectoryName(Path.GetFullPath(FilePath));
-            Directory.CreateDirectory(dir);
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(FilePath)));
             File.WriteAllText(FilePath, JsonSerializer.Serialize(Data, new JsonSerializerOptions { WriteIndented = true }));
         }
     }

@@ -70,13 +70,13 @@ namespace UnityEngine
             go.MakeAsset();
             var c = go.AddComponent(type);
             var data = LoadText("Prefabs/" + type.Name);
-            var entries = new List<Action>();
-            Fill(c, new List<Type> { type }, data == null ? default : JsonDocument.Parse(data.text).RootElement, c, entries);
-            entries.ForEach(set => set());
+            var deferred = new List<Action>();
+            Fill(c, new List<Type> { type }, data == null ? default : JsonDocument.Parse(data.text).RootElement, c, deferred);
+            deferred.ForEach(set => set());
             return c;
         }
 
-        private static void Fill(Component c, List<Type> path, JsonElement data, Component root, List<Action> entries)
+        private static void Fill(Component c, List<Type> path, JsonElement data, Component root, List<Action> deferred)
         {
             foreach (var f in Object.SerializedFields(c.GetType()))
             {
@@ -101,11 +101,11 @@ namespace UnityEngine
                     catch (Exception) { continue; }
                     f.SetValue(c, added);
                     path.Add(ft);
-                    Fill(added, path, d, root, entries);
+                    Fill(added, path, d, root, deferred);
                     if (d.ValueKind == JsonValueKind.Object && d.TryGetProperty("parent", out var parent))
-                        entries.Add(() => added.transform.SetParent(parent.GetString().Split('/').Aggregate(root.transform, (t, n) => t.Find(n) ?? Child(t, n).transform)));
+                        deferred.Add(() => added.transform.SetParent(parent.GetString().Split('/').Aggregate(root.transform, (t, n) => t.Find(n) ?? Child(t, n).transform)));
                     if (d.ValueKind == JsonValueKind.Object && d.TryGetProperty("components", out var more))
-                        foreach (var m in more.EnumerateObject()) Fill(added.gameObject.AddComponent(TypeNamed(m.Name)), path, m.Value, root, entries);
+                        foreach (var m in more.EnumerateObject()) Fill(added.gameObject.AddComponent(TypeNamed(m.Name)), path, m.Value, root, deferred);
                     path.RemoveAt(path.Count - 1);
                 }
                 else if (ft.IsArray || ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>))
@@ -119,13 +119,13 @@ namespace UnityEngine
                         for (int i = 0; i < (each ? d.GetArrayLength() : d.GetInt32()); i++)
                         {
                             var e = Child(c, f.Name + i).AddComponent(et);
-                            Fill(e, path, each ? d[i] : default, root, entries);
+                            Fill(e, path, each ? d[i] : default, root, deferred);
                             list.Add(e);
                         }
                         if (ft.IsArray) { var a = Array.CreateInstance(et, list.Count); list.CopyTo(a, 0); f.SetValue(c, a); }
                     }
                     else if (each)
-                        entries.Add(() =>
+                        deferred.Add(() =>
                         {
                             foreach (var e in d.EnumerateArray()) list.Add(Entry(et, e, root));
                             if (ft.IsArray) { var a = Array.CreateInstance(et, list.Count); list.CopyTo(a, 0); f.SetValue(c, a); }
