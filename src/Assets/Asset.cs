@@ -8,7 +8,7 @@ using Object = UnityEngine.Object;
 namespace Assets
 {
 	/// <summary>Loads assets from the asset bundles the asset manager holds, or from Resources.</summary>
-	public static partial class Asset
+	public static class Asset
 	{
 		public static void LoadAssetFromAssetBundle<T>(AssetBundleSingleEntryModel entry, Action<LoadDataResult<T>> onLoaded) where T : Object
 		{

@@ -1,7 +1,7 @@
 namespace Assets
 {
 	/// <summary>What picks an entry's variant: the asset bundle variant of the device's quality (null for the default one).</summary>
-	public partial class AssetBundleEntryModelContext
+	public class AssetBundleEntryModelContext
 	{
 		public string Variant { get; }
 

@@ -4,7 +4,7 @@ using UnityEngine;
 namespace Assets
 {
 	/// <summary>A quad showing a sprite texture loaded from an asset bundle entry.</summary>
-	public partial class AssetBundleSpriteQuadContent : AssetBundleObject<Texture2D>
+	public class AssetBundleSpriteQuadContent : AssetBundleObject<Texture2D>
 	{
 		private Texture2D sprite;
 

@@ -1,7 +1,7 @@
 namespace Dallato
 {
 	/// <summary>Texts of values as the game shows them.</summary>
-	public static partial class Values
+	public static class Values
 	{
 		public static string GetMultiplyText(int amount)
 		{

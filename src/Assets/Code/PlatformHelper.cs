@@ -8,7 +8,7 @@ namespace Assets.Code
 	/// build runs as the publisher's platform on the device, and in the editor as Unity with the
 	/// publisher's flag.
 	/// </summary>
-	public static partial class PlatformHelper
+	public static class PlatformHelper
 	{
 		/// <summary>The build setting naming the publisher the build is made for (ZenvalorAndroid, ZenvalorIOS), or none (0).</summary>
 		public static Platform Publisher { get; set; }

@@ -1,6 +1,6 @@
 namespace Assets.Code.Enums
 {
-	public static partial class Layers
+	public static class Layers
 	{
 		public const int UI = 5;
 	}

@@ -3,7 +3,7 @@ using UnityEngine;
 namespace Assets.Code.Enums
 {
 	/// <summary>Holds one prefab instance as its child, replacing the one before.</summary>
-	public partial class PrefabContent : MonoBehaviour
+	public class PrefabContent : MonoBehaviour
 	{
 		private GameObject instance;
 

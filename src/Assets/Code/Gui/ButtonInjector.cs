@@ -3,7 +3,7 @@ using Assets.Code.View.Injectors;
 
 namespace Assets.Code.Gui
 {
-	public partial class ButtonInjector : TemplatedButtonInjector<Button>
+	public class ButtonInjector : TemplatedButtonInjector<Button>
 	{
 		private bool subscribed;
 		private event Action onClicked;

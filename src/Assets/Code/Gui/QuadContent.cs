@@ -3,7 +3,7 @@ using UnityEngine;
 namespace Assets.Code.Gui
 {
 	/// <summary>A quad showing a material.</summary>
-	public partial class QuadContent : MonoBehaviour
+	public class QuadContent : MonoBehaviour
 	{
 		public Material Material { get; set; }
 	}

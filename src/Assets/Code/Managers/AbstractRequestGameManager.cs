@@ -9,7 +9,7 @@ namespace Assets.Code.Managers
 	/// handled: OnGeneralReply ends the wait for the oldest request of that reply type and, when
 	/// it was sent with result handlers, calls the one the result picks.
 	/// </summary>
-	public abstract partial class AbstractRequestGameManager : AbstractGameManager
+	public abstract class AbstractRequestGameManager : AbstractGameManager
 	{
 		private static int waiting;
 

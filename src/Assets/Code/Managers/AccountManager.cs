@@ -3,7 +3,7 @@ using Dallato;
 namespace Assets.Code.Managers
 {
 	/// <summary>The player's account: the auth id the game logs in with and its link to a social account.</summary>
-	public partial class AccountManager : AbstractGameManager
+	public class AccountManager : AbstractGameManager
 	{
 		public OrderedDelegate<bool> accountLinkedChanged = new OrderedDelegate<bool>();
 

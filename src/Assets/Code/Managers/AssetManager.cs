@@ -12,7 +12,7 @@ namespace Assets.Code.Managers
 	/// lists, reporting the progress to the splash screen; the loading completes once the player's
 	/// data has arrived too. Bundles are read from Resources.
 	/// </summary>
-	public partial class AssetManager : AbstractGameManager
+	public class AssetManager : AbstractGameManager
 	{
 		private const string MANIFEST_PATH = "AssetBundleManifest";
 		private const string BUNDLES_PATH = "AssetBundles/";

@@ -10,7 +10,7 @@ namespace Assets.Code.Managers
 	/// Keeps the content model the server sent in a cache on the device: the login request tells
 	/// the server the cached model's hash, and the server sends the model only when it changed.
 	/// </summary>
-	public partial class ContentManager : AbstractGameManager
+	public class ContentManager : AbstractGameManager
 	{
 		private static string CachePath => Path.Combine(Application.persistentDataPath, "content.bytes");
 

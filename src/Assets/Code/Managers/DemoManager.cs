@@ -8,7 +8,7 @@ namespace Assets.Code.Managers
 	/// review version and the player has not chosen the full game. Its processors answer the
 	/// requests from bundled replies.
 	/// </summary>
-	public partial class DemoManager : AbstractGameManager
+	public class DemoManager : AbstractGameManager
 	{
 		private const string ACTIVATE_DEMO_KEY = "activateDemo";
 

@@ -4,7 +4,7 @@ using UnityEngine;
 namespace Assets.Code.Managers
 {
 	/// <summary>The player's Facebook connection. This build has no Facebook service, so the player is never connected.</summary>
-	public partial class FacebookManager : AbstractGameManager
+	public class FacebookManager : AbstractGameManager
 	{
 		public string UserId => null;
 

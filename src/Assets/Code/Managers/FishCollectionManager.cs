@@ -5,7 +5,7 @@ using Assets.Code.Model.Proto;
 namespace Assets.Code.Managers
 {
 	/// <summary>Claims the rewards of completed fish collections.</summary>
-	public partial class FishCollectionManager : AbstractGameManager
+	public class FishCollectionManager : AbstractGameManager
 	{
 		public void ClaimFishCollection(string fisheryId, string collectionId, Action<ClaimableRewardModel> onClaimed)
 		{

@@ -4,7 +4,7 @@ using UnityEngine;
 namespace Assets.Code.Managers
 {
 	/// <summary>The fish's scene object, with its animations and its place in the water during the catch.</summary>
-	public partial class FishManager : AbstractGameManager
+	public class FishManager : AbstractGameManager
 	{
 		public GameObject Fish { get; private set; }
 

@@ -15,7 +15,7 @@ namespace Assets.Code.Managers
 	/// catch fed by the reel, the pull-in or pull-out, then the finish request whose reply fills the
 	/// result and the player. Paused while the catch screen is covered.
 	/// </summary>
-	public partial class FishingManager : AbstractGameManager
+	public class FishingManager : AbstractGameManager
 	{
 		private const float CAST_TIME = 1.5f;
 		private const float BITE_TIME = 2f;

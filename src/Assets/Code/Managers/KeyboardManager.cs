@@ -5,7 +5,7 @@ using UnityEngine;
 namespace Assets.Code.Managers
 {
 	/// <summary>Raises a key's delegate on each frame the key goes down.</summary>
-	public partial class KeyboardManager : AbstractGameManager
+	public class KeyboardManager : AbstractGameManager
 	{
 		private readonly Dictionary<KeyCode, OrderedDelegate> keys = new Dictionary<KeyCode, OrderedDelegate>();
 

@@ -6,7 +6,7 @@ using Assets.Code.Model.Proto;
 namespace Assets.Code.Managers
 {
 	/// <summary>Reports the player's level-ups the server pushes.</summary>
-	public partial class LevelManager : AbstractGameManager
+	public class LevelManager : AbstractGameManager
 	{
 		public event Action<LevelUpModel> levelUp;
 

@@ -5,7 +5,7 @@ using UnityEngine;
 namespace Assets.Code.Managers
 {
 	/// <summary>Keeps the game's log in a file on the device, started afresh by each run of the application; feedback and crash mail attach it.</summary>
-	public partial class LoggerManager : AbstractGameManager
+	public class LoggerManager : AbstractGameManager
 	{
 		private static bool started;
 

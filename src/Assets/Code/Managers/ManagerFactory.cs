@@ -8,7 +8,7 @@ using UnityEngine;
 namespace Assets.Code.Managers
 {
 	/// <summary>Adds to an object the native managers of the platform the game runs on.</summary>
-	public static partial class ManagerFactory
+	public static class ManagerFactory
 	{
 		private static bool IsAndroid => PlatformHelper.Main == Platform.Android || PlatformHelper.Main == Platform.ZenvalorAndroid;
 

@@ -10,7 +10,7 @@ namespace Assets.Code.Managers
 	/// The logged-in player. The login reply names the player; the player's data then comes with
 	/// MyProfileReply, which initializes the player model, and later with each pushed PlayerInfo.
 	/// </summary>
-	public partial class PlayerManager : AbstractGameManager
+	public class PlayerManager : AbstractGameManager
 	{
 		private LoginReply loginReply;
 

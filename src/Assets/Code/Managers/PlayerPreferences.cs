@@ -3,7 +3,7 @@ using UnityEngine;
 namespace Assets.Code.Managers
 {
 	/// <summary>The player's choices on this device, kept in PlayerPrefs.</summary>
-	public partial class PlayerPreferences
+	public class PlayerPreferences
 	{
 		private const string LANGUAGE_KEY = "language";
 		private const string CANCELLED_SOCIAL_LOGIN_KEY = "cancelledSocialLogin";

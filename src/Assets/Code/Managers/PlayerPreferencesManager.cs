@@ -2,7 +2,7 @@ using UnityEngine;
 
 namespace Assets.Code.Managers
 {
-	public partial class PlayerPreferencesManager : AbstractGameManager
+	public class PlayerPreferencesManager : AbstractGameManager
 	{
 		private const string LOGGED_TO_ZENVALOR_KEY = "loggedToZenvalor";
 

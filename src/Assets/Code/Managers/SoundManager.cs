@@ -3,7 +3,7 @@ using UnityEngine;
 namespace Assets.Code.Managers
 {
 	/// <summary>Mutes the game's audio while something else plays sound (an ad). This build has no audio output, so it is logged.</summary>
-	public partial class SoundManager : AbstractGameManager
+	public class SoundManager : AbstractGameManager
 	{
 		public void MuteAudio()
 		{

@@ -3,7 +3,7 @@ using Assets.Code.View.Windows;
 namespace Assets.Code.Managers
 {
 	/// <summary>Shows short messages that close by themselves.</summary>
-	public partial class ToastManager : AbstractGameManager
+	public class ToastManager : AbstractGameManager
 	{
 		private const float DEFAULT_DURATION = 2f;
 

@@ -4,7 +4,7 @@ using Assets.Code.Model.Proto.Content;
 namespace Assets.Code.Model
 {
 	/// <summary>An asset with its variants: the default one and one per asset bundle variant.</summary>
-	public partial class AssetBundleEntryModel
+	public class AssetBundleEntryModel
 	{
 		private const string FLAGS_PATH = "Flags/";
 

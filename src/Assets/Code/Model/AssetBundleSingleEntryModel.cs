@@ -1,7 +1,7 @@
 namespace Assets.Code.Model
 {
 	/// <summary>One asset: its path in an asset bundle ("bundle/asset") or in Resources, or none.</summary>
-	public partial class AssetBundleSingleEntryModel
+	public class AssetBundleSingleEntryModel
 	{
 		public AssetBundleEntrySource Source { get; }
 		public string Path { get; }

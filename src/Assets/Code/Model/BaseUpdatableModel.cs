@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace Assets.Code.Model
 {
 	/// <summary>A model that tells its watchers when one of its values changes.</summary>
-	public abstract partial class BaseUpdatableModel
+	public abstract class BaseUpdatableModel
 	{
 		public event Action update;
 

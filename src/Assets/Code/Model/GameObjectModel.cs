@@ -1,7 +1,7 @@
 namespace Assets.Code.Model
 {
 	/// <summary>The base of the models that mainscreen elements show.</summary>
-	public abstract partial class GameObjectModel
+	public abstract class GameObjectModel
 	{
 	}
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 namespace Assets.Code.Model
 {
-	public partial class MinigameOutcomeShareModel
+	public class MinigameOutcomeShareModel
 	{
 		public MinigameOutcomeShareModel(Texture2D screenshot)
 		{

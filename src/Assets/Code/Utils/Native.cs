@@ -1,7 +1,7 @@
 namespace Assets.Code.Utils
 {
 	/// <summary>What the device says about the installed application.</summary>
-	public static partial class Native
+	public static class Native
 	{
 		public static int VersionCode => Game.Instance.NativeManager.VersionCode;
 	}

@@ -5,7 +5,7 @@ using ProtoBuf;
 namespace Assets.Code.Managers.Network
 {
 	/// <summary>Listens for a pushed message; those that come before the player is initialized wait for it.</summary>
-	public static partial class ResponseListener<T> where T : IExtensible
+	public static class ResponseListener<T> where T : IExtensible
 	{
 		public static void ResponseAfterPlayerInit(Action<T> listener, PlayerManager playerManager, ConnectionManager connectionManager)
 		{

@@ -5,7 +5,7 @@ using Assets.Code.Model.Proto;
 
 namespace Assets.Code.Model.Clans
 {
-	public partial class ClanEventIntervalModel : EventIntervalModel
+	public class ClanEventIntervalModel : EventIntervalModel
 	{
 		public ClanEventIntervalModel(ClanEventIntervalInfo proto)
 		{

@@ -2,7 +2,7 @@ using Assets.Code.Model.Proto.Content;
 
 namespace Assets.Code.Model.Content
 {
-	public partial class FishSizeCategoryContentModel
+	public class FishSizeCategoryContentModel
 	{
 		public FishSizeCategoryContentModel(FishSizeCategoriesProto proto)
 		{

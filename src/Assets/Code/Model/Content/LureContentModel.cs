@@ -4,7 +4,7 @@ using Assets.Code.Model.Proto.Content;
 
 namespace Assets.Code.Model.Content
 {
-	public partial class LureContentModel
+	public class LureContentModel
 	{
 		private readonly string fishId;
 

@@ -3,7 +3,7 @@ using Assets.Code.Model.Proto.Content;
 namespace Assets.Code.Model.Content
 {
 	/// <summary>The settings of one quality level: the asset bundle variant its assets come in.</summary>
-	public partial class QualityLevelContentModel
+	public class QualityLevelContentModel
 	{
 		public QualityLevelContentModel(QualityLevelProto proto)
 		{

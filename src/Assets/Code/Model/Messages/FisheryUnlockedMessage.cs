@@ -3,7 +3,7 @@ using Assets.Code.Model.Proto;
 
 namespace Assets.Code.Model.Messages
 {
-	public partial class FisheryUnlockedMessage : AsynchronousMessage
+	public class FisheryUnlockedMessage : AsynchronousMessage
 	{
 		public FisheryUnlockedMessage(UnlockedFisheryMessage proto)
 		{

@@ -17,7 +17,7 @@ namespace Assets.Code.Model.Minigame
 	/// advances (line tension from the reel and the fish's force, hits on the fish, the combo, the
 	/// line breaking under full tension) and the result from the finish reply.
 	/// </summary>
-	public partial class MinigameModel
+	public class MinigameModel
 	{
 		public enum FishBadge { NEW_RECORD, RECORD_FISH, WORLD_RECORD }
 

@@ -6,7 +6,7 @@ using Assets.Code.Model.Proto;
 namespace Assets.Code.Model.Player
 {
 	/// <summary>A lure the player owns, over its content.</summary>
-	public partial class LureModel
+	public class LureModel
 	{
 		public LureModel(Lure proto)
 		{

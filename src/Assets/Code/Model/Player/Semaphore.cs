@@ -3,7 +3,7 @@ using System;
 namespace Assets.Code.Model.Player
 {
 	/// <summary>Counts down events that are awaited, in any order; released when all have come.</summary>
-	public partial class Semaphore
+	public class Semaphore
 	{
 		private int count;
 		private Action released;

@@ -4,7 +4,7 @@ namespace Assets.Code.Model.Proto
 {
 	/// <summary>Marks a stub processor's method that the stub editor (the Player's `stub` command) can call.</summary>
 	[AttributeUsage(AttributeTargets.Method)]
-	public partial class StubEditorMethodAttribute : Attribute
+	public class StubEditorMethodAttribute : Attribute
 	{
 		public string Name { get; }
 		public bool Enabled { get; }

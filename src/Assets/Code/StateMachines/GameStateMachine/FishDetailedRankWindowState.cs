@@ -4,7 +4,7 @@ using Assets.Code.View.Windows;
 namespace Assets.Code.StateMachines.GameStateMachine
 {
 	/// <summary>The world ranking of one fish by weight, asked from the server.</summary>
-	public partial class FishDetailedRankWindowState : WindowState<FishDetailedRankWindowState, FishDetailedRankWindow>
+	public class FishDetailedRankWindowState : WindowState<FishDetailedRankWindowState, FishDetailedRankWindow>
 	{
 		private bool standardInitialPosition;
 

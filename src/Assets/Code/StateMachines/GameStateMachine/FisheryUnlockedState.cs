@@ -5,7 +5,7 @@ using Assets.Code.View.Windows;
 namespace Assets.Code.StateMachines.GameStateMachine
 {
 	/// <summary>Tells the player a fishery has been unlocked.</summary>
-	public partial class FisheryUnlockedState : AdvancedWindowState<FisheryUnlockedState, FisheryUnlockedWindow, FisheryUnlockedMessage, FisheryModel>
+	public class FisheryUnlockedState : AdvancedWindowState<FisheryUnlockedState, FisheryUnlockedWindow, FisheryUnlockedMessage, FisheryModel>
 	{
 		protected override FisheryModel ConvertStateModelToWindowModel(FisheryUnlockedMessage model)
 		{

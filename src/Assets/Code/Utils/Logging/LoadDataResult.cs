@@ -1,7 +1,7 @@
 namespace Assets.Code.Utils.Logging
 {
 	/// <summary>The outcome of loading the asset at a path: the asset on success, the error otherwise.</summary>
-	public partial class LoadDataResult<T>
+	public class LoadDataResult<T>
 	{
 		public readonly bool isSuccess;
 		public readonly T data;

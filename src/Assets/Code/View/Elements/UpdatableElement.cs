@@ -4,7 +4,7 @@ using UnityEngine;
 namespace Assets.Code.View.Elements
 {
 	/// <summary>An element that shows a model and shows it again whenever the model changes.</summary>
-	public abstract partial class UpdatableElement<T> : MonoBehaviour where T : BaseUpdatableModel
+	public abstract class UpdatableElement<T> : MonoBehaviour where T : BaseUpdatableModel
 	{
 		protected T model;
 		private T watched;

@@ -5,7 +5,7 @@ using UnityEngine;
 namespace Assets.Code.View.Injectors
 {
 	/// <summary>Keeps objects that are not used, inactive under its parent, to be taken again instead of made anew.</summary>
-	public partial class Pool
+	public class Pool
 	{
 		private readonly Transform parent;
 		private readonly Dictionary<GameObject, GameObject> prefabOf = new Dictionary<GameObject, GameObject>();

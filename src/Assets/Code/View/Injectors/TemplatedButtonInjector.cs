@@ -3,7 +3,7 @@ using UnityEngine;
 namespace Assets.Code.View.Injectors
 {
 	/// <summary>A place in a window that holds a button of type T; the texts set here go to that button.</summary>
-	public partial class TemplatedButtonInjector<T> : MonoBehaviour where T : Gui.Button
+	public class TemplatedButtonInjector<T> : MonoBehaviour where T : Gui.Button
 	{
 		[SerializeField] private T button;
 

@@ -6,7 +6,7 @@ using UnityEngine;
 namespace Assets.Code.View.Windows
 {
 	/// <summary>The rewards by place of every league of a clan event.</summary>
-	public partial class ClanEventAllRewardsWindow : Window, ISetupable<ClanEventModel>
+	public class ClanEventAllRewardsWindow : Window, ISetupable<ClanEventModel>
 	{
 		[SerializeField] private Button closeButton;
 		[SerializeField] private GameObject rewards;

@@ -6,7 +6,7 @@ using UnityEngine;
 namespace Assets.Code.View.Windows
 {
 	/// <summary>The rewards by place of the league the clan plays a clan event for.</summary>
-	public partial class ClanEventRewardsWindow : Window, ISetupable<ClanEventModel>
+	public class ClanEventRewardsWindow : Window, ISetupable<ClanEventModel>
 	{
 		[SerializeField] private Button closeButton;
 		[SerializeField] private LockitTextContent leagueText;

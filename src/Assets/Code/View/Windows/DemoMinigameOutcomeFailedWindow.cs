@@ -1,7 +1,7 @@
 namespace Assets.Code.View.Windows
 {
 	/// <summary>The demo's failed outcome: without a shop to pay a restart from, only OK.</summary>
-	public partial class DemoMinigameOutcomeFailedWindow : MinigameOutcomeFailedWindow
+	public class DemoMinigameOutcomeFailedWindow : MinigameOutcomeFailedWindow
 	{
 		protected override void Awake()
 		{

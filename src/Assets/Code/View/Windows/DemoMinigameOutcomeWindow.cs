@@ -1,7 +1,7 @@
 namespace Assets.Code.View.Windows
 {
 	/// <summary>The demo's catch outcome: offline, so without the rewarded ad and the world ranking.</summary>
-	public partial class DemoMinigameOutcomeWindow : MinigameOutcomeWindow
+	public class DemoMinigameOutcomeWindow : MinigameOutcomeWindow
 	{
 		protected override void Awake()
 		{

@@ -4,7 +4,7 @@ using UnityEngine;
 namespace Assets.Code.View.Windows
 {
 	/// <summary>Tips for catching bigger fish; only closes.</summary>
-	public partial class HowToGetBiggerFishWindow : Window
+	public class HowToGetBiggerFishWindow : Window
 	{
 		[SerializeField] private Button closeButton;
 

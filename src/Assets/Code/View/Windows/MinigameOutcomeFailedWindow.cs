@@ -9,7 +9,7 @@ using UnityEngine;
 namespace Assets.Code.View.Windows
 {
 	/// <summary>The fish that got away, how big it was at least and at most, and the choice between OK and a restart at its price.</summary>
-	public partial class MinigameOutcomeFailedWindow : Window
+	public class MinigameOutcomeFailedWindow : Window
 	{
 		[SerializeField] private LockitTextContent fishName;
 		[SerializeField] private TextContent size;

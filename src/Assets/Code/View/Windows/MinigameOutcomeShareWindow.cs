@@ -6,7 +6,7 @@ using UnityEngine;
 namespace Assets.Code.View.Windows
 {
 	/// <summary>The catch's screenshot, to share or to save.</summary>
-	public partial class MinigameOutcomeShareWindow : Window, ISetupable<MinigameOutcomeShareModel>
+	public class MinigameOutcomeShareWindow : Window, ISetupable<MinigameOutcomeShareModel>
 	{
 		[SerializeField] private TextContent screenshot;
 		[SerializeField] private Button shareButton;

@@ -18,7 +18,7 @@ namespace Assets.Code.View.Windows
 	/// won, and the lure used. The result is counted up by an animation that reports its end; a tap
 	/// on the blende or a speed-up shortens it.
 	/// </summary>
-	public partial class MinigameOutcomeWindow : Window, ISetupable<MinigameModel, SettingsContentModel, FishAnimationController, FishSizeCategoryContentModel>
+	public class MinigameOutcomeWindow : Window, ISetupable<MinigameModel, SettingsContentModel, FishAnimationController, FishSizeCategoryContentModel>
 	{
 		private const float ANIMATION_TIME = 3f;
 

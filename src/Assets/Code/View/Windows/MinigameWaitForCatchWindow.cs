@@ -15,9 +15,9 @@ namespace Assets.Code.View.Windows
 	/// rod is in the water, the sonar with the catch's points range, the boss and critical strike
 	/// marks, and the duel chat. Cancelling gives up the catch and closes the window.
 	/// </summary>
-	public partial class MinigameWaitForCatchWindow : Window, ISetupable<MinigameWaitForCatchWindow.Model>
+	public class MinigameWaitForCatchWindow : Window, ISetupable<MinigameWaitForCatchWindow.Model>
 	{
-		public partial class Model
+		public class Model
 		{
 			public IEnumerable<BuffModel> AllBuffs;
 			public List<BuffModel> ActiveBuffs;

@@ -16,7 +16,7 @@ namespace Assets.Code.View.Windows
 	/// and the hits on it, the combo with its gratification messages, the duel's opponent and time,
 	/// and once the fish is pulled in the congratulation and the button to skip to the outcome.
 	/// </summary>
-	public partial class MinigameWindow : Window
+	public class MinigameWindow : Window
 	{
 		[SerializeField] private TextContent status;
 		[SerializeField] private Button reelButton;

@@ -6,9 +6,9 @@ using UnityEngine;
 namespace Assets.Code.View.Windows
 {
 	/// <summary>Tells the player the game has to reload for a change to apply; its button reloads it.</summary>
-	public partial class ReloadWindow : Window, ISetupable<ReloadWindow.Model>
+	public class ReloadWindow : Window, ISetupable<ReloadWindow.Model>
 	{
-		public partial class Model
+		public class Model
 		{
 			public string titleTranslationId;
 			public string messageTranslationId;

@@ -3,7 +3,7 @@ using Assets.Code.StateMachines;
 namespace Assets.Code.View.Windows
 {
 	/// <summary>Asks for the reload a change needs and restarts the game; it cannot be closed otherwise.</summary>
-	public partial class ReloadWindowState : WindowState<ReloadWindowState, ReloadWindow, ReloadWindow.Model>
+	public class ReloadWindowState : WindowState<ReloadWindowState, ReloadWindow, ReloadWindow.Model>
 	{
 		protected override bool CloseOnNativeBackButtonClicked => false;
 

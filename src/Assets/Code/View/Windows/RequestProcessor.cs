@@ -9,7 +9,7 @@ namespace Assets.Code.View.Windows
 	/// Answers requests in place of the server: a public ProcessRequest(TRequest, List&lt;IExtensible&gt;)
 	/// method for a request's type adds the replies.
 	/// </summary>
-	public abstract partial class RequestProcessor : MonoBehaviour
+	public abstract class RequestProcessor : MonoBehaviour
 	{
 		/// <summary>False when this processor has no ProcessRequest for the request's type.</summary>
 		public bool Process(IExtensible request, List<IExtensible> replies)

@@ -5,7 +5,7 @@ using UnityEngine;
 namespace Assets.Code.View.Windows
 {
 	/// <summary>A short message over the windows.</summary>
-	public partial class ToastWindow : Window
+	public class ToastWindow : Window
 	{
 		[SerializeField] private LockitTextContent message;
 

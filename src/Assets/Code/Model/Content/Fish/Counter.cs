@@ -3,7 +3,7 @@ using System;
 namespace Assets.Code.Model.Content.Fish
 {
 	/// <summary>Counts events up to a target; completes once when the target is reached.</summary>
-	public partial class Counter
+	public class Counter
 	{
 		private readonly int target;
 		private int count;

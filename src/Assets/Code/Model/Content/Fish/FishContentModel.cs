@@ -2,7 +2,7 @@ using Assets.Code.Model.Proto.Content;
 
 namespace Assets.Code.Model.Content.Fish
 {
-	public partial class FishContentModel
+	public class FishContentModel
 	{
 		private readonly string lureId;
 

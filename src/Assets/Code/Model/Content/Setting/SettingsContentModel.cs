@@ -5,7 +5,7 @@ using Assets.Code.Model.Proto.Content;
 namespace Assets.Code.Model.Content.Setting
 {
 	/// <summary>The game's tunable values from the content model. Intervals are in milliseconds, timeouts in seconds.</summary>
-	public partial class SettingsContentModel
+	public class SettingsContentModel
 	{
 		public class RewardedAdsIds
 		{

@@ -4,7 +4,7 @@ using Assets.Code.Model.ClaimableRewards;
 namespace Assets.Code.Model.Events.ClanEvents
 {
 	/// <summary>What a finished clan event gives the player.</summary>
-	public partial class ClanEventClaimRewardModel
+	public class ClanEventClaimRewardModel
 	{
 		public ClanEventClaimRewardModel(string eventId, List<ClaimableRewardModel> reward)
 		{

@@ -5,7 +5,7 @@ using Assets.Code.Model.Proto;
 namespace Assets.Code.Model.Events.ClanEvents
 {
 	/// <summary>A clan goal: the clan's score against its limit, the player's share and the members' standings in it.</summary>
-	public partial class ClanEventGoalModel : EventGoalModel
+	public class ClanEventGoalModel : EventGoalModel
 	{
 		public ClanEventGoalModel(ClanEventGoalProgressInfo proto)
 		{

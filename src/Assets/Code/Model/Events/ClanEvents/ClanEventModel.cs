@@ -7,7 +7,7 @@ using Assets.Code.Model.Proto.Content;
 namespace Assets.Code.Model.Events.ClanEvents
 {
 	/// <summary>An event of the player's clan: its score, the clans' standings in its bucket, its leagues and their rewards (content).</summary>
-	public partial class ClanEventModel : EventModel
+	public class ClanEventModel : EventModel
 	{
 		public ClanEventModel(ClanEventInfo info)
 		{

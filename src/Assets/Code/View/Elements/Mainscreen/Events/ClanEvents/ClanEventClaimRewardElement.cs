@@ -6,7 +6,7 @@ using UnityEngine;
 
 namespace Assets.Code.View.Elements.Mainscreen.Events.ClanEvents
 {
-	public partial class ClanEventClaimRewardElement : MonoBehaviour, ISetupable<ClanEventClaimRewardModel>
+	public class ClanEventClaimRewardElement : MonoBehaviour, ISetupable<ClanEventClaimRewardModel>
 	{
 		[SerializeField] private TextContent rewardText;
 

@@ -3,7 +3,7 @@ using Assets.Code.View.Windows;
 
 namespace Assets.Code.View.Elements.Mainscreen.Events.ClanEvents
 {
-	public partial class ClanEventClaimRewardWindow : EventClaimRewardWindow<ClanEventClaimRewardModel, ClanEventClaimRewardElement, ClanEventClaimRewardElementInjector>
+	public class ClanEventClaimRewardWindow : EventClaimRewardWindow<ClanEventClaimRewardModel, ClanEventClaimRewardElement, ClanEventClaimRewardElementInjector>
 	{
 	}
 }

@@ -8,7 +8,7 @@ using UnityEngine;
 namespace Assets.Code.View.Elements.Mainscreen.Events.ClanEvents
 {
 	/// <summary>A clan goal in the clan event window: the clan's and the player's score; its button asks for the members' standings.</summary>
-	public partial class ClanEventGoalElement : MonoBehaviour, ISetupable<ClanEventGoalModel>
+	public class ClanEventGoalElement : MonoBehaviour, ISetupable<ClanEventGoalModel>
 	{
 		public OrderedDelegate<ClanEventGoalModel, ClanEventGoalElement> rankingClicked = new OrderedDelegate<ClanEventGoalModel, ClanEventGoalElement>();
 

@@ -8,7 +8,7 @@ using UnityEngine;
 namespace Assets.Code.View.Elements.Mainscreen.Events.ClanEvents
 {
 	/// <summary>The clan members' standings in a clan goal.</summary>
-	public partial class ClanEventGoalRankingWindow : Window, ISetupable<ClanEventGoalModel, ClanEventGoalElement>
+	public class ClanEventGoalRankingWindow : Window, ISetupable<ClanEventGoalModel, ClanEventGoalElement>
 	{
 		[SerializeField] private Button closeButton;
 		[SerializeField] private TextContent goalText;

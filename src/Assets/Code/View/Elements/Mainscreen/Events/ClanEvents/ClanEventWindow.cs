@@ -8,7 +8,7 @@ using UnityEngine;
 namespace Assets.Code.View.Elements.Mainscreen.Events.ClanEvents
 {
 	/// <summary>A clan event: the info panel, the clans' standings, the current goals (each with its members' standings) and the ways to its rewards and to the clan.</summary>
-	public partial class ClanEventWindow : EventWindow<ClanEventModel, ClanEventIntervalModel, ClanEventGoalModel>
+	public class ClanEventWindow : EventWindow<ClanEventModel, ClanEventIntervalModel, ClanEventGoalModel>
 	{
 		public OrderedDelegate<ClanEventGoalModel, ClanEventGoalElement> goalRankingClicked = new OrderedDelegate<ClanEventGoalModel, ClanEventGoalElement>();
 		public OrderedDelegate<ClanEventModel> rewardsClicked = new OrderedDelegate<ClanEventModel>();
