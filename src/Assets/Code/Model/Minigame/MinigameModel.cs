@@ -81,7 +81,7 @@ namespace Assets.Code.Model.Minigame
 		public float LineTension { get; private set; }
 
 		/// <summary>Null while the tension is within the safe band.</summary>
-		public TensionState? LineTensionState => LineTension < TOO_LOW ? TensionState.WARNING_TOO_LOW : LineTension > TOO_HIGH ? TensionState.WARNING_TOO_HIGH : (TensionState?)null;
+		public TensionState? LineTensionState => LineTension < TOO_LOW ? TensionState.WARNING_TOO_LOW : LineTension > TOO_HIGH ? TensionState.WARNING_TOO_HIGH : null;
 
 		public int ComboSize { get; private set; }
 

@@ -30,7 +30,7 @@ namespace Assets.Code.View.Windows
 			{
 				var lure = visible.Lure == null ? null : model.Lures.FirstOrDefault(l => l.Id == visible.Lure.Id);
 				var text = Lockit.GetLockit(visible.TranslationId) + (lure == null ? " " + Lockit.GetLockit("album_lure_missing") : lure == equipped ? " " + Lockit.GetLockit("album_lure_equipped") : "");
-				var row = GearRows.Add(fish, visible.Id, text, lure == null ? null : (System.Action)(() => lureSelected.Invoke(lure)));
+				var row = GearRows.Add(fish, visible.Id, text, lure == null ? null : () => lureSelected.Invoke(lure));
 				row?.SetToggled(lure != null && lure == model.InitialLure);
 			}
 		}

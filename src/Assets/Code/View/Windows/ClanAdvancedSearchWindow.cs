@@ -35,7 +35,7 @@ namespace Assets.Code.View.Windows
 			countryButton.clicked += b => chooseCountry.Invoke(country);
 			typeButton.clicked += b =>
 			{
-				clanType = clanType == TypeOfClan.Closed ? (TypeOfClan?)null : (TypeOfClan)((int?)clanType + 1 ?? 0);
+				clanType = clanType == TypeOfClan.Closed ? null : (TypeOfClan)((int?)clanType + 1 ?? 0);
 				ShowFilters();
 			};
 			trophiesUpButton.clicked += b => ChangeRequiredTrophies(1);
