@@ -1,6 +1,6 @@
 // Stand-in for the game server's fishing content: fisheries, their lures and fish, fish sizes, the minigame combo,
 // duel chats, share messages and the fishing settings.
-// Starting backpack (for the core part): fisheries "lake" (current) and "river"; lures "bass_lure" (equipped) and
+// Starting backpack (for the login part): fisheries "lake" (current) and "river"; lures "bass_lure" (equipped) and
 // "pike_lure", both of "lake".
 using System.Collections.Generic;
 using System.Linq;

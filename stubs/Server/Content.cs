@@ -28,14 +28,14 @@ namespace Server
 		public static GameModelProto Build()
 		{
 			var model = new GameModelProto();
-			AddCore(model);
+			AddLogin(model);
 			AddFishing(model);
 			AddGear(model);
 			AddClans(model);
 			AddEvents(model);
 			AddDuels(model);
 			AddShop(model);
-			AddMisc(model);
+			AddProgress(model);
 			AddPlatform(model);
 			return model;
 		}
@@ -44,36 +44,36 @@ namespace Server
 		public static Dictionary<string, string> Texts()
 		{
 			var texts = new Dictionary<string, string>();
-			TextsCore(texts);
+			TextsLogin(texts);
 			TextsFishing(texts);
 			TextsGear(texts);
 			TextsClans(texts);
 			TextsEvents(texts);
 			TextsDuels(texts);
 			TextsShop(texts);
-			TextsMisc(texts);
+			TextsProgress(texts);
 			TextsPlatform(texts);
 			return texts;
 		}
 
-		static partial void AddCore(GameModelProto model);
+		static partial void AddLogin(GameModelProto model);
 		static partial void AddFishing(GameModelProto model);
 		static partial void AddGear(GameModelProto model);
 		static partial void AddClans(GameModelProto model);
 		static partial void AddEvents(GameModelProto model);
 		static partial void AddDuels(GameModelProto model);
 		static partial void AddShop(GameModelProto model);
-		static partial void AddMisc(GameModelProto model);
+		static partial void AddProgress(GameModelProto model);
 		static partial void AddPlatform(GameModelProto model);
 
-		static partial void TextsCore(Dictionary<string, string> texts);
+		static partial void TextsLogin(Dictionary<string, string> texts);
 		static partial void TextsFishing(Dictionary<string, string> texts);
 		static partial void TextsGear(Dictionary<string, string> texts);
 		static partial void TextsClans(Dictionary<string, string> texts);
 		static partial void TextsEvents(Dictionary<string, string> texts);
 		static partial void TextsDuels(Dictionary<string, string> texts);
 		static partial void TextsShop(Dictionary<string, string> texts);
-		static partial void TextsMisc(Dictionary<string, string> texts);
+		static partial void TextsProgress(Dictionary<string, string> texts);
 		static partial void TextsPlatform(Dictionary<string, string> texts);
 	}
 }

@@ -6,25 +6,25 @@ namespace Server
 	{
 		public static void Register(GameServer server)
 		{
-			RegisterCore(server);
+			RegisterLogin(server);
 			RegisterFishing(server);
 			RegisterGear(server);
 			RegisterClans(server);
 			RegisterEvents(server);
 			RegisterDuels(server);
 			RegisterShop(server);
-			RegisterMisc(server);
+			RegisterProgress(server);
 			RegisterPlatform(server);
 		}
 
-		static partial void RegisterCore(GameServer server);
+		static partial void RegisterLogin(GameServer server);
 		static partial void RegisterFishing(GameServer server);
 		static partial void RegisterGear(GameServer server);
 		static partial void RegisterClans(GameServer server);
 		static partial void RegisterEvents(GameServer server);
 		static partial void RegisterDuels(GameServer server);
 		static partial void RegisterShop(GameServer server);
-		static partial void RegisterMisc(GameServer server);
+		static partial void RegisterProgress(GameServer server);
 		static partial void RegisterPlatform(GameServer server);
 	}
 }

@@ -20,26 +20,26 @@ namespace Server
 			public PlayerInfo ToPlayerInfo()
 			{
 				var info = new PlayerInfo();
-				FillCore(info);
+				FillLogin(info);
 				FillFishing(info);
 				FillGear(info);
 				FillClans(info);
 				FillEvents(info);
 				FillDuels(info);
 				FillShop(info);
-				FillMisc(info);
+				FillProgress(info);
 				FillPlatform(info);
 				return info;
 			}
 
-			partial void FillCore(PlayerInfo info);
+			partial void FillLogin(PlayerInfo info);
 			partial void FillFishing(PlayerInfo info);
 			partial void FillGear(PlayerInfo info);
 			partial void FillClans(PlayerInfo info);
 			partial void FillEvents(PlayerInfo info);
 			partial void FillDuels(PlayerInfo info);
 			partial void FillShop(PlayerInfo info);
-			partial void FillMisc(PlayerInfo info);
+			partial void FillProgress(PlayerInfo info);
 			partial void FillPlatform(PlayerInfo info);
 		}
 	}

@@ -84,7 +84,7 @@ namespace Server
 				return new PlayerGeneralInfo { id = Id, name = Name, level = Level, country = Country };
 			}
 
-			partial void FillCore(PlayerInfo info)
+			partial void FillLogin(PlayerInfo info)
 			{
 				info.generalInfo = GeneralInfo();
 				info.backpack = ProtoBuf.Serializer.DeepClone(Backpack);

@@ -10,7 +10,7 @@ namespace Server
 {
 	public static partial class Handlers
 	{
-		static partial void RegisterCore(GameServer server)
+		static partial void RegisterLogin(GameServer server)
 		{
 			var world = server.World;
 			server.On<Hello>((session, request) => new IExtensible[]
@@ -25,7 +25,7 @@ namespace Server
 				MyProfileEvents(session, reply, replies);
 				MyProfileDuels(session, reply, replies);
 				MyProfileShop(session, reply, replies);
-				MyProfileMisc(session, reply, replies);
+				MyProfileSettingPushes(session, reply, replies);
 				replies.Add(reply);
 				return replies;
 			});
@@ -54,7 +54,7 @@ namespace Server
 		static partial void MyProfileEvents(Session session, MyProfileReply reply, List<IExtensible> before);
 		static partial void MyProfileDuels(Session session, MyProfileReply reply, List<IExtensible> before);
 		static partial void MyProfileShop(Session session, MyProfileReply reply, List<IExtensible> before);
-		static partial void MyProfileMisc(Session session, MyProfileReply reply, List<IExtensible> before);
+		static partial void MyProfileSettingPushes(Session session, MyProfileReply reply, List<IExtensible> before);
 
 		private static IEnumerable<IExtensible> Login(World world, Session session, LoginRequest request)
 		{

@@ -1,4 +1,4 @@
-// The misc part of the content: inbox messages, achievements and the fisheries' story quests.
+// The progress part of the content: inbox messages, achievements and the fisheries' story quests.
 using System.Collections.Generic;
 using System.Linq;
 using Assets.Code.Model.Proto.Content;
@@ -10,7 +10,7 @@ namespace Server
 		/// <summary>Catches each achievement (its id also its text's id) needs; 0: completed when the player registers.</summary>
 		public static readonly Dictionary<string, int> AchievementGoals = new Dictionary<string, int> { { "achievement_welcome", 0 }, { "achievement_first_catch", 1 }, { "achievement_catch_10", 10 } };
 
-		static partial void AddMisc(GameModelProto model)
+		static partial void AddProgress(GameModelProto model)
 		{
 			model.inboxMessages.Add(new InboxMessageProto { id = "welcome", titleId = "inbox_welcome_title", textId = "inbox_welcome_text" });
 			model.achievements.AddRange(AchievementGoals.Keys.Select(id => new AchievementProto { id = id }));
@@ -27,7 +27,7 @@ namespace Server
 			}
 		}
 
-		static partial void TextsMisc(Dictionary<string, string> texts)
+		static partial void TextsProgress(Dictionary<string, string> texts)
 		{
 			texts["achievement_welcome"] = "Welcome aboard";
 			texts["achievement_first_catch"] = "First catch";

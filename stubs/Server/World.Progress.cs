@@ -1,4 +1,4 @@
-// The misc part of the world: the player's tutorial, story quests, achievements, fish collections and inbox.
+// The progress part of the world: the player's tutorial, story quests, achievements, fish collections and inbox.
 using System.Collections.Generic;
 using System.Linq;
 using Assets.Code.Model.Proto;
@@ -73,7 +73,7 @@ namespace Server
 				return pushes;
 			}
 
-			partial void FillMisc(PlayerInfo info)
+			partial void FillProgress(PlayerInfo info)
 			{
 				foreach (var fishery in Content.Model.fisheries.Where(f => f.storyQuests.Count > 0 && !Story.Any(q => f.storyQuests.Any(p => p.id == q.id))))
 					Story.Add(new Quest { id = fishery.storyQuests[0].id });

@@ -1,4 +1,4 @@
-// The misc requests: inbox, tutorial, story quests, achievements and fish collections; the messages the server settings
+// The progress requests: inbox, tutorial, story quests, achievements and fish collections; the messages the server settings
 // ask for after login; and the demo's reply files, written from this server's answers.
 using System;
 using System.Collections.Generic;
@@ -14,7 +14,7 @@ namespace Server
 {
 	public static partial class Handlers
 	{
-		static partial void RegisterMisc(GameServer server)
+		static partial void RegisterProgress(GameServer server)
 		{
 			server.On<InboxOpenedRequest>((session, request) =>
 			{
@@ -75,7 +75,7 @@ namespace Server
 			{ "rateus", p => new RateUsMessage() },
 		};
 
-		static partial void MyProfileMisc(Session session, MyProfileReply reply, List<IExtensible> before)
+		static partial void MyProfileSettingPushes(Session session, MyProfileReply reply, List<IExtensible> before)
 		{
 			before.AddRange(settingPushes.Where(s => World.Setting(s.Key) && session.Player.SettingPushesSent.Add(s.Key)).Select(s => s.Value(session.Player)));
 		}

@@ -6,7 +6,7 @@ namespace Server
 {
 	public static partial class Content
 	{
-		static partial void AddCore(GameModelProto model)
+		static partial void AddLogin(GameModelProto model)
 		{
 			model.settings = new SettingsProto { useNewMainscreen = World.Setting("newmainscreen") };
 			foreach (var country in new[] { "PL", "GB", "US", "DE" })
@@ -19,7 +19,7 @@ namespace Server
 			model.lockFeatures.Add(new LockFeatureProto { id = "CHAMPIONSHIP", unlockLevel = 5, hint = "championship_locked_hint" });
 		}
 
-		static partial void TextsCore(Dictionary<string, string> texts)
+		static partial void TextsLogin(Dictionary<string, string> texts)
 		{
 			texts["country_PL"] = "Poland";
 			texts["country_GB"] = "United Kingdom";
