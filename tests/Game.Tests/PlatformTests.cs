@@ -78,8 +78,12 @@ namespace Game.Tests
 				Assert.Contains("get pearls x5", Until(run, "RateUsState"));
 				run.Do("tap okButton");
 				Assert.Contains("pearlsText \"x5\"", Until(run, "ThanksForRateState"));
-				run.Do("back");
-				run.Do("back");
+				// The server answers under the world's lock: held here, the claim is still pending at the second back.
+				lock (run.Server.World)
+				{
+					run.Do("back");
+					run.Do("back");
+				}
 				Until(run, "hardCurrency \"55\"");
 				Assert.Single(run.Server.Received.OfType<ClaimRewardPartRequest>());
 				run.Server.Push(new RateUsMessage());
