@@ -4,7 +4,6 @@ using System.Linq;
 using Assets.Code.Gui.TemplatedInjectors;
 using Assets.Code.Model;
 using Assets.Code.Model.Championship;
-using Assets.Code.Model.Content.Fish;
 using Assets.Code.Model.Events;
 using Assets.Code.Model.Player;
 using Assets.Code.Model.Proto.Content;
